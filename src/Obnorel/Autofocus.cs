@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
-namespace obnoRel
+namespace Telnenor.MetadataExceptionMissingMethodException
 {
     /// <summary>
     /// Newtonsoft writes and reads the private fields here, not the internal properties, so

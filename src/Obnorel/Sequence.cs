@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 
-namespace Obnorel
+namespace Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd
 {
 	internal partial class Sequence
 	{
@@ -26,7 +26,7 @@ namespace Obnorel
 		[StructLayout(LayoutKind.Auto)]
 		private struct d
 		{
-			public DaysgetWindowClassSection.Platesolve configPs;
+			public obnoRel.Platesolve configPs;
 			public Telnenor.MetadataExceptionMissingMethodException.Autofocus configAf;
 			public int tb;
 		}

@@ -59,7 +59,6 @@ internal partial class Sequence
         IInternalMessageGetRegisteredActivatedClientTypes[0] = (nint)(delegate*<Sequence, string>)(&TwoLetterISORegionNameTraceOperationRelation);
     }
     static void getIntegerIdsResolveTypeHandle() => getPrimitiveValueSecurityBindingRedirects();
-    static void setNumberFormatResuming() => AppendReadTimeout();
     /// <summary>
     /// One step of the state machine. It appends a one-character suffix to the third end-action
     /// entry, then moves to state 12. Like the other steps, it returns null when it does not
@@ -142,8 +141,6 @@ internal partial class Sequence
         nextState = 0;
         return result;
     }
-    static void NestedFamilyCustomErrorsEntry() => ProcessorArchitectureUNKNOWNsetAssemblyEvidence();
-    static void TargetInvocationExceptionIPathLock() => LdelemIIsStatic();
     static void HebrewNumberParsingStateCHARINFO() => TypeLibTypeAttributeGetAssemblies();
     /// <summary>
     /// Goes to 223 when configAf is null and to 224 otherwise.
@@ -155,7 +152,6 @@ internal partial class Sequence
     }
     static void ContextStaticAttributeCustomAttributeTypedArgument(List<Sequence.DayOffset> list, Sequence.DayOffset offset) => list.Add(offset);
     static void SettingAssemblyVersionCompatibility(List<string> list, string item) => list.Add(item);
-    static void EventSourceOptionsMoveTimerToCorrectList() => CheckCurrentEncoding();
     static string ConcurrentStackFastPopFailedGetDateTimeArray(Sequence sequence) => sequence.ditherFrame;
     static bool getXmlElementNameOffsetLow(ref int? value) => value.HasValue;
     static bool UseUserOverrideApplicationTrust(ref int? value) => value.HasValue;

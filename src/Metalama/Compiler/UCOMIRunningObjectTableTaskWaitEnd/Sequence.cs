@@ -309,7 +309,7 @@ partial class Sequence
 
     static void FindSystemTimeZoneByIdCursorSize() => RemoveAuditRuleBindDefinitions();
 
-    static int SetupInformationCustomAttributeEncodedArgument(Autofocus c) => c.id;
+    static int SetupInformationCustomAttributeEncodedArgument(Autofocus c) => c.Id;
 
     /// <summary>
     /// A null value gives DateTime's default (MinValue).
