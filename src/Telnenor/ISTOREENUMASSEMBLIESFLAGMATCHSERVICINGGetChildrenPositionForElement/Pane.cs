@@ -620,6 +620,31 @@ namespace Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForE
                 containsTable6 = new nint[1];
                 containsTable6[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar6);
             }
+
+            /// <summary>
+            /// Creates Instance and the character filters of the RA and Dec parsers: digits for
+            /// hours, degrees and minutes, with the sign for degrees and the point for seconds.
+            /// </summary>
+            static FilterCache()
+            {
+                Instance = CreateInstance();
+                RaFilter1 = c => ContainsChar1("0123456789", c);
+                RaFilter2 = c => ContainsChar2("0123456789", c);
+                RaFilter3 = c => ContainsChar3("0123456789.", c);
+                DecFilter1 = c => ContainsChar4("+-0123456789", c);
+                DecFilter2 = c => ContainsChar5("0123456789", c);
+                DecFilter3 = c => ContainsChar6("0123456789.", c);
+            }
+
+            /// <summary>
+            /// constructorTable: the base-constructor step.
+            /// </summary>
+            FilterCache() => getTaskSwitchValueState(this);
+
+            /// <summary>
+            /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
+            /// </summary>
+            static void getTaskSwitchValueState(object c) { }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Telnenor.grfModeSiteServerAuthority;
 using Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForElement;
@@ -36,11 +37,17 @@ partial class Sequence
     internal InTypeMaskISymbolNamespace<SubSequence> subSequences;
     bool bm;
     int? bq;
+    /// <summary>
+    /// Id of the plate-solve profile (config.platesolves) that dd resolves.
+    /// </summary>
     int bu;
     string bw;
     string cb;
     string cd;
     string ce;
+    /// <summary>
+    /// Id of the autofocus profile (config.autofocuses) that da resolves.
+    /// </summary>
     int cj;
     bool cn;
     string cp;
@@ -133,9 +140,165 @@ partial class Sequence
         internal string offsetName = name;
     }
 
-    internal string GetStatements(StatementsPart? part) => throw new NotImplementedException();
-    internal static string TimeStampStatements(string statements) => throw new NotImplementedException();
-    internal static string DayOffsetAndTime(DateTime? time) => throw new NotImplementedException();
-    bool dd(ref d x) => throw new NotImplementedException();
-    bool da(ref d x) => throw new NotImplementedException();
+    static readonly List<DayOffset> dayOffsets = DayOffsets();
+
+    static List<DayOffset> DayOffsets()
+    {
+        List<DayOffset> offsets = [];
+        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(0, "today"));
+        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(1, "tomorrow"));
+        return offsets;
+    }
+
+    /// <summary>
+    /// A time as the day it falls on, counted from today, and its time of day; null gives "".
+    /// </summary>
+    internal static string DayOffsetAndTime(DateTime? time)
+    {
+        if (time is not DateTime t)
+            return "";
+        int days = (t.Date - DateTime.Today).Days;
+        DayOffset day = dayOffsets.FirstOrDefault(o => o.offset == days) ?? PersistKeyInCspgetBytesUnknown(days, $"today {days:+0;-0}");
+        return $"{EntryEmptyArray(day)} {t:HH:mm}";
+    }
+
+    internal static string TimeStampStatements(string statements) =>
+        $"# generated {DateTime.Now:yyyy-MM-dd HH:mm:ss}{Environment.NewLine}{statements}";
+
+    /// <summary>
+    /// Resolves the plate-solve profile of the sequence; false when there is none.
+    /// </summary>
+    bool dd(ref d x)
+    {
+        int psId = SerializeXmlIgnoreMemberAttribute(this);
+        x.configPs = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config.platesolves.FirstOrDefault(p => p.Id == psId);
+        return x.configPs != null;
+    }
+
+    /// <summary>
+    /// Resolves the autofocus profile of the sequence; false when there is none.
+    /// </summary>
+    bool da(ref d x)
+    {
+        int afId = getBytesUnknownCategoryMembershipSection(this);
+        x.configAf = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config.autofocuses.FirstOrDefault(a => SetupInformationCustomAttributeEncodedArgument(a) == afId);
+        return x.configAf != null;
+    }
+
+    /// <summary>
+    /// The script of one part of the sequence, one statement per line; null gives the start, the
+    /// panes and the end in that order. Fills stats with what the returned statements take.
+    /// </summary>
+    internal string GetStatements(StatementsPart? part)
+    {
+        stats = new Stats();
+        List<string> s = [];
+        d x = new();
+        if (part is null or StatementsPart.mainSeqStart)
+            StartStatements(s);
+        if (part is null or StatementsPart.subSeq)
+            PaneStatements(s, ref x);
+        if (part is null or StatementsPart.mainSeqEnd)
+            EndStatements(s);
+        stats.totalSecs += stats.plateSolveSecs + stats.autoFocusSecs + stats.frameSecs
+            + stats.filterSettleSecs + stats.paneSettleSecs + stats.ditherSettleSecs;
+        stats.plateSolvePercent = Percent(stats.plateSolveSecs);
+        stats.autoFocusPercent = Percent(stats.autoFocusSecs);
+        stats.framePercent = Percent(stats.frameSecs);
+        stats.filterSettlePercent = Percent(stats.filterSettleSecs);
+        stats.paneSettlePercent = Percent(stats.paneSettleSecs);
+        stats.ditherSettlePercent = Percent(stats.ditherSettleSecs);
+        return string.Concat(s.Select(line => line + Environment.NewLine));
+    }
+
+    float Percent(int secs) => stats.totalSecs == 0 ? 0 : secs * 100f / stats.totalSecs;
+
+    void StartStatements(List<string> s)
+    {
+        if (startTimeEnabled)
+            SettingAssemblyVersionCompatibility(s, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
+        if (cameraTempAsNullInt is int temp)
+            SettingAssemblyVersionCompatibility(s, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
+        SwitchStatements(s, "begin");
+    }
+
+    void EndStatements(List<string> s)
+    {
+        Switch last = switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault();
+        SwitchStatements(s, "end", last);
+        if (last != null)
+            SwitchStatement(s, last);
+        if (!string.IsNullOrEmpty(horizonStopBelow))
+            SettingAssemblyVersionCompatibility(s, $"StopBelowHorizon altitude={horizonStopBelow}");
+        int? ignore = ignoreErrorsAsNullInt;
+        if (ignore > 0)
+            SettingAssemblyVersionCompatibility(s, $"IgnoreErrors retries={ignore}");
+        else if (ignore == 0)
+            SettingAssemblyVersionCompatibility(s, "StopOnError");
+    }
+
+    /// <summary>
+    /// The switches set at the beginning or at the end of the sequence, leaving out skip.
+    /// </summary>
+    void SwitchStatements(List<string> s, string beginOrEnd, Switch skip = null)
+    {
+        foreach (Switch sw in switches)
+            if (sw != skip && sw.beginOrEnd == beginOrEnd)
+                SwitchStatement(s, sw);
+    }
+
+    void SwitchStatement(List<string> s, Switch sw)
+    {
+        SettingAssemblyVersionCompatibility(s, FormattableString.Invariant($"SetSwitch name=\"{VTUIManifestEtw(sw)}\" value={sw.stateValue} wait={sw.wait}"));
+        stats.totalSecs += sw.wait;
+    }
+
+    void PaneStatements(List<string> s, ref d x)
+    {
+        Config config = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
+        foreach (Pane pane in panes)
+        {
+            SettingAssemblyVersionCompatibility(s, FormattableString.Invariant(
+                $"GotoPane name=\"{pane.name}\" ra={Pane.raFromDeg(pane.raAsDeg, 1)} dec={Pane.decFromDeg(pane.decAsDeg)} angle={pane.angle}"));
+            if (dd(ref x))
+            {
+                SettingAssemblyVersionCompatibility(s, $"PlateSolve profile=\"{x.configPs.Name}\" exposure={x.configPs.Exposure} gain={x.configPs.Gain}");
+                stats.plateSolveCount++;
+                stats.plateSolveSecs += x.configPs.Exposure;
+            }
+            if (paneSettleAsNullInt is int settle)
+            {
+                SettingAssemblyVersionCompatibility(s, $"SettlePane secs={settle}");
+                stats.paneSettleCount++;
+                stats.paneSettleSecs += settle;
+            }
+            foreach (Capture capture in captures)
+            {
+                string filter = config.useFilterNameNotId ? $"name=\"{capture.filterName}\"" : $"id={capture.filterId}";
+                FilterOffset offset = config.filterOffsets.FirstOrDefault(o => o.id == capture.filterOffsetId);
+                SettingAssemblyVersionCompatibility(s, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
+                stats.filterSettleCount++;
+                // The first capture's filter is the one the pane is focused with.
+                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && da(ref x))
+                {
+                    SettingAssemblyVersionCompatibility(s, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{x.configAf.Name}\" exposure={x.configAf.Exposure} steps={x.configAf.Steps}");
+                    stats.autoFocusCount++;
+                    stats.autoFocusSecs += x.configAf.Exposure.GetValueOrDefault() * x.configAf.Steps;
+                }
+                if (capture.pauseBefore)
+                    SettingAssemblyVersionCompatibility(s, "Pause");
+                if (int.TryParse(ditherFrame, out int every) && every > 0)
+                {
+                    SettingAssemblyVersionCompatibility(s, $"Dither every={every}");
+                    stats.ditherSettleCount += capture.frames / every;
+                }
+                string file = targetName + (paneIdInFname ? "_" + pane.name : "") + (filterIdInFname ? "_" + capture.filterId : "");
+                SettingAssemblyVersionCompatibility(s, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
+                stats.frameCount += capture.frames;
+                stats.frameSecs += capture.frames * capture.exposure.GetValueOrDefault();
+                if (capture.pauseAfter)
+                    SettingAssemblyVersionCompatibility(s, "Pause");
+            }
+        }
+    }
 }
