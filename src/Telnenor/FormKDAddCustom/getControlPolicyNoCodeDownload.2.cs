@@ -72,6 +72,40 @@ static unsafe void BuiltinUsersSidRevertDeny()
 		PositiveSigngetKeyNumber[26]=(nint)(delegate*<System.Windows.Forms.NumericUpDown, EventHandler,void>)(&CompareUrlsGetMethodFromDocumentPosition);
 }
 
+	private static List<string> OneInternalTaskOptions() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
+		private static int CreatePermissionGetDayOfMonth(List<string> c) => c.Count;
+		private static string NodeEnumeratorEnumHelper(List<string> c, int e) => c[e];
+		private static bool MonthGenitiveNamesDayNames(string c, string e) => c.Contains(e);
+		private static string ARMgetIsNetFxTimeSpanLegacyFormatMode(List<string> c, int e) => c[e];
+		private static string getModulestpHosted(string c, string e) => c + e;
+		private static void VARSTATICgetUsagePatterns(List<string> c, int e, string g) => c[e] = g;
+		private static void ManifestResourceUnmappedIdentities(List<string> c, int e, string g) => c.Insert(e, g);
+		private static int ReadAndExecuteDependentOSMetadataMinorVersion(List<string> c) => c.Count;
+		private static void AddAccessRuleVectorViewToReadOnlyCollectionAdapter(List<string> c, int e) => c.RemoveAt(e);
+		private static void TypeInitializationExceptionReflectionOnlyLoading(string c) => Console.WriteLine(c);
+		private static SfDataGrid setAccessMaskDriveNotFoundException(getControlPolicyNoCodeDownload c) => c.dataGrid;
+		private static unsafe EventHandler CreateMessageSinkgetShouldExitCurrentIteration(object c, nint e) => c == null
+			? (s, a) => ((delegate*<object, EventArgs, void>)e)(s, a)
+			: (s, a) => ((delegate*<object, object, EventArgs, void>)e)(c, s, a);
+		private static void OSVersionSameProcess(Control c, EventHandler e) => c.Leave -= e;
+		private static void SetCheckSumInitializeArray(Control c, EventHandler e) => c.Leave += e;
+		private static unsafe RowValidatedEventHandler LockTypegetCategoryMembershipSection(object c, nint e) => c == null
+			? (s, a) => ((delegate*<object, RowValidatedEventArgs, void>)e)(s, a)
+			: (s, a) => ((delegate*<object, object, RowValidatedEventArgs, void>)e)(c, s, a);
+		private static void InlineStringResourceEnumerator(SfDataGrid c, RowValidatedEventHandler e) => c.RowValidated -= e;
+		private static void SyncRootDoNotVerify(SfDataGrid c, RowValidatedEventHandler e) => c.RowValidated += e;
+		private static Control.ControlCollection ClassInterfaceTypeXmlEntry(Control c) => c.Controls;
+		private static NumericUpDownExt getReturnParameterEntityRef(getControlPolicyNoCodeDownload c) => c.numericUpDown;
+		private static void MyMusicServerChannelSinkStack(Control.ControlCollection c, Control e) => c.Add(e);
+		private static void HgetItem(Control c) => c.BringToFront();
+		private static object EventDescriptorArrayValue(int c, int e) => new Point(c, e);
+		private static void InternalEncoderBestFitFallbackSetEntryPoint(Control c, Point e) => c.Location = e;
+		private static unsafe EventHandler ChangePermissionsGetPointArray(object c, nint e) => c == null
+			? (s, a) => ((delegate*<object, EventArgs, void>)e)(s, a)
+			: (s, a) => ((delegate*<object, object, EventArgs, void>)e)(c, s, a);
+		private static void RuntimeTypeGetXmlTypeForInteropType(System.Windows.Forms.NumericUpDown c, EventHandler e) => c.ValueChanged -= e;
+		private static void CompareUrlsGetMethodFromDocumentPosition(System.Windows.Forms.NumericUpDown c, EventHandler e) => c.ValueChanged += e;
+
  
 	 /// <summary>
 	 /// Returns the shared name list itself, not a copy, so edits made through the setter, insert
@@ -258,9 +292,27 @@ static unsafe void getDayNamesSecurityManager()
 		/// Hands back the form's data grid, so helpers that take only the form can still reach the
 		/// grid.
 		/// </summary>
-		private static SfDataGrid getCompoundAceTypeMdaHelper(getControlPolicyNoCodeDownload c) => c.StrongNameSignatureVerificationgetTotalSeconds;
+		private static SfDataGrid getCompoundAceTypeMdaHelper(getControlPolicyNoCodeDownload c) => c.dataGrid;
 		private static void WindowObjectgetEventHandleIntPtr(NumericUpDownExt c, SfDataGrid e, int? g, int? o) => ReadDataJapaneseLunisolarCalendar.ResolveMethodAccessedThroughPropertyAttribute(c, e, g, o);
 		private static void UninstalledOSVERSIONINFO(getControlPolicyNoCodeDownload c) => c.GetSessionIdForMethodMessagegetAssemblyIdentity();
+static unsafe void EncoderFallbackgetDeploymentFlags()
+{
+	functionTable4=new nint[14];
+		functionTable4[0]=(nint)(delegate*<List<string>>)(&NetworkSidValuesAndNames);
+		functionTable4[1]=(nint)(delegate*<List<string>, int>)(&setPerMilleSymbolFirstDayOfWeek);
+		functionTable4[2]=(nint)(delegate*<List<string>, int, string>)(&UtfStringWriteLine);
+		functionTable4[3]=(nint)(delegate*<string, string, bool>)(&MCMWrapperDictionaryNonGenericToGenericEnumerator);
+		functionTable4[4]=(nint)(delegate*<List<string>, int, string>)(&AssemblyTitleAttributegetBaseDirectory);
+		functionTable4[5]=(nint)(delegate*<string, string, string>)(&IsMulticastConcurrentDictionary);
+		functionTable4[6]=(nint)(delegate*<List<string>, int, string, void>)(&InstalledAssemblyRequestpermissionSetID);
+		functionTable4[7]=(nint)(delegate*<List<string>, int, string, void>)(&DateTimeConstantAttributegetRefusedSet);
+		functionTable4[8]=(nint)(delegate*<List<string>, int>)(&getIsJITOptimizerDisabledAsyncState);
+		functionTable4[9]=(nint)(delegate*<List<string>, int, void>)(&GetSystemVersionsetLastAccessTimeUtc);
+		functionTable4[10]=(nint)(delegate*<string, void>)(&getVariantTypegetObjectName);
+		functionTable4[11]=(nint)(delegate*<getControlPolicyNoCodeDownload, SfDataGrid>)(&getCompoundAceTypeMdaHelper);
+		functionTable4[12]=(nint)(delegate*<NumericUpDownExt, SfDataGrid, int?, int?, void>)(&WindowObjectgetEventHandleIntPtr);
+		functionTable4[13]=(nint)(delegate*<getControlPolicyNoCodeDownload, void>)(&UninstalledOSVERSIONINFO);
+}
 		private static List<string> RowGetNameList() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
 		private static int RowGetNameCount(List<string> c) => c.Count;
 		private static string RowGetName(List<string> c, int e) => c[e];
@@ -302,9 +354,9 @@ static unsafe void getDayNamesSecurityManager()
 		/// Reads the validating event arguments stored on the state holder. These must be assigned
 		/// before this accessor is used.
 		/// </summary>
-		private static Syncfusion.WinForms.DataGrid.Events.CurrentCellValidatingEventArgs removeUnobservedTaskExceptionEventTags(Data c) => c.ContinuationResultTaskFromResultTaskTags;
+		private static Syncfusion.WinForms.DataGrid.Events.CurrentCellValidatingEventArgs removeUnobservedTaskExceptionEventTags(Data c) => c.validatingArgs;
 		private static Syncfusion.WinForms.DataGrid.GridColumn AddAccessRulegetLargeObjectHeapCompactionMode(Syncfusion.WinForms.DataGrid.Events.CurrentCellValidatingEventArgs c) => c.Column;
-		private static SfDataGrid CallTypeBinaryObjectWithMapTyped(getControlPolicyNoCodeDownload c) => c.StrongNameSignatureVerificationgetTotalSeconds;
+		private static SfDataGrid CallTypeBinaryObjectWithMapTyped(getControlPolicyNoCodeDownload c) => c.dataGrid;
 		private static Syncfusion.WinForms.DataGrid.Columns AddFieldLastImmediateValue(SfDataGrid c) => c.Columns;
 		/// <summary>
 		/// Looks the column up by mapping name. A name that is not present does not produce a
@@ -364,4 +416,11 @@ private static bool CreateFromBinaryFormNumberFormat(Metalama.Compiler.UCOMIRunn
 		/// parts count as empty.
 		/// </summary>
 		private static string IsByRefLikeAttributegetInstances(string c, string e, string g) => c + e + g;
+
+	/// <summary>
+	/// Puts numericUpDown onto the grid's current cell (table PositiveSigngetKeyNumber).
+	/// </summary>
+	private void DecoderReplacementFallbackBufferParameterModifier() => throw new NotImplementedException();
+	private void dataGrid_CurrentCellValidating(object sender, CurrentCellValidatingEventArgs e) => throw new NotImplementedException();
+	private void dataGrid_RowValidating(object sender, RowValidatingEventArgs e) => throw new NotImplementedException();
 }

@@ -135,7 +135,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static InTypeMaskISymbolNamespace<SubSequence> GetSubSequencesA(getControlPolicyNoCodeDownload c)
 		{
-			return c.DefaultDependencyAttributeIAssemblyReferenceEntry;
+			return c.subSequences;
 		}
 
 		private static IEnumerator<SubSequence> GetSubSequenceEnumerator(Collection<SubSequence> c)
@@ -150,7 +150,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static Sequence GetCurrentSequence(getControlPolicyNoCodeDownload c)
 		{
-			return c.EntryPointCommandLineParametersSuccessfulAccess;
+			return c.sequence;
 		}
 
 		private static bool IsStartTimeEnabled(Sequence c)
@@ -251,12 +251,12 @@ namespace Telnenor.FormKDAddCustom
 
 		private static Func<Sequence, Sequence> GetCachedSequenceSelector()
 		{
-			return WriteLineAsyncUnicode.UnlockStringFormatMask;
+			return Lambdas.SequenceProjection;
 		}
 
-		private static WriteLineAsyncUnicode GetLambdaHolder()
+		private static Lambdas GetLambdaHolder()
 		{
-			return WriteLineAsyncUnicode.setInheritedTaskWait;
+			return Lambdas.Instance;
 		}
 
 		/// <summary>
@@ -284,7 +284,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static BindingSource GetBindingSourceA(getControlPolicyNoCodeDownload c)
 		{
-			return c.DataAvailableGetObject;
+			return c.comboBindingSource;
 		}
 
 		/// <summary>
@@ -297,7 +297,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static MultiColumnComboBox GetComboBoxA(getControlPolicyNoCodeDownload c)
 		{
-			return c.UrtUserExtensionOrAttribute;
+			return c.multiColumnComboBox;
 		}
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static SfDataGrid GetGridA(getControlPolicyNoCodeDownload c)
 		{
-			return c.StrongNameSignatureVerificationgetTotalSeconds;
+			return c.dataGrid;
 		}
 
 		private static Syncfusion.Data.ICollectionViewAdv GetViewA(SfDataGrid c)
@@ -325,6 +325,51 @@ namespace Telnenor.FormKDAddCustom
 		private static void RefreshView(Syncfusion.Data.ICollectionViewAdv c)
 		{
 			c.Refresh();
+		}
+
+		private unsafe static void NeversetCapacity()
+		{
+			IntPtr[] obj = new IntPtr[37]
+			{
+				(IntPtr)(delegate*<List<string>>)&GetEndActionsA,
+				(IntPtr)(delegate*<List<string>, int>)&CountA,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetItemA,
+				(IntPtr)(delegate*<string, string, bool>)&ContainsA,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetItemA2,
+				(IntPtr)(delegate*<string, string, string>)&ConcatA,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&SetItemA,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertItemA,
+				(IntPtr)(delegate*<List<string>, int>)&CountA2,
+				(IntPtr)(delegate*<List<string>, int, void>)&RemoveItemA,
+				(IntPtr)(delegate*<string, void>)&WriteLineA,
+				(IntPtr)(delegate*<getControlPolicyNoCodeDownload, InTypeMaskISymbolNamespace<SubSequence>>)&GetSubSequencesA,
+				(IntPtr)(delegate*<Collection<SubSequence>, IEnumerator<SubSequence>>)&GetSubSequenceEnumerator,
+				(IntPtr)(delegate*<IEnumerator<SubSequence>, SubSequence>)&GetCurrentSubSequence,
+				(IntPtr)(delegate*<Sequence, bool>)&IsStartTimeEnabled,
+				(IntPtr)(delegate*<Sequence, DateTime>)&GetStartTime,
+				(IntPtr)(delegate*<object, IntPtr, object[], sbyte[], ref Sequence.Stats>)&GetStatsRef,
+				(IntPtr)(delegate*<ref Sequence.Stats, int>)&GetTotalSeconds,
+				(IntPtr)(delegate*<int, int, int, object>)&CreateTimeSpan,
+				(IntPtr)(delegate*<DateTime, TimeSpan, DateTime>)&AddTimeSpan,
+				(IntPtr)(delegate*<DateTime, object>)&WrapNullableDate,
+				(IntPtr)(delegate*<SubSequence, DateTime?, void>)&SetEndTimePrev,
+				(IntPtr)(delegate*<SubSequence, DateTime?>)&GetEndTime,
+				(IntPtr)(delegate*<IEnumerator, bool>)&MoveNext,
+				(IntPtr)(delegate*<Config, InTypeMaskISymbolNamespace<Sequence>>)&GetSequences,
+				(IntPtr)(delegate*<Func<Sequence, Sequence>>)&GetCachedSequenceSelector,
+				(IntPtr)(delegate*<Lambdas>)&GetLambdaHolder,
+				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, Sequence>, IEnumerable<Sequence>>)&SelectSequences,
+				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&WhereSequences,
+				(IntPtr)(delegate*<IEnumerable<Sequence>, List<Sequence>>)&ToSequenceList,
+				(IntPtr)(delegate*<getControlPolicyNoCodeDownload, BindingSource>)&GetBindingSourceA,
+				(IntPtr)(delegate*<BindingSource, object, void>)&SetDataSource,
+				(IntPtr)(delegate*<getControlPolicyNoCodeDownload, MultiColumnComboBox>)&GetComboBoxA,
+				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetSelectedItemA,
+				(IntPtr)(delegate*<getControlPolicyNoCodeDownload, SfDataGrid>)&GetGridA,
+				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetViewA,
+				(IntPtr)(delegate*<Syncfusion.Data.ICollectionViewAdv, void>)&RefreshView
+			};
+			functionTable5 = obj;
 		}
 
 		private static List<string> GetEndActionsB()
@@ -384,7 +429,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static bool GetFlagB(getControlPolicyNoCodeDownload c)
 		{
-			return c.BackspaceBase;
+			return c.stateFlag;
 		}
 
 		private static void CallUpdateB(getControlPolicyNoCodeDownload c)
@@ -473,7 +518,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static MultiColumnComboBox GetComboBoxC(getControlPolicyNoCodeDownload c)
 		{
-			return c.UrtUserExtensionOrAttribute;
+			return c.multiColumnComboBox;
 		}
 
 		private static ComboBoxBaseDataBound.ObjectCollection GetComboItems(ComboBoxBaseDataBound c)
@@ -495,7 +540,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static InTypeMaskISymbolNamespace<SubSequence> GetSubSequencesC(getControlPolicyNoCodeDownload c)
 		{
-			return c.DefaultDependencyAttributeIAssemblyReferenceEntry;
+			return c.subSequences;
 		}
 
 		private static object GetSelectedValueC2(ComboBoxBaseDataBound c)
@@ -617,7 +662,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static SfDataGrid GetGridD(getControlPolicyNoCodeDownload c)
 		{
-			return c.StrongNameSignatureVerificationgetTotalSeconds;
+			return c.dataGrid;
 		}
 
 		private static Syncfusion.Data.ICollectionViewAdv GetViewD(SfDataGrid c)
@@ -673,5 +718,21 @@ namespace Telnenor.FormKDAddCustom
 			};
 			GetCurrentgetAccessControlType = obj;
 		}
+
+		/// <summary>
+		/// Chains the rows' times and refreshes the combo's list and the grid view (table
+		/// GetSubSequencesA to RefreshView).
+		/// </summary>
+		private void GetSessionIdForMethodMessagegetAssemblyIdentity() => throw new NotImplementedException();
+		/// <summary>
+		/// Table B: a change of the grid's list updates the window once it is loaded (stateFlag).
+		/// </summary>
+		private void gridBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+		{
+			if (GetFlagB(this))
+				CallUpdateB(this);
+		}
+		private void multiColumnComboBox_SelectionChangeCommitted(object sender, EventArgs e) => throw new NotImplementedException();
+		private void dataGrid_CurrentCellValidated(object sender, CurrentCellValidatedEventArgs e) => throw new NotImplementedException();
 	}
 }

@@ -1,5 +1,3 @@
-using Telnenor.FormEventConfig;
-using Telnenor.TaskEntryTask;
 using Newtonsoft.Json;
 using Syncfusion.Windows.Forms.Edit;
 using Syncfusion.WinForms.Controls;
@@ -97,7 +95,7 @@ namespace Telnenor.FormKDAddCustom
         /// </summary>
         private static BindingSource GetBindingSource(getControlPolicyNoCodeDownload form)
         {
-            return form.SystemTypeMarshalerSystemAlarmCallback;
+            return form.gridBindingSource;
         }
 
         /// <summary>
@@ -111,7 +109,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<Telnenor.PolicyStatementCancellationPending.SubSequence> GetGridSubSequences(getControlPolicyNoCodeDownload form)
         {
-            return form.DefaultDependencyAttributeIAssemblyReferenceEntry;
+            return form.subSequences;
         }
 
         /// <summary>
@@ -125,7 +123,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static SfDataGrid GetDataGrid(getControlPolicyNoCodeDownload form)
         {
-            return form.StrongNameSignatureVerificationgetTotalSeconds;
+            return form.dataGrid;
         }
 
         private static void SetDataGridSource(SfDataGrid grid, object data)
@@ -215,11 +213,6 @@ namespace Telnenor.FormKDAddCustom
             Console.WriteLine(input);
         }
 
-        private static Config GetConfig()
-        {
-            return DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
-        }
-
         private static Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence> GetConfigSequences(Config config)
         {
             return config.sequences;
@@ -245,7 +238,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<Telnenor.PolicyStatementCancellationPending.SubSequence> GetEditorSubSequences(getControlPolicyNoCodeDownload form)
         {
-            return form.DefaultDependencyAttributeIAssemblyReferenceEntry;
+            return form.subSequences;
         }
 
         /// <summary>
@@ -282,14 +275,9 @@ namespace Telnenor.FormKDAddCustom
             return global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.CMSTIMEUNITTYPEMONTHSToIntPtr.GetMonthsInYeargetIsFixedDateRule(value);
         }
 
-        private static global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence GetCurrentSequence(getControlPolicyNoCodeDownload form)
-        {
-            return form.EntryPointCommandLineParametersSuccessfulAccess;
-        }
-
         private static SfForm GetOwnerForm(getControlPolicyNoCodeDownload form)
         {
-            return form.REDocumentVTUINT;
+            return form.ownerForm;
         }
 
         private static string SerializeValue(object value)
@@ -299,7 +287,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static EditControl GetEditControl(getControlPolicyNoCodeDownload form)
         {
-            return form.RNGCryptoServiceProviderCOMServerEntryFieldId;
+            return form.editControl;
         }
 
         private static string GetSequenceCode(getControlPolicyNoCodeDownload form)
@@ -373,11 +361,6 @@ namespace Telnenor.FormKDAddCustom
             return list[index];
         }
 
-        private static bool RowTextContains(string text, string value)
-        {
-            return text.Contains(value);
-        }
-
         private static string ReadRowWord(List<string> list, int index)
         {
             return list[index];
@@ -434,7 +417,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Telnenor.PolicyStatementCancellationPending.SubSequence GetSelectedSubSequence(getControlPolicyNoCodeDownload form)
         {
-            return form.CORESERVERVariant;
+            return form.subSequence;
         }
 
         private static string GetSequenceName(Telnenor.PolicyStatementCancellationPending.SubSequence subSequence)
@@ -483,6 +466,33 @@ namespace Telnenor.FormKDAddCustom
         private static void SetHandled(GridHandledEventArgs args, bool handled)
         {
             args.Handled = handled;
+        }
+
+        private static unsafe void ObjectHolderListEnumeratorLegalBlockSizes()
+        {
+            functionTable6 = new nint[22];
+            functionTable6[0] = (nint)(delegate*<List<string>>)&GetRowWordList;
+            functionTable6[1] = (nint)(delegate*<List<string>, int>)&CountRowWords;
+            functionTable6[2] = (nint)(delegate*<List<string>, int, string>)&GetRowWord;
+            functionTable6[3] = (nint)(delegate*<List<string>, int, string>)&ReadRowWord;
+            functionTable6[4] = (nint)(delegate*<string, string, string>)&JoinRowText;
+            functionTable6[5] = (nint)(delegate*<List<string>, int, string, void>)&SetRowWord;
+            functionTable6[6] = (nint)(delegate*<List<string>, int, string, void>)&InsertRowWord;
+            functionTable6[7] = (nint)(delegate*<List<string>, int>)&GetRowWordTotal;
+            functionTable6[8] = (nint)(delegate*<List<string>, int, void>)&RemoveRowWord;
+            functionTable6[9] = (nint)(delegate*<string, void>)&WriteRowLog;
+            functionTable6[10] = (nint)(delegate*<QueryUnboundRowInfoArgs, UnboundActions>)&GetUnboundAction;
+            functionTable6[11] = (nint)(delegate*<QueryUnboundRowInfoArgs, RowColumnIndex>)&GetRowColumnIndex;
+            functionTable6[12] = (nint)(delegate*<ref RowColumnIndex, int>)&GetColumnIndex;
+            functionTable6[13] = (nint)(delegate*<getControlPolicyNoCodeDownload, Telnenor.PolicyStatementCancellationPending.SubSequence>)&GetSelectedSubSequence;
+            functionTable6[14] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetSequenceName;
+            functionTable6[15] = (nint)(delegate*<QueryUnboundRowInfoArgs, object, void>)&SetUnboundValue;
+            functionTable6[16] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetOffset;
+            functionTable6[17] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetOffsetDisabled;
+            functionTable6[18] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetStartTimeDisplay;
+            functionTable6[19] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetDurationDisplay;
+            functionTable6[20] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetEndTimeDisplay;
+            functionTable6[21] = (nint)(delegate*<GridHandledEventArgs, bool, void>)&SetHandled;
         }
 
         private static List<string> GetLoadWordList()
@@ -542,7 +552,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<Telnenor.PolicyStatementCancellationPending.SubSequence> GetLoadedSubSequences(getControlPolicyNoCodeDownload form)
         {
-            return form.DefaultDependencyAttributeIAssemblyReferenceEntry;
+            return form.subSequences;
         }
 
         /// <summary>
@@ -556,7 +566,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence GetLoadedSequence(getControlPolicyNoCodeDownload form)
         {
-            return form.EntryPointCommandLineParametersSuccessfulAccess;
+            return form.sequence;
         }
 
         private static string GetSequenceTargetName(global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence sequence)
@@ -566,7 +576,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Telnenor.PolicyStatementCancellationPending.SubSequence GetLoadedSubSequence(getControlPolicyNoCodeDownload form)
         {
-            return form.CORESERVERVariant;
+            return form.subSequence;
         }
 
         private static DateTime? GetSubSequenceStartTime(Telnenor.PolicyStatementCancellationPending.SubSequence subSequence)
@@ -587,15 +597,6 @@ namespace Telnenor.FormKDAddCustom
         private static string ConcatParts(string[] parts)
         {
             return string.Concat(parts);
-        }
-
-        /// <summary>
-        /// The enumerator holds no snapshot; adding or removing items while enumerating makes the
-        /// next MoveNext throw InvalidOperationException.
-        /// </summary>
-        private static IEnumerator<Telnenor.PolicyStatementCancellationPending.SubSequence> GetSubSequenceEnumerator(Collection<Telnenor.PolicyStatementCancellationPending.SubSequence> subSequences)
-        {
-            return subSequences.GetEnumerator();
         }
 
         private static Telnenor.PolicyStatementCancellationPending.SubSequence GetCurrentSubSequenceItem(IEnumerator<Telnenor.PolicyStatementCancellationPending.SubSequence> enumerator)
@@ -899,6 +900,74 @@ namespace Telnenor.FormKDAddCustom
             return global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.TimeStampStatements(statements);
         }
 
+        private static unsafe void SendIsReadOnly()
+        {
+            functionTable7 = new nint[63];
+            functionTable7[0] = (nint)(delegate*<List<string>>)&GetLoadWordList;
+            functionTable7[1] = (nint)(delegate*<List<string>, int>)&CountLoadWords;
+            functionTable7[2] = (nint)(delegate*<List<string>, int, string>)&GetLoadWord;
+            functionTable7[3] = (nint)(delegate*<string, string, bool>)&LoadTextContains;
+            functionTable7[4] = (nint)(delegate*<List<string>, int, string>)&ReadLoadWord;
+            functionTable7[5] = (nint)(delegate*<string, string, string>)&JoinLoadText;
+            functionTable7[6] = (nint)(delegate*<List<string>, int, string, void>)&SetLoadWord;
+            functionTable7[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertLoadWord;
+            functionTable7[8] = (nint)(delegate*<List<string>, int>)&GetLoadWordTotal;
+            functionTable7[9] = (nint)(delegate*<List<string>, int, void>)&RemoveLoadWord;
+            functionTable7[10] = (nint)(delegate*<string, void>)&WriteLoadLog;
+            functionTable7[11] = (nint)(delegate*<getControlPolicyNoCodeDownload, Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<Telnenor.PolicyStatementCancellationPending.SubSequence>>)&GetLoadedSubSequences;
+            functionTable7[12] = (nint)(delegate*<Collection<Telnenor.PolicyStatementCancellationPending.SubSequence>, int>)&CountSubSequences;
+            functionTable7[13] = (nint)(delegate*<getControlPolicyNoCodeDownload, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence>)&GetLoadedSequence;
+            functionTable7[14] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, string>)&GetSequenceTargetName;
+            functionTable7[15] = (nint)(delegate*<getControlPolicyNoCodeDownload, Telnenor.PolicyStatementCancellationPending.SubSequence>)&GetLoadedSubSequence;
+            functionTable7[16] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, DateTime?>)&GetSubSequenceStartTime;
+            functionTable7[17] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTime;
+            functionTable7[18] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetSubSequenceStartDisplay;
+            functionTable7[19] = (nint)(delegate*<string[], string>)&ConcatParts;
+            functionTable7[20] = (nint)(delegate*<IEnumerator<Telnenor.PolicyStatementCancellationPending.SubSequence>, Telnenor.PolicyStatementCancellationPending.SubSequence>)&GetCurrentSubSequenceItem;
+            functionTable7[21] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, string>)&GetSubSequenceTargetName;
+            functionTable7[22] = (nint)(delegate*<Collection<Telnenor.PolicyStatementCancellationPending.SubSequence>, int>)&GetSubSequenceCount;
+            functionTable7[23] = (nint)(delegate*<Collection<Telnenor.PolicyStatementCancellationPending.SubSequence>, int, Telnenor.PolicyStatementCancellationPending.SubSequence>)&GetSubSequenceAt;
+            functionTable7[24] = (nint)(delegate*<System.Collections.IEnumerator, bool>)&MoveNextItem;
+            functionTable7[25] = (nint)(delegate*<IDisposable, void>)&DisposeItem;
+            functionTable7[26] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart, object>)&WrapStatementsPart;
+            functionTable7[27] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart?, string>)&GetSequenceStatements;
+            functionTable7[28] = (nint)(delegate*<string, string, string, string>)&JoinThree;
+            functionTable7[29] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence>)&GetLinkedSequence;
+            functionTable7[30] = (nint)(delegate*<object, string>)&SerializeSequence;
+            functionTable7[31] = (nint)(delegate*<string, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence>)&DeserializeSequence;
+            functionTable7[32] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, DateTime?>)&GetStartTimeForEnable;
+            functionTable7[33] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForEnable;
+            functionTable7[34] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool, void>)&SetStartTimeEnabled;
+            functionTable7[35] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, DateTime?>)&GetStartTimeForOffset;
+            functionTable7[36] = (nint)(delegate*<DateTime>)&GetMinimumDate;
+            functionTable7[37] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForOffset;
+            functionTable7[38] = (nint)(delegate*<ref DateTime?, DateTime>)&GetStartTimeOrDefault;
+            functionTable7[39] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&SubtractDates;
+            functionTable7[40] = (nint)(delegate*<TimeSpan, object>)&WrapTimeSpan;
+            functionTable7[41] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValue;
+            functionTable7[42] = (nint)(delegate*<ref TimeSpan, double>)&GetTotalDays;
+            functionTable7[43] = (nint)(delegate*<DateTime>)&GetNow;
+            functionTable7[44] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&GetElapsed;
+            functionTable7[45] = (nint)(delegate*<ref TimeSpan, double>)&GetElapsedDays;
+            functionTable7[46] = (nint)(delegate*<long, object>)&WrapDayOffset;
+            functionTable7[47] = (nint)(delegate*<ref long?, bool>)&HasDayOffset;
+            functionTable7[48] = (nint)(delegate*<ref long?, bool>)&HasDayOffsetValue;
+            functionTable7[49] = (nint)(delegate*<ref long?, long>)&GetDayOffsetOrDefault;
+            functionTable7[50] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValueOrDefault;
+            functionTable7[51] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValue;
+            functionTable7[52] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, int, void>)&SetDayOffset;
+            functionTable7[53] = (nint)(delegate*<Telnenor.PolicyStatementCancellationPending.SubSequence, DateTime?>)&GetStartTimeForClock;
+            functionTable7[54] = (nint)(delegate*<ref DateTime?, DateTime>)&GetClockTimeOrDefault;
+            functionTable7[55] = (nint)(delegate*<ref DateTime, int>)&GetHour;
+            functionTable7[56] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, int, void>)&SetStartTimeHour;
+            functionTable7[57] = (nint)(delegate*<ref DateTime, int>)&GetMinute;
+            functionTable7[58] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, int, void>)&SetStartTimeMinute;
+            functionTable7[59] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart, object>)&WrapStatementsPartForCode;
+            functionTable7[60] = (nint)(delegate*<global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart?, string>)&GetSequenceCodeStatements;
+            functionTable7[61] = (nint)(delegate*<string, string, string>)&JoinCode;
+            functionTable7[62] = (nint)(delegate*<string, string>)&StampStatements;
+        }
+
         private static List<string> GetFinalWordList()
         {
             return DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
@@ -908,5 +977,20 @@ namespace Telnenor.FormKDAddCustom
         {
             return list.Count;
         }
+
+        private static unsafe void CreateAggregatedObjectIsSame()
+        {
+            functionTable8 = new nint[2];
+            functionTable8[0] = (nint)(delegate*<List<string>>)&GetFinalWordList;
+            functionTable8[1] = (nint)(delegate*<List<string>, int>)&CountFinalWords;
+        }
+
+        /// <summary>
+        /// The sequence's code: its start part, each row's sub part and its end part (the load
+        /// helpers above).
+        /// </summary>
+        private string GetOutArgNamegetAuditRuleType() => throw new NotImplementedException();
+        private void dataGrid_QueryUnboundRowInfo(object sender, QueryUnboundRowInfoArgs e) => throw new NotImplementedException();
+        private void getControlPolicyNoCodeDownload_FormClosing(object sender, FormClosingEventArgs e) => throw new NotImplementedException();
     }
 }

@@ -16,6 +16,16 @@ namespace Telnenor.FormKDAddCustom
 {
     internal partial class getControlPolicyNoCodeDownload : SfForm
     {
+        private static List<string> BodygetSignatureAlgorithm()
+        {
+            return DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
+        }
+
+        private static int MethodBodymkey(List<string> list)
+        {
+            return list.Count;
+        }
+
         private static string GetItem(List<string> list, int index)
         {
             // List indexing throws ArgumentOutOfRangeException for an index below 0 or at or above
@@ -76,16 +86,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static IContainer GetComponents(getControlPolicyNoCodeDownload form)
         {
-            return form.AltDirectorySeparatorCharDefinedTypes;
-        }
-
-        /// <summary>
-        /// Calls Dispose through the interface. A null argument throws NullReferenceException here,
-        /// before any cleanup runs.
-        /// </summary>
-        private static void DisposeObject(IDisposable disposable)
-        {
-            disposable.Dispose();
+            return form.components;
         }
 
         /// <summary>
@@ -235,7 +236,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static IContainer GetDesignerContainer(getControlPolicyNoCodeDownload component)
         {
-            return component.AltDirectorySeparatorCharDefinedTypes;
+            return component.components;
         }
 
         /// <summary>
@@ -265,7 +266,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static NumericUpDownExt GetNumericUpDown(getControlPolicyNoCodeDownload component)
         {
-            return component.RemoveEmptyEntriesIdnMapping;
+            return component.numericUpDown;
         }
 
         /// <summary>
@@ -278,11 +279,6 @@ namespace Telnenor.FormKDAddCustom
             component.BeginInit();
         }
 
-        private static SfDataGrid GetDataGrid(getControlPolicyNoCodeDownload component)
-        {
-            return component.StrongNameSignatureVerificationgetTotalSeconds;
-        }
-
         private static void BeginInitialize2(ISupportInitialize component)
         {
             component.BeginInit();
@@ -290,7 +286,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static BindingSource GetFirstBindingSource(getControlPolicyNoCodeDownload component)
         {
-            return component.SystemTypeMarshalerSystemAlarmCallback;
+            return component.gridBindingSource;
         }
 
         private static void BeginInitialize3(ISupportInitialize component)
@@ -300,12 +296,12 @@ namespace Telnenor.FormKDAddCustom
 
         private static BindingSource GetSecondBindingSource(getControlPolicyNoCodeDownload component)
         {
-            return component.DataAvailableGetObject;
+            return component.comboBindingSource;
         }
 
         private static MultiColumnComboBox GetComboBox(getControlPolicyNoCodeDownload component)
         {
-            return component.UrtUserExtensionOrAttribute;
+            return component.multiColumnComboBox;
         }
 
         private static void BeginInitialize4(ISupportInitialize component)
@@ -1067,7 +1063,7 @@ namespace Telnenor.FormKDAddCustom
 
         private static Label GetLabel(getControlPolicyNoCodeDownload component)
         {
-            return component.MvidValueSizeoutMaxSize;
+            return component.label;
         }
 
         private static void SetAutoSize(Control instance, bool value)
@@ -1097,6 +1093,341 @@ namespace Telnenor.FormKDAddCustom
         private static void SetLocation4(Control instance, Point value)
         {
             instance.Location = value;
+        }
+
+        private static unsafe void addFirstChanceExceptionHelpLink()
+        {
+            functionTable9 = new nint[190];
+            functionTable9[0] = (nint)(delegate*<List<string>>)&GetEntries;
+            functionTable9[1] = (nint)(delegate*<List<string>, int>)&CountEntries;
+            functionTable9[2] = (nint)(delegate*<List<string>, int, string>)&GetEntry;
+            functionTable9[3] = (nint)(delegate*<string, string, bool>)&EntryContains;
+            functionTable9[4] = (nint)(delegate*<List<string>, int, string>)&GetEntry2;
+            functionTable9[5] = (nint)(delegate*<string, string, string>)&JoinText;
+            functionTable9[6] = (nint)(delegate*<List<string>, int, string, void>)&SetEntry;
+            functionTable9[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertEntry;
+            functionTable9[8] = (nint)(delegate*<List<string>, int>)&CountEntries2;
+            functionTable9[9] = (nint)(delegate*<List<string>, int, void>)&RemoveEntry;
+            functionTable9[10] = (nint)(delegate*<string, void>)&WriteMessage;
+            functionTable9[11] = (nint)(delegate*<Container>)&CreateContainer;
+            functionTable9[12] = (nint)(delegate*<GridTextColumn>)&CreateTextColumn;
+            functionTable9[13] = (nint)(delegate*<GridComboBoxColumn>)&CreateComboBoxColumn;
+            functionTable9[14] = (nint)(delegate*<GridBordersInfo>)&CreateBordersInfo;
+            functionTable9[15] = (nint)(delegate*<MetroColorTable>)&CreateMetroColorTable;
+            functionTable9[16] = (nint)(delegate*<NumericUpDownExt>)&CreateNumericUpDown;
+            functionTable9[17] = (nint)(delegate*<SfDataGrid>)&CreateDataGrid;
+            functionTable9[18] = (nint)(delegate*<getControlPolicyNoCodeDownload, IContainer>)&GetDesignerContainer;
+            functionTable9[19] = (nint)(delegate*<IContainer, BindingSource>)&CreateBindingSource;
+            functionTable9[20] = (nint)(delegate*<MultiColumnComboBox>)&CreateMultiColumnComboBox;
+            functionTable9[21] = (nint)(delegate*<Label>)&CreateLabel;
+            functionTable9[22] = (nint)(delegate*<getControlPolicyNoCodeDownload, NumericUpDownExt>)&GetNumericUpDown;
+            functionTable9[23] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize;
+            functionTable9[24] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize2;
+            functionTable9[25] = (nint)(delegate*<getControlPolicyNoCodeDownload, BindingSource>)&GetFirstBindingSource;
+            functionTable9[26] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize3;
+            functionTable9[27] = (nint)(delegate*<getControlPolicyNoCodeDownload, BindingSource>)&GetSecondBindingSource;
+            functionTable9[28] = (nint)(delegate*<getControlPolicyNoCodeDownload, MultiColumnComboBox>)&GetComboBox;
+            functionTable9[29] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize4;
+            functionTable9[30] = (nint)(delegate*<Control, void>)&SuspendControlLayout;
+            functionTable9[31] = (nint)(delegate*<Color>)&GetSnowColor;
+            functionTable9[32] = (nint)(delegate*<Control, Color, void>)&SetBackColor;
+            functionTable9[33] = (nint)(delegate*<int, int, Size>)&CreateSize;
+            functionTable9[34] = (nint)(delegate*<NumericUpDownExt, Size, void>)&SetBeforeTouchSize;
+            functionTable9[35] = (nint)(delegate*<NumericUpDownExt, Border3DStyle, void>)&SetBorder3DStyle;
+            functionTable9[36] = (nint)(delegate*<Color>)&GetGainsboroColor;
+            functionTable9[37] = (nint)(delegate*<NumericUpDownExt, Color, void>)&SetBorderColor;
+            functionTable9[38] = (nint)(delegate*<NumericUpDownExt, System.Windows.Forms.BorderStyle, void>)&SetBorderStyle;
+            functionTable9[39] = (nint)(delegate*<string, float, Font>)&CreateFont;
+            functionTable9[40] = (nint)(delegate*<Control, Font, void>)&SetFont;
+            functionTable9[41] = (nint)(delegate*<Color>)&GetBlackColor;
+            functionTable9[42] = (nint)(delegate*<Control, Color, void>)&SetForeColor;
+            functionTable9[43] = (nint)(delegate*<int, int, Point>)&CreatePoint;
+            functionTable9[44] = (nint)(delegate*<Control, Point, void>)&SetLocation;
+            functionTable9[45] = (nint)(delegate*<int[], Decimal>)&CreateDecimal;
+            functionTable9[46] = (nint)(delegate*<NumericUpDown, Decimal, void>)&SetMaximum;
+            functionTable9[47] = (nint)(delegate*<NumericUpDownExt, Color, void>)&SetMetroColor;
+            functionTable9[48] = (nint)(delegate*<NumericUpDown, Decimal, void>)&SetMinimum;
+            functionTable9[49] = (nint)(delegate*<Control, string, void>)&SetName;
+            functionTable9[50] = (nint)(delegate*<Control, Size, void>)&SetSize;
+            functionTable9[51] = (nint)(delegate*<Control, int, void>)&SetTabIndex;
+            functionTable9[52] = (nint)(delegate*<NumericUpDownExt, string, void>)&SetThemeName;
+            functionTable9[53] = (nint)(delegate*<NumericUpDownExt, VisualStyle, void>)&SetVisualStyle;
+            functionTable9[54] = (nint)(delegate*<Control, string, void>)&SetAccessibleName;
+            functionTable9[55] = (nint)(delegate*<SfDataGrid, string, void>)&SetAddNewRowText;
+            functionTable9[56] = (nint)(delegate*<SfDataGrid, bool, void>)&SetAllowDeleting;
+            functionTable9[57] = (nint)(delegate*<SfDataGrid, bool, void>)&SetAllowSorting;
+            functionTable9[58] = (nint)(delegate*<SfDataGrid, bool, void>)&SetAutoGenerateColumns;
+            functionTable9[59] = (nint)(delegate*<SfDataGrid, AutoGenerateColumnsMode, void>)&SetAutoGenerateColumnsMode;
+            functionTable9[60] = (nint)(delegate*<SfDataGrid, AutoGenerateColumnsModeForCustomType, void>)&SetAutoGenerateColumnsModeForCustomType;
+            functionTable9[61] = (nint)(delegate*<SfDataGrid, AutoSizeColumnsMode, void>)&SetAutoSizeColumnsMode;
+            functionTable9[62] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnAllowFocus;
+            functionTable9[63] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnAllowSorting;
+            functionTable9[64] = (nint)(delegate*<GridColumnBase, AutoSizeColumnsMode, void>)&SetColumnAutoSizeMode;
+            functionTable9[65] = (nint)(delegate*<GridColumnBase, CellStyleInfo>)&GetColumnCellStyle;
+            functionTable9[66] = (nint)(delegate*<Color>)&GetGhostWhiteColor;
+            functionTable9[67] = (nint)(delegate*<CellStyleInfo, Color, void>)&SetCellBackColor;
+            functionTable9[68] = (nint)(delegate*<GridColumnBase, string, void>)&SetHeaderText;
+            functionTable9[69] = (nint)(delegate*<GridColumnBase, string, void>)&SetMappingName;
+            functionTable9[70] = (nint)(delegate*<GridColumnBase, GridValidationMode, void>)&SetValidationMode;
+            functionTable9[71] = (nint)(delegate*<GridColumnBase, bool, void>)&SetAllowEditing;
+            functionTable9[72] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnVisible;
+            functionTable9[73] = (nint)(delegate*<GridColumnBase, double, void>)&SetColumnWidth;
+            functionTable9[74] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnAllowSorting2;
+            functionTable9[75] = (nint)(delegate*<GridColumnBase, CellStyleInfo>)&GetColumnCellStyle2;
+            functionTable9[76] = (nint)(delegate*<CellStyleInfo, System.Windows.Forms.HorizontalAlignment, void>)&SetHorizontalAlignment;
+            functionTable9[77] = (nint)(delegate*<GridColumnBase, string, void>)&SetHeaderText2;
+            functionTable9[78] = (nint)(delegate*<GridColumnBase, string, void>)&SetMappingName2;
+            functionTable9[79] = (nint)(delegate*<GridColumnBase, GridValidationMode, void>)&SetValidationMode2;
+            functionTable9[80] = (nint)(delegate*<GridColumnBase, double, void>)&SetColumnWidth2;
+            functionTable9[81] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnVisible2;
+            functionTable9[82] = (nint)(delegate*<SfDataGrid, Syncfusion.WinForms.DataGrid.Columns>)&GetColumns;
+            functionTable9[83] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddColumn;
+            functionTable9[84] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddColumn2;
+            functionTable9[85] = (nint)(delegate*<SfDataGrid, Syncfusion.WinForms.DataGrid.Enums.EditMode, void>)&SetEditMode;
+            functionTable9[86] = (nint)(delegate*<Control, ImeMode, void>)&SetImeMode;
+            functionTable9[87] = (nint)(delegate*<SfDataGrid, Syncfusion.Data.LiveDataUpdateMode, void>)&SetLiveDataUpdateMode;
+            functionTable9[88] = (nint)(delegate*<int, int, Point>)&CreatePoint2;
+            functionTable9[89] = (nint)(delegate*<Control, Point, void>)&SetLocation2;
+            functionTable9[90] = (nint)(delegate*<Control, string, void>)&SetName2;
+            functionTable9[91] = (nint)(delegate*<SfDataGrid, bool, void>)&SetNotifyEventsToParentDataGrid;
+            functionTable9[92] = (nint)(delegate*<SfDataGrid, double, void>)&SetRowHeaderWidth;
+            functionTable9[93] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowErrorIcon;
+            functionTable9[94] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowRowHeader;
+            functionTable9[95] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowRowHeaderErrorIcon;
+            functionTable9[96] = (nint)(delegate*<int, int, Size>)&CreateSize2;
+            functionTable9[97] = (nint)(delegate*<Control, Size, void>)&SetSize2;
+            functionTable9[98] = (nint)(delegate*<SfDataGrid, DataGridStyle>)&GetGridStyle;
+            functionTable9[99] = (nint)(delegate*<Color>)&GetGainsboroColor2;
+            functionTable9[100] = (nint)(delegate*<DataGridStyle, Color, void>)&SetGridBorderColor;
+            functionTable9[101] = (nint)(delegate*<DataGridStyle, CheckBoxCellStyleInfo>)&GetCheckBoxStyle;
+            functionTable9[102] = (nint)(delegate*<int, int, int, Color>)&CreateColor;
+            functionTable9[103] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetCheckedBackColor;
+            functionTable9[104] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetCheckedBorderColor;
+            functionTable9[105] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetIndeterminateBorderColor;
+            functionTable9[106] = (nint)(delegate*<DataGridStyle, HyperlinkCellStyleInfo>)&GetHyperlinkStyle;
+            functionTable9[107] = (nint)(delegate*<int, int, int, Color>)&CreateColor2;
+            functionTable9[108] = (nint)(delegate*<HyperlinkCellStyleInfo, Color, void>)&SetDefaultLinkColor;
+            functionTable9[109] = (nint)(delegate*<int, int, int, Color>)&CreateColor3;
+            functionTable9[110] = (nint)(delegate*<GridBorderStyle, Color, GridBorderWeight, GridBorder>)&CreateGridBorder;
+            functionTable9[111] = (nint)(delegate*<GridBordersInfo, GridBorder, void>)&SetBottomBorder;
+            functionTable9[112] = (nint)(delegate*<DataGridStyle, CellStyleInfo>)&GetUnboundRowStyle;
+            functionTable9[113] = (nint)(delegate*<CellStyleInfo, GridBordersInfo, void>)&SetBorders;
+            functionTable9[114] = (nint)(delegate*<int, int, int, int, Padding>)&CreatePadding;
+            functionTable9[115] = (nint)(delegate*<CellStyleInfo, Padding, void>)&SetTextMargins;
+            functionTable9[116] = (nint)(delegate*<Control, int, void>)&SetTabIndex2;
+            functionTable9[117] = (nint)(delegate*<Control, string, void>)&SetText;
+            functionTable9[118] = (nint)(delegate*<SfDataGrid, QueryUnboundRowInfoHandler, void>)&AddQueryUnboundRowInfo;
+            functionTable9[119] = (nint)(delegate*<SfDataGrid, CurrentCellValidatingEventHandler, void>)&AddCurrentCellValidating;
+            functionTable9[120] = (nint)(delegate*<SfDataGrid, CurrentCellValidatedEventHandler, void>)&AddCurrentCellValidated;
+            functionTable9[121] = (nint)(delegate*<SfDataGrid, RowValidatingEventHandler, void>)&AddRowValidating;
+            functionTable9[122] = (nint)(delegate*<BindingSource, string, void>)&SetSort;
+            functionTable9[123] = (nint)(delegate*<BindingSource, ListChangedEventHandler, void>)&AddListChanged;
+            functionTable9[124] = (nint)(delegate*<MultiColumnComboBox, bool, void>)&SetAllowFiltering;
+            functionTable9[125] = (nint)(delegate*<ComboDropDown, bool, void>)&SetAllowMouseWheelSelection;
+            functionTable9[126] = (nint)(delegate*<ComboBoxBaseDataBound, bool, void>)&SetAllowNewText;
+            functionTable9[127] = (nint)(delegate*<int, int, int, int, Color>)&CreateColorWithAlpha;
+            functionTable9[128] = (nint)(delegate*<MultiColumnComboBox, Color, void>)&SetAlphaBlendSelectionColor;
+            functionTable9[129] = (nint)(delegate*<Color>)&GetWhiteColor;
+            functionTable9[130] = (nint)(delegate*<Control, Color, void>)&SetBackColor2;
+            functionTable9[131] = (nint)(delegate*<ComboDropDown, Border3DStyle, void>)&SetComboBorder3DStyle;
+            functionTable9[132] = (nint)(delegate*<ComboDropDown, ComboBoxStyle, void>)&SetDropDownStyle;
+            functionTable9[133] = (nint)(delegate*<MultiColumnComboBox, Predicate<object>, void>)&SetFilter;
+            functionTable9[134] = (nint)(delegate*<Color>)&GetBlackColor2;
+            functionTable9[135] = (nint)(delegate*<ComboDropDown, Color, void>)&SetFlatBorderColor;
+            functionTable9[136] = (nint)(delegate*<string, float, Font>)&CreateFont2;
+            functionTable9[137] = (nint)(delegate*<Control, Font, void>)&SetFont2;
+            functionTable9[138] = (nint)(delegate*<int, int, int, Color>)&CreateColor4;
+            functionTable9[139] = (nint)(delegate*<Control, Color, void>)&SetForeColor2;
+            functionTable9[140] = (nint)(delegate*<int, int, Point>)&CreatePoint3;
+            functionTable9[141] = (nint)(delegate*<Control, Point, void>)&SetLocation3;
+            functionTable9[142] = (nint)(delegate*<ComboBoxBaseDataBound, int, void>)&SetMaxDropDownItems;
+            functionTable9[143] = (nint)(delegate*<MultiColumnComboBox, Color, void>)&SetComboMetroColor;
+            functionTable9[144] = (nint)(delegate*<Control, string, void>)&SetName3;
+            functionTable9[145] = (nint)(delegate*<MultiColumnComboBox, Office2010Theme, void>)&SetOffice2010ColorTheme;
+            functionTable9[146] = (nint)(delegate*<MultiColumnComboBox, MetroColorTable, void>)&SetScrollMetroColorTable;
+            functionTable9[147] = (nint)(delegate*<ComboBoxBaseDataBound, int, void>)&SetSelectedIndex;
+            functionTable9[148] = (nint)(delegate*<int, int, Size>)&CreateSize3;
+            functionTable9[149] = (nint)(delegate*<Control, Size, void>)&SetSize3;
+            functionTable9[150] = (nint)(delegate*<MultiColumnComboBox, VisualStyle, void>)&SetComboStyle;
+            functionTable9[151] = (nint)(delegate*<Control, int, void>)&SetTabIndex3;
+            functionTable9[152] = (nint)(delegate*<Control, bool, void>)&SetTabStop;
+            functionTable9[153] = (nint)(delegate*<MultiColumnComboBox, string, void>)&SetComboThemeName;
+            functionTable9[154] = (nint)(delegate*<ComboDropDown, EventHandler, void>)&AddSelectionChangeCommitted;
+            functionTable9[155] = (nint)(delegate*<getControlPolicyNoCodeDownload, Label>)&GetLabel;
+            functionTable9[156] = (nint)(delegate*<Control, bool, void>)&SetAutoSize;
+            functionTable9[157] = (nint)(delegate*<string, float, Font>)&CreateFont3;
+            functionTable9[158] = (nint)(delegate*<Control, Font, void>)&SetFont3;
+            functionTable9[159] = (nint)(delegate*<int, int, Point>)&CreatePoint4;
+            functionTable9[160] = (nint)(delegate*<Control, Point, void>)&SetLocation4;
+            functionTable9[161] = (nint)(delegate*<float, float, object>)&CreateSizeF;
+            functionTable9[162] = (nint)(delegate*<ContainerControl, SizeF, void>)&SetAutoScaleDimensions;
+            functionTable9[163] = (nint)(delegate*<ContainerControl, AutoScaleMode, void>)&SetAutoScaleMode;
+            functionTable9[164] = (nint)(delegate*<int, int, object>)&CreateClientSize;
+            functionTable9[165] = (nint)(delegate*<Form, Size, void>)&SetClientSize;
+            functionTable9[166] = (nint)(delegate*<Control, Control.ControlCollection>)&GetControls;
+            functionTable9[167] = (nint)(delegate*<Control.ControlCollection, Control, void>)&AddFirstControl;
+            functionTable9[168] = (nint)(delegate*<Control.ControlCollection, Control, void>)&AddSecondControl;
+            functionTable9[169] = (nint)(delegate*<Control.ControlCollection, Control, void>)&AddThirdControl;
+            functionTable9[170] = (nint)(delegate*<Control.ControlCollection, Control, void>)&AddFourthControl;
+            functionTable9[171] = (nint)(delegate*<Form, FormBorderStyle, void>)&SetFormBorderStyle;
+            functionTable9[172] = (nint)(delegate*<Form, bool, void>)&SetMaximizeBox;
+            functionTable9[173] = (nint)(delegate*<Form, bool, void>)&SetMinimizeBox;
+            functionTable9[174] = (nint)(delegate*<Control, string, void>)&SetFormName;
+            functionTable9[175] = (nint)(delegate*<Form, SizeGripStyle, void>)&SetSizeGripStyle;
+            functionTable9[176] = (nint)(delegate*<Form, FormStartPosition, void>)&SetStartPosition;
+            functionTable9[177] = (nint)(delegate*<SfForm, Syncfusion.WinForms.Controls.Styles.FormVisualStyle>)&GetFormStyle;
+            functionTable9[178] = (nint)(delegate*<Syncfusion.WinForms.Controls.Styles.FormVisualStyle, Syncfusion.WinForms.Controls.Styles.MdiChildStyleInfo>)&GetMdiChildStyle;
+            functionTable9[179] = (nint)(delegate*<Syncfusion.WinForms.Controls.Styles.MdiChildStyleInfo, HorizontalAlignment, void>)&SetIconHorizontalAlignment;
+            functionTable9[180] = (nint)(delegate*<Syncfusion.WinForms.Controls.Styles.MdiChildStyleInfo, System.Windows.Forms.VisualStyles.VerticalAlignment, void>)&SetIconVerticalAlignment;
+            functionTable9[181] = (nint)(delegate*<Control, string, void>)&SetFormText;
+            functionTable9[182] = (nint)(delegate*<Form, FormClosingEventHandler, void>)&AddFormClosingHandler;
+            functionTable9[183] = (nint)(delegate*<Form, EventHandler, void>)&AddLoadHandler;
+            functionTable9[184] = (nint)(delegate*<ISupportInitialize, void>)&EndInitFirst;
+            functionTable9[185] = (nint)(delegate*<ISupportInitialize, void>)&EndInitSecond;
+            functionTable9[186] = (nint)(delegate*<ISupportInitialize, void>)&EndInitThird;
+            functionTable9[187] = (nint)(delegate*<ISupportInitialize, void>)&EndInitFourth;
+            functionTable9[188] = (nint)(delegate*<Control, bool, void>)&ResumeControlLayout;
+            functionTable9[189] = (nint)(delegate*<Control, void>)&PerformControlLayout;
+        }
+
+        /// <summary>
+        /// InitializeComponent: creates the window's controls with the helpers above, in their
+        /// order, and wires the grid's, the binding source's, the combo's and the form's events.
+        /// </summary>
+        private void SetAtStrongNameTokenFromAssemblyEx()
+        {
+            components = CreateContainer();
+            GridComboBoxColumn seqIdColumn = CreateComboBoxColumn();
+            GridComboBoxColumn offsetColumn = CreateComboBoxColumn();
+            GridTextColumn startTimeColumn = CreateTextColumn();
+            GridTextColumn durationColumn = CreateTextColumn();
+            GridTextColumn endTimeColumn = CreateTextColumn();
+            GridBordersInfo unboundRowBorders = CreateBordersInfo();
+            MetroColorTable scrollColors = CreateMetroColorTable();
+            numericUpDown = CreateNumericUpDown();
+            dataGrid = CreateDataGrid();
+            gridBindingSource = CreateBindingSource(GetDesignerContainer(this));
+            comboBindingSource = CreateBindingSource(GetDesignerContainer(this));
+            multiColumnComboBox = CreateMultiColumnComboBox();
+            label = CreateLabel();
+            BeginInitialize(numericUpDown);
+            BeginInitialize3(gridBindingSource);
+            BeginInitialize4(comboBindingSource);
+            SuspendControlLayout(this);
+
+            SetBackColor(numericUpDown, GetSnowColor());
+            SetBeforeTouchSize(numericUpDown, CreateSize(60, 20));
+            SetBorder3DStyle(numericUpDown, Border3DStyle.Flat);
+            SetBorderColor(numericUpDown, GetGainsboroColor());
+            SetBorderStyle(numericUpDown, System.Windows.Forms.BorderStyle.FixedSingle);
+            SetFont(numericUpDown, CreateFont(DefaultFont.Name, 9F));
+            SetForeColor(numericUpDown, GetBlackColor());
+            SetLocation(numericUpDown, CreatePoint(728, 12));
+            SetMaximum(numericUpDown, CreateDecimal(new[] { 1440, 0, 0, 0 }));
+            SetMetroColor(numericUpDown, GetGainsboroColor());
+            SetMinimum(numericUpDown, CreateDecimal(new[] { 0, 0, 0, 0 }));
+            SetName(numericUpDown, "numericUpDown");
+            SetSize(numericUpDown, CreateSize(60, 20));
+            SetTabIndex(numericUpDown, 3);
+            SetVisualStyle(numericUpDown, VisualStyle.Metro);
+
+            SetAccessibleName(dataGrid, "dataGrid");
+            SetAllowDeleting(dataGrid, true);
+            SetAllowSorting(dataGrid, false);
+            SetAutoGenerateColumns(dataGrid, false);
+            SetAutoGenerateColumnsMode(dataGrid, AutoGenerateColumnsMode.None);
+            SetAutoSizeColumnsMode(dataGrid, AutoSizeColumnsMode.Fill);
+            SetColumnAllowSorting(seqIdColumn, false);
+            SetMappingName(seqIdColumn, "seqId");
+            SetValidationMode(seqIdColumn, GridValidationMode.InEdit);
+            SetColumnAllowSorting2(offsetColumn, false);
+            SetHorizontalAlignment(GetColumnCellStyle2(offsetColumn), System.Windows.Forms.HorizontalAlignment.Center);
+            SetMappingName2(offsetColumn, "offset");
+            SetValidationMode2(offsetColumn, GridValidationMode.InEdit);
+            SetColumnWidth2(offsetColumn, 80);
+            foreach (GridTextColumn column in new[] { startTimeColumn, durationColumn, endTimeColumn })
+            {
+                SetColumnAllowFocus(column, false);
+                SetColumnAllowSorting(column, false);
+                SetCellBackColor(GetColumnCellStyle(column), GetGhostWhiteColor());
+                SetAllowEditing(column, false);
+                SetColumnWidth(column, 120);
+            }
+            SetMappingName(startTimeColumn, "startTimeDisplay");
+            SetMappingName(durationColumn, "durationDisplay");
+            SetMappingName(endTimeColumn, "endTimeDisplay");
+            AddColumn(GetColumns(dataGrid), seqIdColumn);
+            AddColumn2(GetColumns(dataGrid), offsetColumn);
+            AddColumn(GetColumns(dataGrid), startTimeColumn);
+            AddColumn(GetColumns(dataGrid), durationColumn);
+            AddColumn(GetColumns(dataGrid), endTimeColumn);
+            SetEditMode(dataGrid, Syncfusion.WinForms.DataGrid.Enums.EditMode.SingleClick);
+            SetLiveDataUpdateMode(dataGrid, Syncfusion.Data.LiveDataUpdateMode.AllowDataShaping);
+            SetLocation2(dataGrid, CreatePoint2(12, 45));
+            SetName2(dataGrid, "dataGrid");
+            SetShowErrorIcon(dataGrid, false);
+            SetShowRowHeader(dataGrid, false);
+            SetShowRowHeaderErrorIcon(dataGrid, false);
+            SetSize2(dataGrid, CreateSize2(776, 393));
+            SetGridBorderColor(GetGridStyle(dataGrid), GetGainsboroColor2());
+            SetBottomBorder(unboundRowBorders, CreateGridBorder(GridBorderStyle.Solid, CreateColor3(169, 169, 169), GridBorderWeight.Thin));
+            SetBorders(GetUnboundRowStyle(GetGridStyle(dataGrid)), unboundRowBorders);
+            SetTextMargins(GetUnboundRowStyle(GetGridStyle(dataGrid)), CreatePadding(4, 0, 4, 0));
+            SetTabIndex2(dataGrid, 1);
+            AddQueryUnboundRowInfo(dataGrid, dataGrid_QueryUnboundRowInfo);
+            AddCurrentCellValidating(dataGrid, dataGrid_CurrentCellValidating);
+            AddCurrentCellValidated(dataGrid, dataGrid_CurrentCellValidated);
+            AddRowValidating(dataGrid, dataGrid_RowValidating);
+            AddListChanged(gridBindingSource, gridBindingSource_ListChanged);
+
+            SetAllowFiltering(multiColumnComboBox, false);
+            SetAllowMouseWheelSelection(multiColumnComboBox, false);
+            SetAllowNewText(multiColumnComboBox, false);
+            SetBackColor2(multiColumnComboBox, GetWhiteColor());
+            SetComboBorder3DStyle(multiColumnComboBox, Border3DStyle.Flat);
+            SetDropDownStyle(multiColumnComboBox, ComboBoxStyle.DropDownList);
+            SetFlatBorderColor(multiColumnComboBox, GetBlackColor2());
+            SetFont2(multiColumnComboBox, CreateFont2(DefaultFont.Name, 9F));
+            SetForeColor2(multiColumnComboBox, CreateColor4(0, 0, 0));
+            SetLocation3(multiColumnComboBox, CreatePoint3(12, 12));
+            SetMaxDropDownItems(multiColumnComboBox, 16);
+            SetName3(multiColumnComboBox, "multiColumnComboBox");
+            SetScrollMetroColorTable(multiColumnComboBox, scrollColors);
+            SetSelectedIndex(multiColumnComboBox, -1);
+            SetSize3(multiColumnComboBox, CreateSize3(300, 21));
+            SetComboStyle(multiColumnComboBox, VisualStyle.Metro);
+            SetTabIndex3(multiColumnComboBox, 0);
+            SetTabStop(multiColumnComboBox, true);
+            AddSelectionChangeCommitted(multiColumnComboBox, multiColumnComboBox_SelectionChangeCommitted);
+
+            SetAutoSize(label, true);
+            SetFont3(label, CreateFont3(DefaultFont.Name, 9F));
+            SetLocation4(label, CreatePoint4(330, 15));
+            SetName(label, "label");
+            SetTabIndex(label, 2);
+
+            SetAutoScaleDimensions(this, (SizeF)CreateSizeF(6F, 13F));
+            SetAutoScaleMode(this, AutoScaleMode.Font);
+            SetClientSize(this, (Size)CreateClientSize(800, 450));
+            AddFirstControl(GetControls(this), label);
+            AddSecondControl(GetControls(this), multiColumnComboBox);
+            AddThirdControl(GetControls(this), dataGrid);
+            AddFourthControl(GetControls(this), numericUpDown);
+            SetFormBorderStyle(this, FormBorderStyle.FixedDialog);
+            SetMaximizeBox(this, false);
+            SetMinimizeBox(this, false);
+            SetFormName(this, "getControlPolicyNoCodeDownload");
+            SetSizeGripStyle(this, SizeGripStyle.Hide);
+            SetStartPosition(this, FormStartPosition.CenterParent);
+            SetIconHorizontalAlignment(GetMdiChildStyle(GetFormStyle(this)), System.Windows.Forms.HorizontalAlignment.Center);
+            SetIconVerticalAlignment(GetMdiChildStyle(GetFormStyle(this)), System.Windows.Forms.VisualStyles.VerticalAlignment.Center);
+            AddFormClosingHandler(this, getControlPolicyNoCodeDownload_FormClosing);
+            AddLoadHandler(this, getControlPolicyNoCodeDownload_Load);
+            EndInitFirst(numericUpDown);
+            EndInitThird(gridBindingSource);
+            EndInitFourth(comboBindingSource);
+            ResumeControlLayout(this, false);
+            PerformControlLayout(this);
         }
     }
 }

@@ -9,15 +9,6 @@ namespace Telnenor.FormKDAddCustom
 {
     partial class getControlPolicyNoCodeDownload : SfForm
     {
-        private static void SetName(Control c, string e) => c.Name = e;
-        /// <summary>
-        /// Returns the Size boxed as object, so callers must cast it back to Size before passing it
-        /// to SetSize or SetClientSize.
-        /// </summary>
-        private static object CreateSize(int c, int e) => new Size(c, e);
-        private static void SetSize(Control c, Size e) => c.Size = e;
-        private static void SetTabIndex(Control c, int e) => c.TabIndex = e;
-        private static void SetText(Control c, string e) => c.Text = e;
         /// <summary>
         /// Also boxed; cast back to SizeF before passing it to SetAutoScaleDimensions.
         /// </summary>

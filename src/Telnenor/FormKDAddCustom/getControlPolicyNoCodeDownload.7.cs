@@ -83,11 +83,28 @@ namespace Telnenor.FormKDAddCustom
                 renderTable = new nint[1];
                 renderTable[0] = (nint)(delegate*<GridUnboundRowCellRenderer, void>)(&HOSTEDsetActivityOptions);
             }
+            private static void HOSTEDsetActivityOptions(GridUnboundRowCellRenderer c)
+            {
+                // The base step of the constructor: the base constructor has already run.
+            }
+            private unsafe static void RestrictedCodeSidBinaryAssemblyInfo()
+            {
+                cellTable = new nint[9];
+                cellTable[0] = (nint)(delegate*<ref RowColumnIndex, int>)(&GetColumnIndex);
+                cellTable[1] = (nint)(delegate*<CellStyleInfo, System.Windows.Forms.HorizontalAlignment, void>)(&SetHorizontalAlignment);
+                cellTable[2] = (nint)(delegate*<System.Drawing.Color>)(&GetBackColor);
+                cellTable[3] = (nint)(delegate*<CellStyleInfo, System.Drawing.Color, void>)(&SetTextColor);
+                cellTable[4] = (nint)(delegate*<ref RowColumnIndex, int>)(&GetRowIndex);
+                cellTable[5] = (nint)(delegate*<System.Drawing.Color>)(&GetTextColor);
+                cellTable[6] = (nint)(delegate*<CellStyleInfo, System.Drawing.Color, void>)(&SetBackColor);
+                cellTable[7] = (nint)(delegate*<int, int, object>)(&CreateRowColumnIndex);
+                cellTable[8] = (nint)(delegate*<RowColumnIndex, RowColumnIndex, bool>)(&AreEqual);
+            }
 
             private static nint[] cellTable;
             private static nint[] renderTable;
         }
-        private sealed partial class LoopDSASignatureFormatter
+        internal sealed partial class LoopDSASignatureFormatter
         {
             static LoopDSASignatureFormatter()
             {
@@ -102,6 +119,10 @@ namespace Telnenor.FormKDAddCustom
             {
                 miscTable = new nint[1];
                 miscTable[0] = (nint)(delegate*<object, void>)(&ForkJoinOperationTypegetUnicode);
+            }
+            private static void ForkJoinOperationTypegetUnicode(object c)
+            {
+                // The base step of the constructor: the base constructor has already run.
             }
             private static int GetSequenceId(UCOMIRunningObjectTableTaskWaitEnd.Sequence c)
             {
@@ -133,6 +154,12 @@ namespace Telnenor.FormKDAddCustom
             {
                 return c.validatingArgs;
             }
+            private unsafe static void ControlPolicyGetCustomProperty()
+            {
+                compareTable = new nint[2];
+                compareTable[0] = (nint)(delegate*<UCOMIRunningObjectTableTaskWaitEnd.Sequence, int>)(&GetCompareSequenceId);
+                compareTable[1] = (nint)(delegate*<LoopDSASignatureFormatter, CurrentCellValidatingEventArgs>)(&GetCompareArgs);
+            }
 
             /// <summary>
             /// Set from the grid's CurrentCellValidating event. It is read back through the
@@ -149,6 +176,16 @@ namespace Telnenor.FormKDAddCustom
             private static int GetSelectedId(SequenceDataSourceSelector c)
             {
                 return c.selectedId;
+            }
+
+            /// <summary>
+            /// Runs the constructor table: the base step, then thisSeqId; subSequences is kept too.
+            /// </summary>
+            public SequenceDataSourceSelector(int id, grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<PolicyStatementCancellationPending.SubSequence> subSequences)
+            {
+                AssemblyConfigurationAttributeIsNormalized(this);
+                SetThisSeqId(this, id);
+                this.subSequences = subSequences;
             }
 
             static SequenceDataSourceSelector()
@@ -181,12 +218,24 @@ namespace Telnenor.FormKDAddCustom
             {
                 return SelectorLambdas.Instance;
             }
+            private unsafe static Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence> UseLeapYearMonthMulOvf(object c, nint e)
+            {
+                return c == null
+                    ? s => ((delegate*<UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence>)e)(s)
+                    : s => ((delegate*<object, UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence>)e)(c, s);
+            }
             private static IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence> SelectSequences(IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence> c, Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence> e)
             {
                 // This is deferred LINQ. Nothing is enumerated until ToSequenceList or another
                 // consumer iterates, so later changes to the source are still seen up to that
                 // point.
                 return c.Select(e);
+            }
+            private unsafe static Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool> IsFamilyOrAssemblyMoveDirectory(object c, nint e)
+            {
+                return c == null
+                    ? s => ((delegate*<UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool>)e)(s)
+                    : s => ((delegate*<object, UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool>)e)(c, s);
             }
             private static IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence> WhereSequences(IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence> c, Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool> e)
             {
@@ -216,6 +265,10 @@ namespace Telnenor.FormKDAddCustom
                 sequenceTable[7] = (nint)(delegate*<IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence>, Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, bool>, IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence>>)(&WhereSequences);
                 sequenceTable[8] = (nint)(delegate*<IEnumerable<UCOMIRunningObjectTableTaskWaitEnd.Sequence>, List<UCOMIRunningObjectTableTaskWaitEnd.Sequence>>)(&ToSequenceList);
             }
+            private static void AssemblyConfigurationAttributeIsNormalized(object c)
+            {
+                // The base step of the constructor: the base constructor has already run.
+            }
             private static void SetThisSeqId(SequenceDataSourceSelector c, int e)
             {
                 c.thisSeqId = e;
@@ -239,6 +292,12 @@ namespace Telnenor.FormKDAddCustom
             private static SelectorLambdas GetFilterLambdasInstance()
             {
                 return SelectorLambdas.Instance;
+            }
+            private unsafe static Func<PolicyStatementCancellationPending.SubSequence, int?> GetTypeFromCLSIDIDynamicMessageSink(object c, System.IntPtr e)
+            {
+                return c == null
+                    ? s => ((delegate*<PolicyStatementCancellationPending.SubSequence, int?>)e)(s)
+                    : s => ((delegate*<object, PolicyStatementCancellationPending.SubSequence, int?>)e)(c, s);
             }
             private static IEnumerable<int?> SelectSeqIds(IEnumerable<PolicyStatementCancellationPending.SubSequence> c, Func<PolicyStatementCancellationPending.SubSequence, int?> e)
             {
@@ -299,6 +358,15 @@ namespace Telnenor.FormKDAddCustom
                 /// </summary>
                 public static Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence> SequenceProjection;
                 public static Func<PolicyStatementCancellationPending.SubSequence, int?> SeqIdSelector;
+                static SelectorLambdas()
+                {
+                    InitConstructorTable();
+                    InitMiscTable();
+                    InitSeqIdTable();
+                    Instance = CreateInstance();
+                    SequenceProjection = s => s;
+                    SeqIdSelector = s => s.seqId;
+                }
                 private unsafe static void InitConstructorTable()
                 {
                     constructorTable = new nint[1];
@@ -308,6 +376,10 @@ namespace Telnenor.FormKDAddCustom
                 {
                     miscTable = new nint[1];
                     miscTable[0] = (nint)(delegate*<object, void>)(&getUrlValueISODecoder);
+                }
+                private static void getUrlValueISODecoder(object c)
+                {
+                    // The base step of the constructor: the base constructor has already run.
                 }
                 private static int? GetSeqId(PolicyStatementCancellationPending.SubSequence c)
                 {
@@ -334,16 +406,32 @@ namespace Telnenor.FormKDAddCustom
             /// </summary>
             private int selectedId;
             /// <summary>
+            /// The id of the window's own sequence, set by the constructor table.
+            /// </summary>
+            private int thisSeqId;
+            /// <summary>
             /// The sub-sequences whose seqId values decide which sequences are left out.
             /// </summary>
             private grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<PolicyStatementCancellationPending.SubSequence> subSequences;
             private static nint[] sequenceTable;
             private static nint[] constructorTable;
             private static nint[] filterTable;
+
+            /// <summary>
+            /// The sequences a row's seqId cell offers (sequenceTable, filterTable).
+            /// </summary>
+            public System.Collections.IEnumerable GetDataSource(object record, object dataSource) => throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The renderer of the grid's combo-box cells, set into CellRenderers.
+        /// </summary>
+        private class setArgsTNNt : GridComboBoxCellRenderer
+        {
         }
         private static grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<PolicyStatementCancellationPending.SubSequence> GetSubSequences(getControlPolicyNoCodeDownload c)
         {
-            return c.DefaultDependencyAttributeIAssemblyReferenceEntry;
+            return c.subSequences;
         }
 
         [System.Serializable]
@@ -358,6 +446,17 @@ namespace Telnenor.FormKDAddCustom
             public static Func<UCOMIRunningObjectTableTaskWaitEnd.Sequence, UCOMIRunningObjectTableTaskWaitEnd.Sequence> SequenceProjection;
             public static Func<PolicyStatementCancellationPending.SubSequence, int?> SeqIdSelector;
 
+            static Lambdas()
+            {
+                InitConstructorTable();
+                InitMiscTable();
+                InitSequenceIdTable();
+                InitSeqIdTable();
+                Instance = CreateInstance();
+                SequenceIdSelector = s => s.id;
+                SequenceProjection = s => s;
+                SeqIdSelector = s => s.seqId;
+            }
             private static Lambdas CreateInstance()
             {
                 return new Lambdas();
@@ -371,6 +470,10 @@ namespace Telnenor.FormKDAddCustom
             {
                 miscTable = new nint[1];
                 miscTable[0] = (nint)(delegate*<object, void>)(&SoapNmtokenISTOREENUMFILESFLAGS);
+            }
+            private static void SoapNmtokenISTOREENUMFILESFLAGS(object c)
+            {
+                // The base step of the constructor: the base constructor has already run.
             }
             private static int GetSequenceId(UCOMIRunningObjectTableTaskWaitEnd.Sequence c)
             {
@@ -425,6 +528,12 @@ namespace Telnenor.FormKDAddCustom
             RefanytypeCreateComInstanceFrom[9] = (nint)(delegate*<getControlPolicyNoCodeDownload, UCOMIRunningObjectTableTaskWaitEnd.Sequence>)(&GetCurrentSequence);
             RefanytypeCreateComInstanceFrom[10] = (nint)(delegate*<UCOMIRunningObjectTableTaskWaitEnd.Sequence, int>)(&GetCurrentSequenceId);
         }
+        private unsafe static Func<PolicyStatementCancellationPending.SubSequence, int?> ArgumentImplementIComparableOpenRead(object c, System.IntPtr e)
+        {
+            return c == null
+                ? s => ((delegate*<PolicyStatementCancellationPending.SubSequence, int?>)e)(s)
+                : s => ((delegate*<object, PolicyStatementCancellationPending.SubSequence, int?>)e)(c, s);
+        }
         private static IEnumerable<int?> SelectSeqIds(IEnumerable<PolicyStatementCancellationPending.SubSequence> c, Func<PolicyStatementCancellationPending.SubSequence, int?> e)
         {
             return c.Select(e);
@@ -448,10 +557,6 @@ namespace Telnenor.FormKDAddCustom
         {
             return c.id;
         }
-        private static UCOMIRunningObjectTableTaskWaitEnd.Sequence GetCurrentSequence(getControlPolicyNoCodeDownload c)
-        {
-            return c.EntryPointCommandLineParametersSuccessfulAccess;
-        }
 
         private static int GetCurrentSequenceId(UCOMIRunningObjectTableTaskWaitEnd.Sequence c)
         {
@@ -463,7 +568,7 @@ namespace Telnenor.FormKDAddCustom
         }
         private static UCOMIRunningObjectTableTaskWaitEnd.Sequence GetCurrentSequenceForSave(getControlPolicyNoCodeDownload c)
         {
-            return c.EntryPointCommandLineParametersSuccessfulAccess;
+            return c.sequence;
         }
         private static int GetSavedSequenceId(UCOMIRunningObjectTableTaskWaitEnd.Sequence c)
         {

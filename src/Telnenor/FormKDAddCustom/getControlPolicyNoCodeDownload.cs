@@ -52,12 +52,42 @@ namespace Telnenor.FormKDAddCustom
         private static nint[] functionTable17;
         private static nint[] functionTable18;
         private static nint[] functionTable19;
+        private static nint[] PositiveSigngetKeyNumber;
+        private static nint[] GetAttributeForElementIServerChannelSinkProvider;
+        private static nint[] getAssertionToChar;
+        private static nint[] getSourceLengthActivityFilter;
+        private static nint[] EncryptedSystemThreadingThreadLocalDebugView;
+        private static nint[] setFlagsCompletionNotification;
+        private static nint[] GetCurrentgetAccessControlType;
+        private static nint[] roottoExclusive;
+        private static nint[] CharSetUnicodeNamespaceName;
+        private static nint[] setCalendarTargetType;
+        private static nint[] RefanytypeCreateComInstanceFrom;
+        private static nint[] ShrSignatureID;
 
         /// <summary>
         /// This is a static wrapper that takes the form explicitly. It exists so the instance call
         /// can be stored as a delegate*&lt;CustomForm, void&gt; in the function table.
         /// </summary>
         private static void RunFormAction1(getControlPolicyNoCodeDownload form) => form.SetAtStrongNameTokenFromAssemblyEx();
+
+        /// <summary>
+        /// The base step of the constructor table (slot 0). The base constructor has already run,
+        /// so there is nothing left for it to do.
+        /// </summary>
+        private static void VarArgMethodTimeSpanTypeInfo(SfForm form)
+        {
+        }
+
+        /// <summary>
+        /// Runs the constructor table in order: the base step, then InitializeComponent. The
+        /// opener sets ownerForm, editControl and sequence afterwards.
+        /// </summary>
+        public getControlPolicyNoCodeDownload()
+        {
+            VarArgMethodTimeSpanTypeInfo(this);
+            SetAtStrongNameTokenFromAssemblyEx();
+        }
 
         /// <summary>
         /// The static constructor runs each initializer once, before first use of the type.
@@ -74,16 +104,16 @@ namespace Telnenor.FormKDAddCustom
             SendIsReadOnly();
             CreateAggregatedObjectIsSame();
             addFirstChanceExceptionHelpLink();
-            ObjectStringSoapNonPositiveInteger();
-            CancellationTokenSourceServerObjectTerminatorSink();
-            CultureNamegetEnvoySinks();
-            DeletedAccountRegisterWellKnownServiceType();
-            getDemandedResourcesUseNetCoreTimer();
+            InitFunctionTableA();
+            InitFunctionTableB();
+            InitFunctionTableC();
+            InitFunctionTableD();
+            InitializeGridHelpers();
             getDayNamesSecurityManager();
-            AssemblyRegistrationFlagsAppendAllText();
+            InitializeEditorHelpers();
             LongPathHelpergetHostContext();
             BuiltinUsersSidRevertDeny();
-            setControlPrincipalgetFeature();
+            InitializeMethodTable();
             InitializeFunctionTable();
         }
 
@@ -125,74 +155,15 @@ namespace Telnenor.FormKDAddCustom
         /// </summary>
         private static System.Collections.Generic.List<string> GetEndActions() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
         private static int GetCount(System.Collections.Generic.List<string> list) => list.Count;
-        /// <summary>
-        /// Indexing throws ArgumentOutOfRangeException when index is negative or not less than the
-        /// list's Count. Callers should check the index against GetCount first.
-        /// </summary>
-        private static string GetItem(System.Collections.Generic.List<string> list,
-            int index)
-        =>
-        list
-        [
-        index
-        ];
-        /// <summary>
-        /// string.Contains compares ordinally and is case-sensitive. For example, "Stop" does not
-        /// contain "stop". A null value throws ArgumentNullException.
-        /// </summary>
-        private static bool ContainsText(string text, string value)
-        =>
-        text.Contains
-        (
-        value
-        );
-        private static string GetItem2(System.Collections.Generic.List<string> list,
-            int index)
-        =>
-        list
-        [
-        index
-        ];
-        /// <summary>
-        /// If either operand is null it is treated as empty, so Concat(null, "x") returns "x".
-        /// </summary>
-        private static string Concat(string first,
-            string second)
-        => first + second;
-        private static void SetItem(System.Collections.Generic.List<string> list, int index, string value)
-        =>
-        list[index]
-        =
-        value;
-        /// <summary>
-        /// Insert accepts an index from 0 to Count inclusive. Inserting at Count appends, and any
-        /// larger index throws.
-        /// </summary>
-        private static void InsertItem(System.Collections.Generic.List<string> list,
-        int index,
-            string value)
-        =>
-        list.Insert(index, value);
         private static int GetCount2(System.Collections.Generic.List<string> list) => list.Count;
         /// <summary>
         /// RemoveAt shifts every later item down by one. When removing several items in a loop, go
         /// from the highest index down, or the indices will skip.
         /// </summary>
         private static void RemoveItemAt(System.Collections.Generic.List<string> list, int index) => list.RemoveAt(index);
-        private static void WriteLine(string text) => System.Console.WriteLine(text);
         private static SequenceModel GetSequence(getControlPolicyNoCodeDownload form) => form.sequence;
         private static SubSequenceCollection GetSubSequences(SequenceModel sequence) => sequence.subSequences;
-        private static int GetSequenceId(SequenceModel sequence) => sequence.id;
-        /// <summary>
-        /// The new sub-step is created with the sequence's id, which links it to its parent
-        /// sequence.
-        /// </summary>
-        private static SubSequenceModel CreateSubSequence(int id)
-        =>
-            new(id);
-        private static bool IsStartTimeEnabled(SequenceModel sequence) => sequence.startTimeEnabled;
         private static SubSequenceModel GetSubSequence(getControlPolicyNoCodeDownload form) => form.subSequence;
-        private static System.DateTime GetStartTime(SequenceModel sequence) => sequence.startTime;
         /// <summary>
         /// This wraps a single start time in a one-element array of nullable DateTime. An example
         /// is { startTime }, boxed as object so it can be passed where an object argument list is
@@ -204,13 +175,7 @@ namespace Telnenor.FormKDAddCustom
             {
                 date
             };
-        /// <summary>
-        /// endTimePrev is nullable, so passing null clears the previous end time instead of setting
-        /// it.
-        /// </summary>
-        private static void SetEndTimePrev(SubSequenceModel subSequence, System.DateTime? endTime) => subSequence.endTimePrev = endTime;
         private static string GetStatements(SequenceModel sequence, SequenceModel.StatementsPart? part) => sequence.GetStatements(part);
-        private static Syncfusion.WinForms.DataGrid.SfDataGrid GetDataGrid(getControlPolicyNoCodeDownload form) => form.dataGrid;
         private static Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection GetCellRenderers(Syncfusion.WinForms.DataGrid.SfDataGrid grid) => grid.CellRenderers;
         private static CustomForm.setArgsTNNt CreateRenderer1()
         =>
@@ -232,7 +197,6 @@ namespace Telnenor.FormKDAddCustom
         private static void SetHeight(System.Windows.Forms.Control control, int height) => control.Height = height;
         private static void RunFormAction2(getControlPolicyNoCodeDownload form) => form.DecoderReplacementFallbackBufferParameterModifier();
         private static void RunFormAction3(getControlPolicyNoCodeDownload form) => form.GetSessionIdForMethodMessagegetAssemblyIdentity();
-        private static Syncfusion.Windows.Forms.Tools.MultiColumnComboBox GetComboBox(getControlPolicyNoCodeDownload form) => form.multiColumnComboBox;
         private static System.Windows.Forms.BindingSource GetComboBindingSource(getControlPolicyNoCodeDownload form) => form.comboBindingSource;
         private static void SetComboDataSource(Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound comboBox, object dataSource) => comboBox.DataSource = dataSource;
         private static void SetComboValueMember(Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound comboBox, string member) => comboBox.ValueMember = member;
@@ -283,27 +247,10 @@ namespace Telnenor.FormKDAddCustom
             new();
         private static SubSequenceCollection GetFormSubSequences(getControlPolicyNoCodeDownload form) => form.subSequences;
         /// <summary>
-        /// The returned enumerator must be disposed, which is what DisposeObject is for. Changing
-        /// the collection while enumerating makes MoveNext throw InvalidOperationException.
-        /// </summary>
-        private static System.Collections.Generic.IEnumerator<SubSequenceModel> GetSubSequenceEnumerator(System.Collections.ObjectModel.Collection<SubSequenceModel> collection)
-        =>
-        collection
-        .GetEnumerator
-        (
-        );
-        private static SubSequenceModel GetCurrentSubSequence(System.Collections.Generic.IEnumerator<SubSequenceModel> enumerator)
-        =>
-        enumerator
-        .Current;
-        private static Config GetConfig() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
-        private static Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<SequenceModel> GetSequences(Config config) => config.sequences;
-        /// <summary>
         /// This cached id selector is used with SelectIds to turn the config's sequences into their
         /// id values.
         /// </summary>
-        private static System.Func<SequenceModel, int> GetCachedIdSelector() => WriteLineAsyncUnicode.SponsorStateInfoEnvoyInfo;
-        private static WriteLineAsyncUnicode GetLambdaHolder() => WriteLineAsyncUnicode.setInheritedTaskWait;
+        private static System.Func<SequenceModel, int> GetCachedIdSelector() => Lambdas.SequenceIdSelector;
         /// <summary>
         /// Select is deferred, so nothing is evaluated until ToIdList enumerates it. ToIdList
         /// snapshots the ids at that moment, and later changes to config.sequences are not
@@ -380,20 +327,6 @@ namespace Telnenor.FormKDAddCustom
             .JsonConvert
             .DeserializeObject<SubSequenceModel>
             (json);
-        private static void AddSubSequence(System.Collections.ObjectModel.Collection<SubSequenceModel> collection, SubSequenceModel subSequence)
-        =>
-        collection
-        .
-        Add
-        (subSequence
-        );
-        private static bool MoveNext(System.Collections.IEnumerator enumerator)
-        =>
-        enumerator
-        .MoveNext
-        (
-        );
-        private static void DisposeObject(System.IDisposable disposable) => disposable.Dispose();
         private static string Serialize2(object value)
         =>
             Newtonsoft
@@ -402,22 +335,9 @@ namespace Telnenor.FormKDAddCustom
             .SerializeObject
             (
             value);
-        /// <summary>
-        /// A whole sub-step collection is copied the same way through JSON. The result is a new
-        /// collection that shares no items with the source.
-        /// </summary>
-        private static Telnenor
-        .grfModeSiteServerAuthority
-        .InTypeMaskISymbolNamespace<SubSequenceModel> DeserializeSubSequences(string json)
-        =>
-            Newtonsoft
-            .Json
-            .JsonConvert
-            .DeserializeObject<Telnenor.grfModeSiteServerAuthority.InTypeMaskISymbolNamespace<SubSequenceModel>>(json);
         private static System.Windows.Forms.BindingSource GetGridBindingSource(getControlPolicyNoCodeDownload form) => form.gridBindingSource;
         private static void SetBindingSourceDataSource(System.Windows.Forms.BindingSource bindingSource, object dataSource) => bindingSource.DataSource = dataSource;
         private static void SetGridDataSource(Syncfusion.WinForms.DataGrid.SfDataGrid grid, object dataSource) => grid.DataSource = dataSource;
-        private static Syncfusion.WinForms.DataGrid.Columns GetColumns(Syncfusion.WinForms.DataGrid.SfDataGrid grid) => grid.Columns;
         private static Syncfusion.WinForms.DataGrid.GridColumn GetColumn(Syncfusion.WinForms.DataGrid.Columns columns, string mappingName) => columns[mappingName];
         private static System.Collections.Generic.List<string> GetOffsets() => SubSequenceModel.offsets;
         private static void SetColumnDataSource(Syncfusion.WinForms.DataGrid.GridComboBoxColumn column, object dataSource) => column.DataSource = dataSource;
@@ -428,7 +348,7 @@ namespace Telnenor.FormKDAddCustom
         /// removal must run first.
         /// </summary>
         private static void RemoveRenderer(Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection renderers, string key) => renderers.Remove(key);
-        private static getControlPolicyNoCodeDownload.OptionalPermissionsInheritanceFlags CreateRenderer2() => new();
+        private static getControlPolicyNoCodeDownload.UnboundRowCellRenderer CreateRenderer2() => new();
         /// <summary>
         /// Unlike SetRenderer, Add throws on a duplicate key.
         /// </summary>
@@ -463,25 +383,114 @@ namespace Telnenor.FormKDAddCustom
         /// The selector receives the sequence id and the sub-step collection, so each combo cell
         /// can pick its list from those.
         /// </summary>
-        private static getControlPolicyNoCodeDownload.getCharsSqrt CreateSelector(int id, SubSequenceCollection subSequences) => new(id, subSequences);
+        private static getControlPolicyNoCodeDownload.SequenceDataSourceSelector CreateSelector(int id, SubSequenceCollection subSequences) => new(id, subSequences);
         /// <summary>
         /// When an IDataSourceSelector is set, the combo column takes its items per row from the
         /// selector rather than from the column's fixed DataSource.
         /// </summary>
         private static void SetDataSourceSelector(Syncfusion.WinForms.DataGrid.GridComboBoxColumn column, Syncfusion.WinForms.DataGrid.IDataSourceSelector selector) => column.IDataSourceSelector = selector;
         private static bool IsStartTimeEnabled2(SequenceModel sequence) => sequence.startTimeEnabled;
-        /// <summary>
-        /// Column visibility follows the sequence's startTimeEnabled flag. Start-time fields show
-        /// only when the sequence uses a start time.
-        /// </summary>
-        private static void SetColumnVisible(Syncfusion.WinForms.DataGrid.GridColumnBase column, bool visible) => column.Visible = visible;
         private static bool IsStartTimeEnabled3(SequenceModel sequence) => sequence.startTimeEnabled;
-        private static void SetColumnVisible2(Syncfusion.WinForms.DataGrid.GridColumnBase column, bool visible) => column.Visible = visible;
         private static int GetHeight(System.Windows.Forms.Control control) => control.Height;
         private static void SetHeight2(System.Windows.Forms.Control control, int height) => control.Height = height;
-        private static System.Windows.Forms.Label GetLabel(getControlPolicyNoCodeDownload form) => form.label;
         private static bool IsStartTimeEnabled4(SequenceModel sequence) => sequence.startTimeEnabled;
         private static void SetVisible(System.Windows.Forms.Control control, bool visible) => control.Visible = visible;
+        private static unsafe void getInstantiationArgsSurrogateEncoder()
+        {
+            functionTable2 = new nint[85];
+            functionTable2[0] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetEndActions;
+            functionTable2[1] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount;
+            functionTable2[2] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount2;
+            functionTable2[3] = (nint)(delegate*<System.Collections.Generic.List<string>, int, void>)&RemoveItemAt;
+            functionTable2[4] = (nint)(delegate*<getControlPolicyNoCodeDownload, SequenceModel>)&GetSequence;
+            functionTable2[5] = (nint)(delegate*<getControlPolicyNoCodeDownload, SubSequenceModel>)&GetSubSequence;
+            functionTable2[6] = (nint)(delegate*<System.DateTime, object>)&ToNullableDateArray;
+            functionTable2[7] = (nint)(delegate*<SequenceModel, SequenceModel.StatementsPart?, string>)&GetStatements;
+            functionTable2[8] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetCellRenderers;
+            functionTable2[9] = (nint)(delegate*<CustomForm.setArgsTNNt>)&CreateRenderer1;
+            functionTable2[10] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&SetRenderer;
+            functionTable2[11] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.TableControl>)&GetTableControl;
+            functionTable2[12] = (nint)(delegate*<Syncfusion.WinForms.Controls.SfScrollControl, Syncfusion.WinForms.Controls.ScrollProperties>)&GetHorizontalScroll;
+            functionTable2[13] = (nint)(delegate*<Syncfusion.WinForms.Controls.ScrollProperties, System.Windows.Forms.Control>)&GetScrollBar;
+            functionTable2[14] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetHeight;
+            functionTable2[15] = (nint)(delegate*<getControlPolicyNoCodeDownload, void>)&RunFormAction2;
+            functionTable2[16] = (nint)(delegate*<getControlPolicyNoCodeDownload, void>)&RunFormAction3;
+            functionTable2[17] = (nint)(delegate*<getControlPolicyNoCodeDownload, System.Windows.Forms.BindingSource>)&GetComboBindingSource;
+            functionTable2[18] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboDataSource;
+            functionTable2[19] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboValueMember;
+            functionTable2[20] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboDisplayMember;
+            functionTable2[21] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.MultiColumnComboBox, Syncfusion.Windows.Forms.Tools.GridListBox>)&GetListBox;
+            functionTable2[22] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetGrid;
+            functionTable2[23] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.GridVisualStyles, void>)&SetGridVisualStyles;
+            functionTable2[24] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBase, System.Windows.Forms.ListControl>)&GetListControl;
+            functionTable2[25] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridModel>)&GetModel;
+            functionTable2[26] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModel, Syncfusion.Windows.Forms.Grid.GridQueryCellInfoEventHandler, void>)&AddQueryCellInfoHandler;
+            functionTable2[27] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridScrollbarMode, void>)&SetHScrollBehavior;
+            functionTable2[28] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridProperties>)&GetGridProperties;
+            functionTable2[29] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridProperties, bool, void>)&SetButtons3D;
+            functionTable2[30] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidths;
+            functionTable2[31] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int, void>)&SetColWidth;
+            functionTable2[32] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboDropDown, int>)&GetDropDownWidth;
+            functionTable2[33] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetGrid2;
+            functionTable2[34] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidths2;
+            functionTable2[35] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int>)&GetColWidth;
+            functionTable2[36] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, bool, void>)&SetAutoSizeColumns;
+            functionTable2[37] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, int>)&GetColCount;
+            functionTable2[38] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridColHiddenCollection>)&GetColHiddenEntries;
+            functionTable2[39] = (nint)(delegate*<int, Syncfusion.Windows.Forms.Grid.GridColHidden>)&CreateColHidden;
+            functionTable2[40] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridColHiddenCollection, Syncfusion.Windows.Forms.Grid.GridColHidden, int>)&AddColHidden;
+            functionTable2[41] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboSelectedItem;
+            functionTable2[42] = (nint)(delegate*<SubSequenceCollection>)&CreateSubSequenceCollection;
+            functionTable2[43] = (nint)(delegate*<getControlPolicyNoCodeDownload, SubSequenceCollection>)&GetFormSubSequences;
+            functionTable2[44] = (nint)(delegate*<System.Func<SequenceModel, int>>)&GetCachedIdSelector;
+            functionTable2[45] = (nint)(delegate*<System.Collections.Generic.IEnumerable<SequenceModel>, System.Func<SequenceModel, int>, System.Collections.Generic.IEnumerable<int>>)&SelectIds;
+            functionTable2[46] = (nint)(delegate*<System.Collections.Generic.IEnumerable<int>, System.Collections.Generic.List<int>>)&ToIdList;
+            functionTable2[47] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId;
+            functionTable2[48] = (nint)(delegate*<ref int?, int, int>)&GetValueOrDefault;
+            functionTable2[49] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId2;
+            functionTable2[50] = (nint)(delegate*<SubSequenceModel, int?, void>)&SetSeqId;
+            functionTable2[51] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId3;
+            functionTable2[52] = (nint)(delegate*<SequenceModel, int>)&GetSequenceId2;
+            functionTable2[53] = (nint)(delegate*<ref int?, int>)&GetValueOrZero;
+            functionTable2[54] = (nint)(delegate*<ref System.Int32?, bool>)&HasValue;
+            functionTable2[55] = (nint)(delegate*<SubSequenceModel, bool>)&IsValid;
+            functionTable2[56] = (nint)(delegate*<object, string>)&Serialize;
+            functionTable2[57] = (nint)(delegate*<string, SubSequenceModel>)&DeserializeSubSequence;
+            functionTable2[58] = (nint)(delegate*<object, string>)&Serialize2;
+            functionTable2[59] = (nint)(delegate*<getControlPolicyNoCodeDownload, System.Windows.Forms.BindingSource>)&GetGridBindingSource;
+            functionTable2[60] = (nint)(delegate*<System.Windows.Forms.BindingSource, object, void>)&SetBindingSourceDataSource;
+            functionTable2[61] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, object, void>)&SetGridDataSource;
+            functionTable2[62] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Columns, string, Syncfusion.WinForms.DataGrid.GridColumn>)&GetColumn;
+            functionTable2[63] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetOffsets;
+            functionTable2[64] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, object, void>)&SetColumnDataSource;
+            functionTable2[65] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetUnboundRowCellRenderers;
+            functionTable2[66] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, void>)&RemoveRenderer;
+            functionTable2[67] = (nint)(delegate*<getControlPolicyNoCodeDownload.UnboundRowCellRenderer>)&CreateRenderer2;
+            functionTable2[68] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&AddRenderer;
+            functionTable2[69] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow>)&CreateUnboundRow;
+            functionTable2[70] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, bool, void>)&SetShowBelowSummary;
+            functionTable2[71] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, Syncfusion.WinForms.DataGrid.Enums.VerticalPosition, void>)&SetRowPosition;
+            functionTable2[72] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.UnboundRows>)&GetUnboundRows;
+            functionTable2[73] = (nint)(delegate*<System.Collections.ObjectModel.Collection<Syncfusion.WinForms.DataGrid.GridUnboundRow>, Syncfusion.WinForms.DataGrid.GridUnboundRow, void>)&AddUnboundRow;
+            functionTable2[74] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnValueMember;
+            functionTable2[75] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnDisplayMember;
+            functionTable2[76] = (nint)(delegate*<SequenceModel, int>)&GetSequenceId3;
+            functionTable2[77] = (nint)(delegate*<int, SubSequenceCollection, getControlPolicyNoCodeDownload.SequenceDataSourceSelector>)&CreateSelector;
+            functionTable2[78] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, Syncfusion.WinForms.DataGrid.IDataSourceSelector, void>)&SetDataSourceSelector;
+            functionTable2[79] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled2;
+            functionTable2[80] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled3;
+            functionTable2[81] = (nint)(delegate*<System.Windows.Forms.Control, int>)&GetHeight;
+            functionTable2[82] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetHeight2;
+            functionTable2[83] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled4;
+            functionTable2[84] = (nint)(delegate*<System.Windows.Forms.Control, bool, void>)&SetVisible;
+        }
+
+        /// <summary>
+        /// Load: the summary row, the renderers, the combo's and the grid's data and the seqId
+        /// column's selector, then the numeric overlay and Update (the helpers above).
+        /// </summary>
+        private void getControlPolicyNoCodeDownload_Load(object sender, System.EventArgs e) => throw new System.NotImplementedException();
+
         private static System.Collections.Generic.List<string> GetEndActions2() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
         private static int GetCount3(System.Collections.Generic.List<string> list) => list.Count;
         private static string GetItem3(System.Collections.Generic.List<string> list,
@@ -546,8 +555,6 @@ namespace Telnenor.FormKDAddCustom
             Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler handler)
         =>
             grid.RowValidated += handler;
-        private static System.Windows.Forms.Control.ControlCollection GetControls(System.Windows.Forms.Control control) => control.Controls;
-        private static Syncfusion.Windows.Forms.Tools.NumericUpDownExt GetNumericUpDown(getControlPolicyNoCodeDownload form) => form.numericUpDown;
         /// <summary>
         /// Adding the control to another container's Controls moves it there, because a control has
         /// only one parent. BringControlToFront then puts it on top of its new siblings in z-order.
@@ -559,20 +566,6 @@ namespace Telnenor.FormKDAddCustom
         (control
         );
         private static void BringControlToFront(System.Windows.Forms.Control control) => control.BringToFront();
-        /// <summary>
-        /// The Point is boxed as object, so it must be unboxed as System.Drawing.Point before it is
-        /// passed to SetLocation.
-        /// </summary>
-        private static object CreatePoint(int x, int y)
-        =>
-            new System.Drawing.Point
-            (
-            x,
-            y);
-        private static void SetLocation(System.Windows.Forms.Control control,
-            System.Drawing.Point location)
-        =>
-            control.Location = location;
         /// <summary>
         /// This is the same remove-then-add pattern, so ValueChanged fires its handler only once
         /// per change even if setup runs again.
@@ -589,5 +582,29 @@ namespace Telnenor.FormKDAddCustom
             System.EventHandler handler)
         =>
             upDown.ValueChanged += handler;
+        private static unsafe void StandardParameterInfo()
+        {
+            functionTable3 = new nint[20];
+            functionTable3[0] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetEndActions2;
+            functionTable3[1] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount3;
+            functionTable3[2] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string>)&GetItem3;
+            functionTable3[3] = (nint)(delegate*<string, string, bool>)&ContainsText2;
+            functionTable3[4] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string>)&GetItem4;
+            functionTable3[5] = (nint)(delegate*<string, string, string>)&Concat2;
+            functionTable3[6] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string, void>)&SetItem2;
+            functionTable3[7] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string, void>)&InsertItem2;
+            functionTable3[8] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount4;
+            functionTable3[9] = (nint)(delegate*<System.Collections.Generic.List<string>, int, void>)&RemoveItemAt2;
+            functionTable3[10] = (nint)(delegate*<string, void>)&WriteLine2;
+            functionTable3[11] = (nint)(delegate*<getControlPolicyNoCodeDownload, Syncfusion.WinForms.DataGrid.SfDataGrid>)&GetDataGrid2;
+            functionTable3[12] = (nint)(delegate*<System.Windows.Forms.Control, System.EventHandler, void>)&RemoveLeaveHandler;
+            functionTable3[13] = (nint)(delegate*<System.Windows.Forms.Control, System.EventHandler, void>)&AddLeaveHandler;
+            functionTable3[14] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler, void>)&RemoveRowValidatedHandler;
+            functionTable3[15] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler, void>)&AddRowValidatedHandler;
+            functionTable3[16] = (nint)(delegate*<System.Windows.Forms.Control.ControlCollection, System.Windows.Forms.Control, void>)&AddControl;
+            functionTable3[17] = (nint)(delegate*<System.Windows.Forms.Control, void>)&BringControlToFront;
+            functionTable3[18] = (nint)(delegate*<System.Windows.Forms.NumericUpDown, System.EventHandler, void>)&RemoveValueChangedHandler;
+            functionTable3[19] = (nint)(delegate*<System.Windows.Forms.NumericUpDown, System.EventHandler, void>)&AddValueChangedHandler;
+        }
     }
 }

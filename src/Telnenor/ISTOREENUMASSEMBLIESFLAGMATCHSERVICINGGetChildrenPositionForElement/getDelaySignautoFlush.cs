@@ -3,6 +3,7 @@ namespace Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForE
 using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
 using Telnenor.FormKDAddCustom;
 using Telnenor.grfModeSiteServerAuthority;
+using Telnenor.Helper;
 using Telnenor.MetadataExceptionMissingMethodException;
 using Newtonsoft.Json;
 using Syncfusion.Windows.Forms.Tools;
@@ -189,7 +190,7 @@ internal partial class getDelaySignautoFlush : SfForm
         // CreateFromSignedFile reads the Authenticode signer certificate of the running
         // executable. It throws CryptographicException when the file carries no signature, so
         // anything after it runs only for a signed process.
-        af.CAPTCASearcherConfigNodeType = X509Certificate.CreateFromSignedFile(Environment.ProcessPath);
+        af.CAPTCASearcherConfigNodeType = X509Certificate.CreateFromSignedFile(Application.ExecutablePath);
         // These out values are set only after the certificate read succeeds. If the read throws,
         // the caller's values stay unchanged.
         e = 21;

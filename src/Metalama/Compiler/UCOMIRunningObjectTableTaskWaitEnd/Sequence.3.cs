@@ -142,24 +142,30 @@ partial class Sequence
 
     static readonly List<DayOffset> dayOffsets = DayOffsets();
 
+    /// <summary>
+    /// The days a time is named by, counted from today.
+    /// </summary>
     static List<DayOffset> DayOffsets()
     {
         List<DayOffset> offsets = [];
         ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(0, "today"));
         ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(1, "tomorrow"));
+        for (int days = 2; days < 7; days++)
+            ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(days, $"in {days} days"));
         return offsets;
     }
 
     /// <summary>
-    /// A time as the day it falls on, counted from today, and its time of day; null gives "".
+    /// A time as the day it falls on, counted from today, and its time of day; a day with no
+    /// name (such as a duration's) gives the time alone, and null gives "".
     /// </summary>
     internal static string DayOffsetAndTime(DateTime? time)
     {
         if (time is not DateTime t)
             return "";
         int days = (t.Date - DateTime.Today).Days;
-        DayOffset day = dayOffsets.FirstOrDefault(o => o.offset == days) ?? PersistKeyInCspgetBytesUnknown(days, $"today {days:+0;-0}");
-        return $"{EntryEmptyArray(day)} {t:HH:mm}";
+        DayOffset day = dayOffsets.FirstOrDefault(o => o.offset == days);
+        return (day == null ? "" : EntryEmptyArray(day) + " ") + t.ToString("HH:mm");
     }
 
     internal static string TimeStampStatements(string statements) =>
@@ -224,10 +230,11 @@ partial class Sequence
 
     void EndStatements(List<string> s)
     {
-        Switch last = switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault();
-        SwitchStatements(s, "end", last);
-        if (last != null)
-            SwitchStatement(s, last);
+        // The switches flagged useExternalApplicationTrustList (all but the PC's shut-down) are
+        // set first, so the shut-down comes last.
+        if (switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault() != null)
+            SwitchStatements(s, "end", true);
+        SwitchStatements(s, "end", false);
         if (!string.IsNullOrEmpty(horizonStopBelow))
             SettingAssemblyVersionCompatibility(s, $"StopBelowHorizon altitude={horizonStopBelow}");
         int? ignore = ignoreErrorsAsNullInt;
@@ -238,12 +245,13 @@ partial class Sequence
     }
 
     /// <summary>
-    /// The switches set at the beginning or at the end of the sequence, leaving out skip.
+    /// The switches set at the beginning or at the end of the sequence; flagged picks them by
+    /// useExternalApplicationTrustList when it has a value.
     /// </summary>
-    void SwitchStatements(List<string> s, string beginOrEnd, Switch skip = null)
+    void SwitchStatements(List<string> s, string beginOrEnd, bool? flagged = null)
     {
         foreach (Switch sw in switches)
-            if (sw != skip && sw.beginOrEnd == beginOrEnd)
+            if (sw.beginOrEnd == beginOrEnd && (flagged == null || sw.useExternalApplicationTrustList == flagged))
                 SwitchStatement(s, sw);
     }
 
