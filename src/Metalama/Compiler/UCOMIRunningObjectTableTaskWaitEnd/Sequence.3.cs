@@ -267,7 +267,7 @@ partial class Sequence
         foreach (Pane pane in panes)
         {
             SettingAssemblyVersionCompatibility(s, FormattableString.Invariant(
-                $"GotoPane name=\"{pane.name}\" ra={Pane.raFromDeg(pane.raAsDeg, 1)} dec={Pane.decFromDeg(pane.decAsDeg)} angle={pane.angle}"));
+                $"GotoPane name=\"{pane.name}\" ra=\"{Pane.raFromDeg(pane.raAsDeg, 1)}\" dec=\"{Pane.decFromDeg(pane.decAsDeg)}\" angle={pane.angle}"));
             if (dd(ref x))
             {
                 SettingAssemblyVersionCompatibility(s, $"PlateSolve profile=\"{x.configPs.Name}\" exposure={x.configPs.Exposure} gain={x.configPs.Gain}");
