@@ -420,7 +420,48 @@ private static bool CreateFromBinaryFormNumberFormat(Metalama.Compiler.UCOMIRunn
 	/// <summary>
 	/// Puts numericUpDown onto the grid's current cell (table PositiveSigngetKeyNumber).
 	/// </summary>
-	private void DecoderReplacementFallbackBufferParameterModifier() => throw new NotImplementedException();
-	private void dataGrid_CurrentCellValidating(object sender, CurrentCellValidatingEventArgs e) => throw new NotImplementedException();
-	private void dataGrid_RowValidating(object sender, RowValidatingEventArgs e) => throw new NotImplementedException();
+	private void DecoderReplacementFallbackBufferParameterModifier()
+	{
+		SfDataGrid grid = setAccessMaskDriveNotFoundException(this);
+		NumericUpDownExt numeric = getReturnParameterEntityRef(this);
+		MyMusicServerChannelSinkStack(ClassInterfaceTypeXmlEntry(grid), numeric);
+		HgetItem(numeric);
+		InternalEncoderBestFitFallbackSetEntryPoint(numeric, (Point)EventDescriptorArrayValue(0, 0));
+		OSVersionSameProcess(grid, dataGrid_Leave);
+		SetCheckSumInitializeArray(grid, dataGrid_Leave);
+		InlineStringResourceEnumerator(grid, dataGrid_RowValidated);
+		SyncRootDoNotVerify(grid, dataGrid_RowValidated);
+		RuntimeTypeGetXmlTypeForInteropType(numeric, numericUpDown_ValueChanged);
+		CompareUrlsGetMethodFromDocumentPosition(numeric, numericUpDown_ValueChanged);
+	}
+	private void dataGrid_Leave(object sender, EventArgs e) => WindowObjectgetEventHandleIntPtr(numericUpDown, getCompoundAceTypeMdaHelper(this), null, null);
+	private void dataGrid_RowValidated(object sender, RowValidatedEventArgs e) => WindowObjectgetEventHandleIntPtr(numericUpDown, getCompoundAceTypeMdaHelper(this), null, null);
+	private void numericUpDown_ValueChanged(object sender, EventArgs e) => UninstalledOSVERSIONINFO(this);
+
+	/// <summary>
+	/// Table A: a sequence that is not valid is refused with a dialog that names it, and the cell
+	/// keeps its old value.
+	/// </summary>
+	private void dataGrid_CurrentCellValidating(object sender, CurrentCellValidatingEventArgs e)
+	{
+		Data data = ComEventsSinkIHashElementEntry();
+		data.validatingArgs = e;
+		if (AddAccessRulegetLargeObjectHeapCompactionMode(removeUnobservedTaskExceptionEventTags(data)) != IsWhiteSpaceBINDPTR(AddFieldLastImmediateValue(CallTypeBinaryObjectWithMapTyped(this)), "seqId"))
+			return;
+		Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence chosen = GetDirectoryNameAssemblyDescriptionAttribute(
+			DefaultIssuerHandleProcessCorruptedStateExceptionsAttribute(removeProgressChangedMRMDictionary(DiscardBufferedDataIsNullOrWhiteSpace()), s => s.id.Equals(data.validatingArgs.NewValue)));
+		if (chosen == null || CreateFromBinaryFormNumberFormat(chosen))
+			return;
+		TaskDialogButtonCollection buttons = DSACryptoServiceProviderPriority();
+		UIPermissionAttributePropertyAttributes(buttons, CustomQueryInterfaceModeAllData());
+		EventWaitHandleRightsHashElementDigestMethod(Text, TaskDialogIcon.Warning, buttons, CustomQueryInterfaceModeAllData(), "Sequence not valid",
+			IsByRefLikeAttributegetInstances("The sequence \"", EuropeanNumbergetSelfAffectingProcessMgmt(chosen), "\" needs a pane and a capture."), true);
+		IntTypeInfoIsNullOrWhiteSpace(e, false);
+	}
+
+	/// <summary>
+	/// The row table (getAssertionToChar): a row needs a sequence.
+	/// </summary>
+	private void dataGrid_RowValidating(object sender, RowValidatingEventArgs e) =>
+		RowSetValid(e, RowCheckValues((e.RowData as Telnenor.PolicyStatementCancellationPending.SubSequence)?.seqId, e.RowIndex, "seqId", "Choose a sequence"));
 }

@@ -723,7 +723,37 @@ namespace Telnenor.FormKDAddCustom
 		/// Chains the rows' times and refreshes the combo's list and the grid view (table
 		/// GetSubSequencesA to RefreshView).
 		/// </summary>
-		private void GetSessionIdForMethodMessagegetAssemblyIdentity() => throw new NotImplementedException();
+		private void GetSessionIdForMethodMessagegetAssemblyIdentity()
+		{
+			Sequence sequence = GetCurrentSequence(this);
+			DateTime? endTime = null;
+			if (IsStartTimeEnabled(sequence))
+			{
+				GetStatements(sequence, Sequence.StatementsPart.mainSeqStart);
+				endTime = AddTimeSpan(GetStartTime(sequence), (TimeSpan)CreateTimeSpan(0, 0, GetTotalSeconds(ref GetStatsRef(sequence, IntPtr.Zero, null, null))));
+			}
+			IEnumerator<SubSequence> rows = GetSubSequenceEnumerator(GetSubSequencesA(this));
+			try
+			{
+				while (MoveNext(rows))
+				{
+					SubSequence row = GetCurrentSubSequence(rows);
+					SetEndTimePrev(row, endTime);
+					endTime = GetEndTime(row);
+				}
+			}
+			finally
+			{
+				DisposeObject(rows);
+			}
+			SetEndTimePrev(subSequence, endTime);
+			// The sequences that can still be added: valid ones, other than this one, not yet a row.
+			List<Sequence> addable = ToSequenceList(WhereSequences(SelectSequences(GetSequences(GetConfig()), GetCachedSequenceSelector()),
+				s => s.isValid && s.id != sequence.id && !subSequences.Any(row => row.seqId == s.id)));
+			SetDataSource(GetBindingSourceA(this), addable);
+			SetSelectedItemA(GetComboBoxA(this), null);
+			RefreshView(GetViewA(GetGridA(this)));
+		}
 		/// <summary>
 		/// Table B: a change of the grid's list updates the window once it is loaded (stateFlag).
 		/// </summary>
@@ -732,7 +762,27 @@ namespace Telnenor.FormKDAddCustom
 			if (GetFlagB(this))
 				CallUpdateB(this);
 		}
-		private void multiColumnComboBox_SelectionChangeCommitted(object sender, EventArgs e) => throw new NotImplementedException();
-		private void dataGrid_CurrentCellValidated(object sender, CurrentCellValidatedEventArgs e) => throw new NotImplementedException();
+		/// <summary>
+		/// Table C: the chosen sequence becomes a new row.
+		/// </summary>
+		private void multiColumnComboBox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			MultiColumnComboBox comboBox = GetComboBoxC(this);
+			if (GetComboItemCount(GetComboItems(comboBox)) == 0 || GetSelectedValueC(comboBox) == null)
+				return;
+			AddSubSequence(GetSubSequencesC(this), CreateSubSequence((int)GetSelectedValueC2(comboBox)));
+			CallUpdateC(this);
+			SetSelectedItemC(comboBox, null);
+		}
+
+		/// <summary>
+		/// Table D: commits the edited value to the row and updates.
+		/// </summary>
+		private void dataGrid_CurrentCellValidated(object sender, CurrentCellValidatedEventArgs e)
+		{
+			if (GetViewD(GetGridD(this)) is Syncfusion.Data.IEditableCollectionView view && IsEditingItem(view))
+				CommitEdit(view);
+			CallUpdateD(this);
+		}
 	}
 }

@@ -989,8 +989,75 @@ namespace Telnenor.FormKDAddCustom
         /// The sequence's code: its start part, each row's sub part and its end part (the load
         /// helpers above).
         /// </summary>
-        private string GetOutArgNamegetAuditRuleType() => throw new NotImplementedException();
-        private void dataGrid_QueryUnboundRowInfo(object sender, QueryUnboundRowInfoArgs e) => throw new NotImplementedException();
-        private void getControlPolicyNoCodeDownload_FormClosing(object sender, FormClosingEventArgs e) => throw new NotImplementedException();
+        /// <summary>
+        /// The code of the custom sequence: its start, each row's sequence at the row's start time,
+        /// its end, stamped.
+        /// </summary>
+        private string GetOutArgNamegetAuditRuleType()
+        {
+            global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence sequence = GetLoadedSequence(this);
+            string code = GetSequenceStatements(sequence, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart.mainSeqStart);
+            IEnumerator<Telnenor.PolicyStatementCancellationPending.SubSequence> rows = GetLoadedSubSequences(this).GetEnumerator();
+            try
+            {
+                while (MoveNextItem(rows))
+                {
+                    Telnenor.PolicyStatementCancellationPending.SubSequence row = GetCurrentSubSequenceItem(rows);
+                    global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence copy = DeserializeSequence(SerializeSequence(GetLinkedSequence(row)));
+                    DateTime? start = GetStartTimeForEnable(row);
+                    SetStartTimeEnabled(copy, HasStartTimeForEnable(ref start));
+                    if (HasStartTimeForOffset(ref start))
+                    {
+                        DateTime time = GetStartTimeOrDefault(ref start);
+                        TimeSpan startSpan = SubtractDates(time.Date, GetMinimumDate());
+                        TimeSpan nowSpan = GetElapsed(GetNow().Date, GetMinimumDate());
+                        SetDayOffset(copy, (int)(GetTotalDays(ref startSpan) - GetElapsedDays(ref nowSpan)));
+                        SetStartTimeHour(copy, GetHour(ref time));
+                        SetStartTimeMinute(copy, GetMinute(ref time));
+                    }
+                    code = JoinCode(code, GetSequenceCodeStatements(copy, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart.subSeq));
+                }
+            }
+            finally
+            {
+                DisposeItem(rows);
+            }
+            return StampStatements(JoinCode(code, GetSequenceStatements(sequence, global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence.StatementsPart.mainSeqEnd)));
+        }
+
+        /// <summary>
+        /// The summary row's cells, from the window's own sequence.
+        /// </summary>
+        private void dataGrid_QueryUnboundRowInfo(object sender, QueryUnboundRowInfoArgs e)
+        {
+            if (GetUnboundAction(e) != UnboundActions.QueryData)
+                return;
+            RowColumnIndex index = GetRowColumnIndex(e);
+            Telnenor.PolicyStatementCancellationPending.SubSequence summary = GetSelectedSubSequence(this);
+            switch (GetColumnIndex(ref index))
+            {
+                case 0: SetUnboundValue(e, GetSequenceName(summary)); break;
+                case 1: SetUnboundValue(e, GetOffset(summary)); break;
+                case 2: SetUnboundValue(e, GetStartTimeDisplay(summary)); break;
+                case 3: SetUnboundValue(e, GetDurationDisplay(summary)); break;
+                case 4: SetUnboundValue(e, GetEndTimeDisplay(summary)); break;
+            }
+            SetHandled(e, true);
+        }
+
+        /// <summary>
+        /// Writes the rows into the configuration's sequence, saves the configuration and puts
+        /// the code into the owner's editor.
+        /// </summary>
+        private void getControlPolicyNoCodeDownload_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            int id = GetCurrentSequence(this).id;
+            global::Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd.Sequence sequence = GetFirstSequence(FilterSequences(GetConfigSequences(GetConfig()), s => s.id == id));
+            AssignSubSequences(sequence, DeserializeSubSequences(SerializeSubSequences(GetEditorSubSequences(this))));
+            GetFormatInfo(GetConfig());
+            EditControl editor = GetEditControl(this);
+            SetEditorText(editor, GetSequenceCode(this));
+            GoToEditorPosition(editor, 1);
+        }
     }
 }

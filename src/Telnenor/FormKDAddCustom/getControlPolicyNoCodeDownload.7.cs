@@ -66,6 +66,16 @@ namespace Telnenor.FormKDAddCustom
                 // match.
                 return c == e;
             }
+            /// <summary>
+            /// The summary row: light text on grey, the offset centred like its column.
+            /// </summary>
+            protected override void OnRender(string cellValue, CellStyleInfo style, GridColumn column, RowColumnIndex rowColumnIndex)
+            {
+                SetBackColor(style, GetBackColor());
+                SetTextColor(style, GetTextColor());
+                if (GetColumnIndex(ref rowColumnIndex) == 1)
+                    SetHorizontalAlignment(style, System.Windows.Forms.HorizontalAlignment.Center);
+            }
             static UnboundRowCellRenderer()
             {
                 // The table is filled before anything else in the type runs, because the static
@@ -420,7 +430,17 @@ namespace Telnenor.FormKDAddCustom
             /// <summary>
             /// The sequences a row's seqId cell offers (sequenceTable, filterTable).
             /// </summary>
-            public System.Collections.IEnumerable GetDataSource(object record, object dataSource) => throw new NotImplementedException();
+            public System.Collections.IEnumerable GetDataSource(object record, object dataSource)
+            {
+                int? seqId = ((PolicyStatementCancellationPending.SubSequence)record).seqId;
+                selectedId = seqId.GetValueOrDefault();
+                IEnumerable<int?> used = SelectSeqIds(GetSubSequences(this), GetSeqIdSelector());
+                // The row's own sequence, and the valid sequences that are neither this window's
+                // nor already a row.
+                return ToSequenceList(WhereSequences(SelectSequences(GetSequences(GetConfig()), GetSequenceProjection()),
+                    s => GetSequenceId(s) == GetSelectedId(this)
+                        || s.isValid && !ContainsId(used, (int?)GetOtherSequenceId(s)) && GetOtherSequenceId(s) != GetThisSeqId(this)));
+            }
         }
 
         /// <summary>

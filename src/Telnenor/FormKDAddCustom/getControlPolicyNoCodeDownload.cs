@@ -489,7 +489,49 @@ namespace Telnenor.FormKDAddCustom
         /// Load: the summary row, the renderers, the combo's and the grid's data and the seqId
         /// column's selector, then the numeric overlay and Update (the helpers above).
         /// </summary>
-        private void getControlPolicyNoCodeDownload_Load(object sender, System.EventArgs e) => throw new System.NotImplementedException();
+        private void getControlPolicyNoCodeDownload_Load(object sender, System.EventArgs e)
+        {
+            SequenceModel sequence = GetSequence(this);
+            subSequence = CreateSubSequence(GetSequenceId(sequence));
+            subSequence.offset = "00:00";
+            if (IsStartTimeEnabled(sequence))
+                SetEndTimePrev(GetSubSequence(this), GetStartTime(sequence));
+            SetRenderer(GetCellRenderers(dataGrid), "ComboBox", CreateRenderer1());
+            SetComboDataSource(multiColumnComboBox, GetComboBindingSource(this));
+            SetComboValueMember(multiColumnComboBox, "id");
+            SetComboDisplayMember(multiColumnComboBox, "name");
+            SetComboSelectedItem(multiColumnComboBox, null);
+            // The rows are copies of the sequence's sub-sequences whose sequence is still in the
+            // configuration; they are written back when the window closes.
+            subSequences = CreateSubSequenceCollection();
+            System.Collections.Generic.List<int> ids = ToIdList(SelectIds(GetSequences(GetConfig()), GetCachedIdSelector()));
+            foreach (SubSequenceModel row in GetSubSequences(sequence))
+            {
+                int? seqId = GetSeqId(row);
+                if (HasValue(ref seqId) && ContainsId(ids, GetValueOrDefault(ref seqId, 0)))
+                    AddSubSequence(GetFormSubSequences(this), DeserializeSubSequence(Serialize(row)));
+            }
+            SetBindingSourceDataSource(GetGridBindingSource(this), subSequences);
+            SetGridDataSource(dataGrid, GetGridBindingSource(this));
+            SetColumnDataSource((Syncfusion.WinForms.DataGrid.GridComboBoxColumn)GetColumn(GetColumns(dataGrid), "offset"), GetOffsets());
+            RemoveRenderer(GetUnboundRowCellRenderers(dataGrid), "UnboundRow");
+            AddRenderer(GetUnboundRowCellRenderers(dataGrid), "UnboundRow", CreateRenderer2());
+            Syncfusion.WinForms.DataGrid.GridUnboundRow summary = CreateUnboundRow();
+            SetShowBelowSummary(summary, true);
+            SetRowPosition(summary, Syncfusion.WinForms.DataGrid.Enums.VerticalPosition.Bottom);
+            AddUnboundRow(GetUnboundRows(dataGrid), summary);
+            var seqIdColumn = (Syncfusion.WinForms.DataGrid.GridComboBoxColumn)GetColumn(GetColumns(dataGrid), "seqId");
+            SetColumnValueMember(seqIdColumn, "id");
+            SetColumnDisplayMember(seqIdColumn, "name");
+            SetColumnDataSource(seqIdColumn, GetSequences(GetConfig()));
+            SetDataSourceSelector(seqIdColumn, CreateSelector(GetSequenceId3(sequence), subSequences));
+            SetColumnVisible(GetColumn(GetColumns(dataGrid), "startTimeDisplay"), IsStartTimeEnabled2(sequence));
+            SetColumnVisible2(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
+            SetVisible(GetLabel(this), IsStartTimeEnabled4(sequence));
+            RunFormAction2(this);
+            RunFormAction3(this);
+            stateFlag = true;
+        }
 
         private static System.Collections.Generic.List<string> GetEndActions2() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
         private static int GetCount3(System.Collections.Generic.List<string> list) => list.Count;

@@ -202,6 +202,9 @@ partial class Sequence
         d x = new();
         if (part is null or StatementsPart.mainSeqStart)
             StartStatements(s);
+        // Alone, the panes are a row of a custom sequence, which waits for the row's start time.
+        if (part == StatementsPart.subSeq)
+            WaitStatement(s);
         if (part is null or StatementsPart.subSeq)
             PaneStatements(s, ref x);
         if (part is null or StatementsPart.mainSeqEnd)
@@ -219,10 +222,15 @@ partial class Sequence
 
     float Percent(int secs) => stats.totalSecs == 0 ? 0 : secs * 100f / stats.totalSecs;
 
-    void StartStatements(List<string> s)
+    void WaitStatement(List<string> s)
     {
         if (startTimeEnabled)
             SettingAssemblyVersionCompatibility(s, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
+    }
+
+    void StartStatements(List<string> s)
+    {
+        WaitStatement(s);
         if (cameraTempAsNullInt is int temp)
             SettingAssemblyVersionCompatibility(s, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
         SwitchStatements(s, "begin");
