@@ -508,8 +508,12 @@ namespace Telnenor.FormKDAddCustom
             foreach (SubSequenceModel row in GetSubSequences(sequence))
             {
                 int? seqId = GetSeqId(row);
-                if (HasValue(ref seqId) && ContainsId(ids, GetValueOrDefault(ref seqId, 0)))
-                    AddSubSequence(GetFormSubSequences(this), DeserializeSubSequence(Serialize(row)));
+                if (!HasValue(ref seqId) || !ContainsId(ids, GetValueOrDefault(ref seqId, 0)))
+                    continue;
+                SubSequenceModel copy = DeserializeSubSequence(Serialize(row));
+                // Setting seqId again takes a fresh copy of its sequence.
+                SetSeqId(copy, GetSeqId2(copy));
+                AddSubSequence(GetFormSubSequences(this), copy);
             }
             SetBindingSourceDataSource(GetGridBindingSource(this), subSequences);
             SetGridDataSource(dataGrid, GetGridBindingSource(this));
