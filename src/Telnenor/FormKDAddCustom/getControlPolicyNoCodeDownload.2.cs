@@ -41,70 +41,47 @@ static unsafe void BuiltinUsersSidRevertDeny()
 	PositiveSigngetKeyNumber=new nint[27];
 		// Slots 0 to 10 use the same signatures, in the same order, as slots 0 to 10 of the cell
 		// table and the row table. Keep the three layouts aligned when adding or moving an entry.
-		PositiveSigngetKeyNumber[0]=(nint)(delegate*<List<string>>)(&OneInternalTaskOptions);
-		PositiveSigngetKeyNumber[1]=(nint)(delegate*<List<string>,int>)(&CreatePermissionGetDayOfMonth);
-		PositiveSigngetKeyNumber[2]=(nint)(delegate*<List<string>,int, string>)(&NodeEnumeratorEnumHelper);
-		PositiveSigngetKeyNumber[3]=(nint)(delegate*<string,string,bool>)(&MonthGenitiveNamesDayNames);
-		PositiveSigngetKeyNumber[4]=(nint)(delegate*<List<string>,int, string>)(&ARMgetIsNetFxTimeSpanLegacyFormatMode);
-		PositiveSigngetKeyNumber[5]=(nint)(delegate*<string,string, string>)(&getModulestpHosted);
-		PositiveSigngetKeyNumber[6]=(nint)(delegate*<List<string>,int,string,void>)(&VARSTATICgetUsagePatterns);
-		PositiveSigngetKeyNumber[7]=(nint)(delegate*<List<string>,int,string,void>)(&ManifestResourceUnmappedIdentities);
-		PositiveSigngetKeyNumber[8]=(nint)(delegate*<List<string>,int>)(&ReadAndExecuteDependentOSMetadataMinorVersion);
-		PositiveSigngetKeyNumber[9]=(nint)(delegate*<List<string>,int,void>)(&AddAccessRuleVectorViewToReadOnlyCollectionAdapter);
-		PositiveSigngetKeyNumber[10]=(nint)(delegate*<string,void>)(&TypeInitializationExceptionReflectionOnlyLoading);
+		PositiveSigngetKeyNumber[0]=(nint)(delegate*<List<string>>)(&GetEndActions2);
+		PositiveSigngetKeyNumber[1]=(nint)(delegate*<List<string>,int>)(&GetCount3);
+		PositiveSigngetKeyNumber[2]=(nint)(delegate*<List<string>,int, string>)(&GetItem3);
+		PositiveSigngetKeyNumber[3]=(nint)(delegate*<string,string,bool>)(&ContainsText2);
+		PositiveSigngetKeyNumber[4]=(nint)(delegate*<List<string>,int, string>)(&GetItem4);
+		PositiveSigngetKeyNumber[5]=(nint)(delegate*<string,string, string>)(&Concat2);
+		PositiveSigngetKeyNumber[6]=(nint)(delegate*<List<string>,int,string,void>)(&SetItem2);
+		PositiveSigngetKeyNumber[7]=(nint)(delegate*<List<string>,int,string,void>)(&InsertItem2);
+		PositiveSigngetKeyNumber[8]=(nint)(delegate*<List<string>,int>)(&GetCount4);
+		PositiveSigngetKeyNumber[9]=(nint)(delegate*<List<string>,int,void>)(&RemoveItemAt2);
+		PositiveSigngetKeyNumber[10]=(nint)(delegate*<string,void>)(&WriteLine2);
 		// Slots 11 to 26 mix grid, control and event-handler helpers. The object-and-nint pairs in
 		// slots 12, 15 and 24 take a target and a raw method pointer to build a handler.
-		PositiveSigngetKeyNumber[11]=(nint)(delegate*<getControlPolicyNoCodeDownload,SfDataGrid>)(&setAccessMaskDriveNotFoundException);
+		PositiveSigngetKeyNumber[11]=(nint)(delegate*<getControlPolicyNoCodeDownload,SfDataGrid>)(&GetDataGrid2);
 		PositiveSigngetKeyNumber[12]=(nint)(delegate*<object,nint,EventHandler>)(&CreateMessageSinkgetShouldExitCurrentIteration);
-		PositiveSigngetKeyNumber[13]=(nint)(delegate*<Control, EventHandler,void>)(&OSVersionSameProcess);
-		PositiveSigngetKeyNumber[14]=(nint)(delegate*<Control, EventHandler,void>)(&SetCheckSumInitializeArray);
+		PositiveSigngetKeyNumber[13]=(nint)(delegate*<Control, EventHandler,void>)(&RemoveLeaveHandler);
+		PositiveSigngetKeyNumber[14]=(nint)(delegate*<Control, EventHandler,void>)(&AddLeaveHandler);
 		PositiveSigngetKeyNumber[15]=(nint)(delegate*<object,nint,Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler>)(&LockTypegetCategoryMembershipSection);
-		PositiveSigngetKeyNumber[16]=(nint)(delegate*<SfDataGrid,Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler,void>)(&InlineStringResourceEnumerator);
-		PositiveSigngetKeyNumber[17]=(nint)(delegate*<SfDataGrid,Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler,void>)(&SyncRootDoNotVerify);
-		PositiveSigngetKeyNumber[18]=(nint)(delegate*<Control, Control.ControlCollection>)(&ClassInterfaceTypeXmlEntry);
-		PositiveSigngetKeyNumber[19]=(nint)(delegate*<getControlPolicyNoCodeDownload, NumericUpDownExt>)(&getReturnParameterEntityRef);
-		PositiveSigngetKeyNumber[20]=(nint)(delegate*<Control.ControlCollection, Control,void>)(&MyMusicServerChannelSinkStack);
-		PositiveSigngetKeyNumber[21]=(nint)(delegate*<Control,void>)(&HgetItem);
+		PositiveSigngetKeyNumber[16]=(nint)(delegate*<SfDataGrid,Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler,void>)(&RemoveRowValidatedHandler);
+		PositiveSigngetKeyNumber[17]=(nint)(delegate*<SfDataGrid,Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler,void>)(&AddRowValidatedHandler);
+		PositiveSigngetKeyNumber[18]=(nint)(delegate*<Control, Control.ControlCollection>)(&GetControls);
+		PositiveSigngetKeyNumber[19]=(nint)(delegate*<getControlPolicyNoCodeDownload, NumericUpDownExt>)(&GetNumericUpDown);
+		PositiveSigngetKeyNumber[20]=(nint)(delegate*<Control.ControlCollection, Control,void>)(&AddControl);
+		PositiveSigngetKeyNumber[21]=(nint)(delegate*<Control,void>)(&BringControlToFront);
 		PositiveSigngetKeyNumber[22]=(nint)(delegate*<int, int, object>)(&EventDescriptorArrayValue);
-		PositiveSigngetKeyNumber[23]=(nint)(delegate*<Control, System.Drawing.Point,void>)(&InternalEncoderBestFitFallbackSetEntryPoint);
+		PositiveSigngetKeyNumber[23]=(nint)(delegate*<Control, System.Drawing.Point,void>)(&SetLocation);
 		PositiveSigngetKeyNumber[24]=(nint)(delegate*<object,nint,EventHandler>)(&ChangePermissionsGetPointArray);
-		PositiveSigngetKeyNumber[25]=(nint)(delegate*<System.Windows.Forms.NumericUpDown, EventHandler,void>)(&RuntimeTypeGetXmlTypeForInteropType);
-		PositiveSigngetKeyNumber[26]=(nint)(delegate*<System.Windows.Forms.NumericUpDown, EventHandler,void>)(&CompareUrlsGetMethodFromDocumentPosition);
+		PositiveSigngetKeyNumber[25]=(nint)(delegate*<System.Windows.Forms.NumericUpDown, EventHandler,void>)(&RemoveValueChangedHandler);
+		PositiveSigngetKeyNumber[26]=(nint)(delegate*<System.Windows.Forms.NumericUpDown, EventHandler,void>)(&AddValueChangedHandler);
 }
 
-	private static List<string> OneInternalTaskOptions() => DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.endActionDowngradeFromWriterLock;
-		private static int CreatePermissionGetDayOfMonth(List<string> c) => c.Count;
-		private static string NodeEnumeratorEnumHelper(List<string> c, int e) => c[e];
-		private static bool MonthGenitiveNamesDayNames(string c, string e) => c.Contains(e);
-		private static string ARMgetIsNetFxTimeSpanLegacyFormatMode(List<string> c, int e) => c[e];
-		private static string getModulestpHosted(string c, string e) => c + e;
-		private static void VARSTATICgetUsagePatterns(List<string> c, int e, string g) => c[e] = g;
-		private static void ManifestResourceUnmappedIdentities(List<string> c, int e, string g) => c.Insert(e, g);
-		private static int ReadAndExecuteDependentOSMetadataMinorVersion(List<string> c) => c.Count;
-		private static void AddAccessRuleVectorViewToReadOnlyCollectionAdapter(List<string> c, int e) => c.RemoveAt(e);
-		private static void TypeInitializationExceptionReflectionOnlyLoading(string c) => Console.WriteLine(c);
-		private static SfDataGrid setAccessMaskDriveNotFoundException(getControlPolicyNoCodeDownload c) => c.dataGrid;
 		private static unsafe EventHandler CreateMessageSinkgetShouldExitCurrentIteration(object c, nint e) => c == null
 			? (s, a) => ((delegate*<object, EventArgs, void>)e)(s, a)
 			: (s, a) => ((delegate*<object, object, EventArgs, void>)e)(c, s, a);
-		private static void OSVersionSameProcess(Control c, EventHandler e) => c.Leave -= e;
-		private static void SetCheckSumInitializeArray(Control c, EventHandler e) => c.Leave += e;
 		private static unsafe RowValidatedEventHandler LockTypegetCategoryMembershipSection(object c, nint e) => c == null
 			? (s, a) => ((delegate*<object, RowValidatedEventArgs, void>)e)(s, a)
 			: (s, a) => ((delegate*<object, object, RowValidatedEventArgs, void>)e)(c, s, a);
-		private static void InlineStringResourceEnumerator(SfDataGrid c, RowValidatedEventHandler e) => c.RowValidated -= e;
-		private static void SyncRootDoNotVerify(SfDataGrid c, RowValidatedEventHandler e) => c.RowValidated += e;
-		private static Control.ControlCollection ClassInterfaceTypeXmlEntry(Control c) => c.Controls;
-		private static NumericUpDownExt getReturnParameterEntityRef(getControlPolicyNoCodeDownload c) => c.numericUpDown;
-		private static void MyMusicServerChannelSinkStack(Control.ControlCollection c, Control e) => c.Add(e);
-		private static void HgetItem(Control c) => c.BringToFront();
 		private static object EventDescriptorArrayValue(int c, int e) => new Point(c, e);
-		private static void InternalEncoderBestFitFallbackSetEntryPoint(Control c, Point e) => c.Location = e;
 		private static unsafe EventHandler ChangePermissionsGetPointArray(object c, nint e) => c == null
 			? (s, a) => ((delegate*<object, EventArgs, void>)e)(s, a)
 			: (s, a) => ((delegate*<object, object, EventArgs, void>)e)(c, s, a);
-		private static void RuntimeTypeGetXmlTypeForInteropType(System.Windows.Forms.NumericUpDown c, EventHandler e) => c.ValueChanged -= e;
-		private static void CompareUrlsGetMethodFromDocumentPosition(System.Windows.Forms.NumericUpDown c, EventHandler e) => c.ValueChanged += e;
 
  
 	 /// <summary>
@@ -422,17 +399,17 @@ private static bool CreateFromBinaryFormNumberFormat(Metalama.Compiler.UCOMIRunn
 	/// </summary>
 	private void DecoderReplacementFallbackBufferParameterModifier()
 	{
-		SfDataGrid grid = setAccessMaskDriveNotFoundException(this);
-		NumericUpDownExt numeric = getReturnParameterEntityRef(this);
-		MyMusicServerChannelSinkStack(ClassInterfaceTypeXmlEntry(grid), numeric);
-		HgetItem(numeric);
-		InternalEncoderBestFitFallbackSetEntryPoint(numeric, (Point)EventDescriptorArrayValue(0, 0));
-		OSVersionSameProcess(grid, dataGrid_Leave);
-		SetCheckSumInitializeArray(grid, dataGrid_Leave);
-		InlineStringResourceEnumerator(grid, dataGrid_RowValidated);
-		SyncRootDoNotVerify(grid, dataGrid_RowValidated);
-		RuntimeTypeGetXmlTypeForInteropType(numeric, numericUpDown_ValueChanged);
-		CompareUrlsGetMethodFromDocumentPosition(numeric, numericUpDown_ValueChanged);
+		SfDataGrid grid = GetDataGrid2(this);
+		NumericUpDownExt numeric = GetNumericUpDown(this);
+		AddControl(GetControls(grid), numeric);
+		BringControlToFront(numeric);
+		SetLocation(numeric, (Point)EventDescriptorArrayValue(0, 0));
+		RemoveLeaveHandler(grid, dataGrid_Leave);
+		AddLeaveHandler(grid, dataGrid_Leave);
+		RemoveRowValidatedHandler(grid, dataGrid_RowValidated);
+		AddRowValidatedHandler(grid, dataGrid_RowValidated);
+		RemoveValueChangedHandler(numeric, numericUpDown_ValueChanged);
+		AddValueChangedHandler(numeric, numericUpDown_ValueChanged);
 	}
 	private void dataGrid_Leave(object sender, EventArgs e) => WindowObjectgetEventHandleIntPtr(numericUpDown, getCompoundAceTypeMdaHelper(this), null, null);
 	private void dataGrid_RowValidated(object sender, RowValidatedEventArgs e) => WindowObjectgetEventHandleIntPtr(numericUpDown, getCompoundAceTypeMdaHelper(this), null, null);

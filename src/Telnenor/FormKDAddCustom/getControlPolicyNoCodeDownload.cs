@@ -97,7 +97,7 @@ namespace Telnenor.FormKDAddCustom
         static getControlPolicyNoCodeDownload()
         {
             getInstantiationArgsSurrogateEncoder();
-            StandardParameterInfo();
+            InitSelectionTable();
             EncoderFallbackgetDeploymentFlags();
             NeversetCapacity();
             ObjectHolderListEnumeratorLegalBlockSizes();
@@ -628,29 +628,5 @@ namespace Telnenor.FormKDAddCustom
             System.EventHandler handler)
         =>
             upDown.ValueChanged += handler;
-        private static unsafe void StandardParameterInfo()
-        {
-            functionTable3 = new nint[20];
-            functionTable3[0] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetEndActions2;
-            functionTable3[1] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount3;
-            functionTable3[2] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string>)&GetItem3;
-            functionTable3[3] = (nint)(delegate*<string, string, bool>)&ContainsText2;
-            functionTable3[4] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string>)&GetItem4;
-            functionTable3[5] = (nint)(delegate*<string, string, string>)&Concat2;
-            functionTable3[6] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string, void>)&SetItem2;
-            functionTable3[7] = (nint)(delegate*<System.Collections.Generic.List<string>, int, string, void>)&InsertItem2;
-            functionTable3[8] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount4;
-            functionTable3[9] = (nint)(delegate*<System.Collections.Generic.List<string>, int, void>)&RemoveItemAt2;
-            functionTable3[10] = (nint)(delegate*<string, void>)&WriteLine2;
-            functionTable3[11] = (nint)(delegate*<getControlPolicyNoCodeDownload, Syncfusion.WinForms.DataGrid.SfDataGrid>)&GetDataGrid2;
-            functionTable3[12] = (nint)(delegate*<System.Windows.Forms.Control, System.EventHandler, void>)&RemoveLeaveHandler;
-            functionTable3[13] = (nint)(delegate*<System.Windows.Forms.Control, System.EventHandler, void>)&AddLeaveHandler;
-            functionTable3[14] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler, void>)&RemoveRowValidatedHandler;
-            functionTable3[15] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Events.RowValidatedEventHandler, void>)&AddRowValidatedHandler;
-            functionTable3[16] = (nint)(delegate*<System.Windows.Forms.Control.ControlCollection, System.Windows.Forms.Control, void>)&AddControl;
-            functionTable3[17] = (nint)(delegate*<System.Windows.Forms.Control, void>)&BringControlToFront;
-            functionTable3[18] = (nint)(delegate*<System.Windows.Forms.NumericUpDown, System.EventHandler, void>)&RemoveValueChangedHandler;
-            functionTable3[19] = (nint)(delegate*<System.Windows.Forms.NumericUpDown, System.EventHandler, void>)&AddValueChangedHandler;
-        }
     }
 }
