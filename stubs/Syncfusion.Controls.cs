@@ -21,7 +21,7 @@ namespace Syncfusion.Licensing
 
 namespace Syncfusion.Drawing
 {
-    public enum GradientStyle { None, Horizontal, Vertical, ForwardDiagonal, BackwardDiagonal }
+    public enum GradientStyle { }
 
     /// <summary>
     /// A fill: a gradient style and the colours it runs between.
@@ -45,11 +45,11 @@ namespace Syncfusion.Drawing
 
 namespace Syncfusion.Windows.Forms
 {
-    public enum VisualStyle { Default, Metro, Office2016Colorful, Office2016White }
+    public enum VisualStyle { Metro }
 
-    public enum Office2010Theme { Blue, Silver, Black, Managed }
+    public enum Office2010Theme { }
 
-    public enum GridVisualStyles { SystemTheme, Metro, Office2016Colorful }
+    public enum GridVisualStyles { }
 
     public class MetroColorTable
     {

@@ -14,7 +14,7 @@ using Syncfusion.WinForms.GridCommon.ScrollAxis;
 
 namespace Syncfusion.Data
 {
-    public enum LiveDataUpdateMode { Default, AllowDataShaping, AllowSummaryUpdate }
+    public enum LiveDataUpdateMode { AllowDataShaping }
 
     public interface IEditableCollectionView
     {
@@ -134,9 +134,9 @@ namespace Syncfusion.WinForms.DataGrid.Enums
 {
     public enum EditMode { SingleClick, DoubleClick }
 
-    public enum AutoGenerateColumnsMode { None, Reset, ResetAll, RetainOld, SmartReset }
+    public enum AutoGenerateColumnsMode { None }
 
-    public enum AutoGenerateColumnsModeForCustomType { Parent, Child, Both }
+    public enum AutoGenerateColumnsModeForCustomType { }
 
     /// <summary>
     /// How columns are sized. NotSet (columns only) takes the grid's mode; LastColumnFill lets the last
@@ -144,18 +144,18 @@ namespace Syncfusion.WinForms.DataGrid.Enums
     /// </summary>
     public enum AutoSizeColumnsMode { NotSet, None, AllCells, AllCellsExceptHeader, ColumnHeader, Fill, LastColumnFill }
 
-    public enum GridValidationMode { None, InView, InEdit }
+    public enum GridValidationMode { InEdit }
 
     public enum VerticalPosition { Top, Bottom }
 
-    public enum UnboundActions { QueryData, CommitData }
+    public enum UnboundActions { QueryData }
 }
 
 namespace Syncfusion.WinForms.DataGrid.Styles
 {
-    public enum GridBorderStyle { None, Solid, Dashed, Dotted }
+    public enum GridBorderStyle { Solid }
 
-    public enum GridBorderWeight { Thin, Medium, Thick }
+    public enum GridBorderWeight { Thin }
 
     public class GridBorder
     {

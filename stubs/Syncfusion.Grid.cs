@@ -3,11 +3,11 @@ using System.Collections.ObjectModel;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridScrollbarMode { Disabled, Automatic, Enabled, Shared }
+    public enum GridScrollbarMode { }
 
-    public enum GridBorderStyle { None, Solid, Dashed, Dotted }
+    public enum GridBorderStyle { Solid }
 
-    public enum GridBorderWeight { Thin, Medium, Thick }
+    public enum GridBorderWeight { Thin }
 
     public class GridBorder
     {
