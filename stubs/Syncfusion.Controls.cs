@@ -8,14 +8,11 @@ using Syncfusion.WinForms.DataGrid.Helper;
 
 namespace Syncfusion.Licensing
 {
+    /// <summary>
+    /// The code imports this namespace and calls nothing in it.
+    /// </summary>
     public static class SyncfusionLicenseProvider
     {
-        /// <summary>
-        /// Takes the licence key; the stand-in checks and unlocks nothing.
-        /// </summary>
-        public static void RegisterLicense(string licenseKey)
-        {
-        }
     }
 }
 
