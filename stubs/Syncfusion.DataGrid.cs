@@ -232,19 +232,16 @@ namespace Syncfusion.WinForms.DataGrid.Events
 
     public class CurrentCellValidatingEventArgs : EventArgs
     {
-        internal CurrentCellValidatingEventArgs(GridColumn column, object rowData, object oldValue, object newValue)
+        internal CurrentCellValidatingEventArgs(GridColumn column, object rowData, object newValue)
         {
             Column = column;
             RowData = rowData;
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
         public GridColumn Column { get; }
 
         public object RowData { get; }
-
-        public object OldValue { get; }
 
         /// <summary>
         /// The edited value, of the member's type; for a combo-box column the chosen entry's ValueMember.
@@ -348,9 +345,7 @@ namespace Syncfusion.WinForms.DataGrid.Events
 
     public delegate void QueryUnboundRowInfoHandler(object sender, QueryUnboundRowInfoArgs e);
 
-    public delegate void CurrentCellBeginEditEventHandler(object sender, CurrentCellBeginEditEventArgs e);
 
-    public delegate void RecordDeletingEventHandler(object sender, RecordDeletingEventArgs e);
 }
 
 namespace Syncfusion.WinForms.DataGrid.Renderers
@@ -753,8 +748,6 @@ namespace Syncfusion.WinForms.DataGrid
 
         public event QueryUnboundRowInfoHandler QueryUnboundRowInfo;
 
-        public event CurrentCellBeginEditEventHandler CurrentCellBeginEdit;
-
         public event CurrentCellValidatingEventHandler CurrentCellValidating;
 
         public event CurrentCellValidatedEventHandler CurrentCellValidated;
@@ -763,10 +756,6 @@ namespace Syncfusion.WinForms.DataGrid
 
         public event RowValidatedEventHandler RowValidated;
 
-        /// <summary>
-        /// Raised when the user deletes a row (Delete key, with AllowDeleting); Cancel keeps it.
-        /// </summary>
-        public event RecordDeletingEventHandler RecordDeleting;
 
         /// <summary>
         /// The item whose edit View.CommitEdit() commits.
@@ -928,11 +917,6 @@ namespace Syncfusion.WinForms.DataGrid
                 e.Cancel = true;
                 return;
             }
-            var args = new CurrentCellBeginEditEventArgs();
-            CurrentCellBeginEdit?.Invoke(this, args);
-            e.Cancel = args.Cancel;
-            if (e.Cancel)
-                return;
             if (column is GridComboBoxColumn comboColumn && TableControl[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell comboCell)
                 FillComboCell(comboCell, comboColumn, item);
             EditingItem = item;
@@ -972,7 +956,7 @@ namespace Syncfusion.WinForms.DataGrid
             object oldValue = DataGridHelper.GetValue(item, column.MappingName);
             if (Equals(newValue, oldValue))
                 return;
-            var args = new CurrentCellValidatingEventArgs(column, item, oldValue, newValue);
+            var args = new CurrentCellValidatingEventArgs(column, item, newValue);
             validatingCell = true;
             try
             {
@@ -1074,14 +1058,7 @@ namespace Syncfusion.WinForms.DataGrid
         private void OnUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             object item = e.Row.Tag;
-            if (item == null || item is GridUnboundRow)
-            {
-                e.Cancel = true;
-                return;
-            }
-            var args = new RecordDeletingEventArgs(new List<object> { item });
-            RecordDeleting?.Invoke(this, args);
-            e.Cancel = args.Cancel;
+            e.Cancel = item == null || item is GridUnboundRow;
         }
 
         /// <summary>

@@ -29,13 +29,7 @@ namespace System.Windows.Forms
 
         internal Icon Icon { get; }
 
-        public static TaskDialogIcon None { get; } = new TaskDialogIcon(null);
-
-        public static TaskDialogIcon Information { get; } = new TaskDialogIcon(SystemIcons.Information);
-
         public static TaskDialogIcon Warning { get; } = new TaskDialogIcon(SystemIcons.Warning);
-
-        public static TaskDialogIcon Error { get; } = new TaskDialogIcon(SystemIcons.Error);
     }
 
     public class TaskDialogPage
