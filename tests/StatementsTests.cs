@@ -68,6 +68,19 @@ public class StatementsTests
     }
 
     [Fact]
+    public void GivesASwitchWithNoDefinitionTheEmptyValuesOfTheFallback()
+    {
+        Sequence sequence = Load(0);
+        string before = sequence.GetStatements(null);
+        Switch missing = new() { id = 9 };
+
+        sequence.switches.Add(missing);
+
+        Assert.Equal(before, sequence.GetStatements(null));
+        Assert.Equal((null, null, 0f, 0, false), (missing.name, missing.beginOrEnd, missing.stateValue, missing.wait, missing.systemLocked));
+    }
+
+    [Fact]
     public void WaitsForTheStartTimeOnlyWhenItIsEnabled()
     {
         Sequence sequence = Load(0);

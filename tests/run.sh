@@ -4,6 +4,7 @@ set -o pipefail
 cd "$(dirname "$0")" || exit 1
 dotnet build Program.Tests.csproj -nologo -v q || exit 1
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path "*net48*" -name xunit.console.exe | head -n 1)
+rm -f bin/results.xml
 export MONO_IOMAP=all
 xvfb-run -a mono "$runner" bin/Debug/net48/Program.Tests.dll -parallel none -xml bin/results.xml
 status=$?

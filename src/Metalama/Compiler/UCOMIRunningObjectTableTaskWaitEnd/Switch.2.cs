@@ -15,7 +15,8 @@ partial class Switch
     internal bool definition { get => GetDefinitionField(this); set => definitionField = value; }
 
     /// <summary>
-    /// The switch of config.switches with this id; a new Switch when there is none.
+    /// The switch of config.switches with this id; when there is none, a new Switch that is its own
+    /// definition, so its empty values end the lookup.
     /// </summary>
     internal Switch lookupSwitch => FirstOrDefaultSwitch(WhereSwitches(GetSwitches(GetConfig()), s => GetId(s) == GetSortId(this))) ?? CreateSwitch();
 

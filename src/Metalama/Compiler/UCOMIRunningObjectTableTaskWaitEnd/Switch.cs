@@ -65,7 +65,7 @@ namespace Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd
         /// lookup.
         /// </summary>
         static Switch FirstOrDefaultSwitch(IEnumerable<Switch> c) => Enumerable.FirstOrDefault(c);
-        static Switch CreateSwitch() => new Switch();
+        static Switch CreateSwitch() => new Switch { definition = true };
         static unsafe void InitLookupTable()
         {
             // Each entry is a raw function address cast to nint, so its slot position is its only
