@@ -1,5 +1,7 @@
+using System.Globalization;
 using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
 using Telnenor.FormKDAddCustom;
+using Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForElement;
 using Xunit;
 
 namespace Program.Tests;
@@ -45,6 +47,16 @@ public class StatementsTests
             "Pause",
         }, Lines(all).Take(13));
         Assert.Equal(new[] { "SetSwitch name=\"Mount power\" value=0 wait=10", "StopBelowHorizon altitude=20", "IgnoreErrors retries=3" }, Lines(all).Skip(23));
+
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Pane pane = sequence.panes[0];
+            sequence.panes[0] = new Pane(pane.name, pane.ra, pane.dec, pane.angle, pane.width, pane.height, pane.overlap, pane.row, pane.col);
+            Assert.Equal(all, sequence.GetStatements(null));
+        }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]

@@ -434,8 +434,10 @@ namespace Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForE
         private static IEnumerable<char> FilterCharsForDec(IEnumerable<char> c, Func<char, bool> e) => Enumerable.Where<char>(c, e);
         private static string ConcatCharsForDec(IEnumerable<char> c) => string.Concat<char>(c);
         /// <summary>
-        /// int.Parse and decimal.Parse use the current culture here. Empty or non-numeric text
-        /// throws FormatException, and text outside the type's range throws OverflowException.
+        /// int.Parse uses the current culture here; decimal.Parse uses InvariantCulture, so the
+        /// seconds read '.' as the decimal point, as raFromDeg and decFromDeg write it. Empty or
+        /// non-numeric text throws FormatException, and text outside the type's range throws
+        /// OverflowException.
         /// </summary>
         private static int ParseIntForDec(string c) => int.Parse(c);
         private static void SetDecDeg(Pane c, int e) => c.decDeg = e;
@@ -443,7 +445,7 @@ namespace Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForE
         private static decimal IntToDecimalForDec(int c) => (decimal)c;
         private static void SetDecMin(Pane c, decimal e) => c.decMin = e;
         private static Func<char, bool> GetDecFilter3() => Pane.FilterCache.DecFilter3;
-        private static decimal ParseDecimalForDec(string c) => decimal.Parse(c);
+        private static decimal ParseDecimalForDec(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
         private static void SetDecSec(Pane c, decimal e) => c.decSec = e;
 
         private static unsafe void InitDecParseTable()
@@ -487,7 +489,7 @@ namespace Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForE
         private static decimal IntToDecimalForRa(int c) => (decimal)c;
         private static void SetRaMin(Pane c, decimal e) => c.raMin = e;
         private static Func<char, bool> GetRaFilter3() => Pane.FilterCache.RaFilter3;
-        private static decimal ParseDecimalForRa(string c) => decimal.Parse(c);
+        private static decimal ParseDecimalForRa(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
         private static void SetRaSec(Pane c, decimal e) => c.raSec = e;
 
         private static unsafe void InitRaParseTable()
