@@ -1,12 +1,12 @@
 using System.Reflection;
 using System.Windows.Forms;
-using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
+using Telnenor.Sequences;
 using Syncfusion.Windows.Forms.Edit;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
 using Telnenor.FormKDAddCustom;
-using Telnenor.PolicyStatementCancellationPending;
+using Telnenor.CustomSequences;
 using Xunit;
 
 namespace Program.Tests;
@@ -21,13 +21,13 @@ public class CustomWindowTests : IDisposable
     readonly Config config;
     readonly SfForm owner = new();
     readonly EditControl editor = new();
-    getControlPolicyNoCodeDownload window;
+    CustomSequenceForm window;
 
     public CustomWindowTests()
     {
         File.Copy("config.json", path, true);
         Telnenor.Program.LoadConfig(path);
-        config = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
+        config = Globals.Current.config;
         owner.Controls.Add(editor);
     }
 
@@ -91,7 +91,7 @@ public class CustomWindowTests : IDisposable
 
         Assert.Equal(new int?[] { 2, 1 }, config.sequences[2].subSequences.Select(s => s.seqId));
         Telnenor.Program.LoadConfig(path);
-        Assert.Equal(new int?[] { 2, 1 }, DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config.sequences[2].subSequences.Select(s => s.seqId));
+        Assert.Equal(new int?[] { 2, 1 }, Globals.Current.config.sequences[2].subSequences.Select(s => s.seqId));
         string code = editor.Text;
         Assert.StartsWith("# generated ", code);
         Assert.Contains("SetSwitch name=\"Dew heater\" value=1 wait=5", code);
@@ -151,13 +151,13 @@ public class CustomWindowTests : IDisposable
     {
         List<string> texts = ClosingDialogs(() =>
         {
-            Assert.True(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.setVersionCompletion("x", 1, "name", "A name is needed", true));
-            Assert.False(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.setVersionCompletion(" ", 1, "name", "A name is needed", true));
-            Assert.True(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.ObjectAccessRuleUpdateKwdTriggers("5", 1, "gain", "Gain", 0, 10, true, true));
-            Assert.False(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.ObjectAccessRuleUpdateKwdTriggers("11", 1, "gain", "Gain", 0, 10, true, true));
-            Assert.False(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.ObjectAccessRuleUpdateKwdTriggers("2.5", 1, "gain", "Gain", 0, 10, true, true));
-            Assert.True(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.ArrayListNoRootDirectory(3, 1, "seqId", "Choose a sequence"));
-            Assert.False(Telnenor.Helper.ReadDataJapaneseLunisolarCalendar.ArrayListNoRootDirectory(null, 1, "seqId", "Choose a sequence"));
+            Assert.True(Telnenor.Helper.GridHelper.CheckText("x", 1, "name", "A name is needed", true));
+            Assert.False(Telnenor.Helper.GridHelper.CheckText(" ", 1, "name", "A name is needed", true));
+            Assert.True(Telnenor.Helper.GridHelper.CheckNumber("5", 1, "gain", "Gain", 0, 10, true, true));
+            Assert.False(Telnenor.Helper.GridHelper.CheckNumber("11", 1, "gain", "Gain", 0, 10, true, true));
+            Assert.False(Telnenor.Helper.GridHelper.CheckNumber("2.5", 1, "gain", "Gain", 0, 10, true, true));
+            Assert.True(Telnenor.Helper.GridHelper.CheckRequired(3, 1, "seqId", "Choose a sequence"));
+            Assert.False(Telnenor.Helper.GridHelper.CheckRequired(null, 1, "seqId", "Choose a sequence"));
         });
 
         Assert.Equal(4, texts.Count(t => t.StartsWith("Row 1")));

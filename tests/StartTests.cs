@@ -1,4 +1,4 @@
-using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
+using Telnenor.Sequences;
 using Telnenor.FormKDAddCustom;
 using Xunit;
 
@@ -11,7 +11,7 @@ public class StartTests
     public void LoadsTheSampleAsMainDoes()
     {
         Telnenor.Program.LoadConfig("config.json");
-        var config = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
+        var config = Globals.Current.config;
         var sequence = config.sequences[0];
 
         Assert.Equal(10.68458m, decimal.Round(sequence.panes[0].raAsDeg, 5));

@@ -1,7 +1,7 @@
 using System.Globalization;
-using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
+using Telnenor.Sequences;
 using Telnenor.FormKDAddCustom;
-using Telnenor.ISTOREENUMASSEMBLIESFLAGMATCHSERVICINGGetChildrenPositionForElement;
+using Telnenor.Settings;
 using Xunit;
 
 namespace Program.Tests;
@@ -14,7 +14,7 @@ public class StatementsTests
     static Sequence Load(int index)
     {
         Telnenor.Program.LoadConfig("config.json");
-        config = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config;
+        config = Globals.Current.config;
         return config.sequences[index];
     }
 

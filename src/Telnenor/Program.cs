@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
+using Telnenor.Sequences;
 using Newtonsoft.Json;
 using Syncfusion.Windows.Forms.Edit;
 using Syncfusion.WinForms.Controls;
@@ -23,8 +23,8 @@ internal static class Program
 
     internal static void LoadConfig(string path)
     {
-        DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config = JsonConvert.DeserializeObject<Config>(System.IO.File.ReadAllText(path));
-        CMSTIMEUNITTYPEMONTHSToIntPtr.configPath = path;
+        Globals.Current.config = JsonConvert.DeserializeObject<Config>(System.IO.File.ReadAllText(path));
+        ConfigFile.configPath = path;
     }
 
     internal static SfForm OpenOwner(string path, int? sequenceId)
@@ -37,10 +37,10 @@ internal static class Program
         return owner;
     }
 
-    internal static getControlPolicyNoCodeDownload OpenCustom(SfForm owner, EditControl editor, int? sequenceId)
+    internal static CustomSequenceForm OpenCustom(SfForm owner, EditControl editor, int? sequenceId)
     {
-        var sequences = DaysgetWindowClassSection.FilterNameIgnoreCaseIntersect.config.sequences;
-        return new getControlPolicyNoCodeDownload
+        var sequences = Globals.Current.config.sequences;
+        return new CustomSequenceForm
         {
             ownerForm = owner,
             editControl = editor,

@@ -1,8 +1,9 @@
-using Metalama.Compiler.UCOMIRunningObjectTableTaskWaitEnd;
+using Telnenor.Sequences;
 using Newtonsoft.Json;
 using obnoRel;
-using Telnenor.grfModeSiteServerAuthority;
-using Telnenor.MetadataExceptionMissingMethodException;
+using System.ComponentModel;
+using Telnenor.Filters;
+using Telnenor.Profiles;
 
 namespace Telnenor.FormKDAddCustom
 {
@@ -12,13 +13,13 @@ namespace Telnenor.FormKDAddCustom
     [JsonObject(MemberSerialization.Fields)]
     internal class Config
     {
-        internal InTypeMaskISymbolNamespace<Sequence> sequences = new();
-        internal InTypeMaskISymbolNamespace<Switch> switches = new();
-        internal InTypeMaskISymbolNamespace<Filter> filters = new();
-        internal InTypeMaskISymbolNamespace<FilterOffset> filterOffsets = new();
-        internal InTypeMaskISymbolNamespace<CaptureGain> captureGain = new();
-        internal InTypeMaskISymbolNamespace<Platesolve> platesolves = new();
-        internal InTypeMaskISymbolNamespace<Autofocus> autofocuses = new();
+        internal BindingList<Sequence> sequences = new();
+        internal BindingList<Switch> switches = new();
+        internal BindingList<Filter> filters = new();
+        internal BindingList<FilterOffset> filterOffsets = new();
+        internal BindingList<CaptureGain> captureGain = new();
+        internal BindingList<Platesolve> platesolves = new();
+        internal BindingList<Autofocus> autofocuses = new();
         internal bool useFilterNameNotId;
     }
 }

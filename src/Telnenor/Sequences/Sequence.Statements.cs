@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+using System.ComponentModel;
+using Telnenor.Settings;
+using Telnenor.CustomSequences;
+
+namespace Telnenor.Sequences;
+
+/// <summary>
+/// Serialized by fields, like the other models, so the field names are the JSON keys.
+/// </summary>
+[JsonObject(MemberSerialization.Fields)]
+partial class Sequence
+{
+    internal int id;
+    internal string name;
+    internal string targetName;
+    internal bool startTimeEnabled;
+    internal DateTime startTime;
+    internal int dayOffsetInt;
+    internal int startTimeHour;
+    internal int startTimeMin;
+    internal string cameraTemp;
+    internal string cameraRate;
+    internal string paneSettle;
+    internal string ignoreErrors;
+    internal string autoFocusOn;
+    internal string ditherFrame;
+    internal string horizonStopBelow;
+    internal bool paneIdInFname;
+    internal bool filterIdInFname;
+    internal BindingList<Pane> panes;
+    internal BindingList<Capture> captures;
+    internal BindingList<Switch> switches;
+    internal BindingList<SubSequence> subSequences;
+    bool bm;
+    int? bq;
+    /// <summary>
+    /// Id of the plate-solve profile (config.platesolves) that dd resolves.
+    /// </summary>
+    int bu;
+    string bw;
+    string cb;
+    string cd;
+    string ce;
+    /// <summary>
+    /// Id of the autofocus profile (config.autofocuses) that da resolves.
+    /// </summary>
+    int cj;
+    bool cn;
+    string cp;
+    string cu;
+    bool cx;
+    [JsonIgnore]
+    internal Stats stats;
+
+    internal int? cameraTempAsNullInt => AsNullInt(cameraTemp);
+    internal int? cameraRateAsNullInt => AsNullInt(cameraRate);
+    internal int? paneSettleAsNullInt => AsNullInt(paneSettle);
+    internal int? ignoreErrorsAsNullInt => AsNullInt(ignoreErrors);
+
+    /// <summary>
+    /// A sequence can run when it has a pane to go to and a capture to take there.
+    /// </summary>
+    internal bool isValid => panes.Count > 0 && captures.Count > 0;
+
+    static int? AsNullInt(string text) => int.TryParse(text, out int value) ? value : null;
+
+    static nint[] ResourceManagerAuthoritySourceFlags;
+    static nint[] SearchForTextOfTagAssociates;
+    static nint[] PrivateBinPathProbesetSignedFile;
+    static nint[] ReadCharsgetIsSecurityCritical;
+    static nint[] IInternalMessageGetRegisteredActivatedClientTypes;
+    static nint[] HostProtectionPermissionReferenceCountValue;
+    static nint[] RootScopeInterrupt;
+    static nint[] TraceOperationEndInvalid;
+    static nint[] getLegalKeySizesISoapXsd;
+    static nint[] AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract;
+    static nint[] NextActivatorSelect;
+    static nint[] DefaultMemberAttributeRound;
+    static nint[] WriteEventErrorCodegetDeclaringType;
+
+    /// <summary>
+    /// The steps of the constructor table (ResourceManagerAuthoritySourceFlags), in its order.
+    /// </summary>
+    internal Sequence()
+    {
+        ctimegetEnvoySinks(this);
+        startTime = XdrStringCCSTDCALL();
+        panes = SetSetMethodIsTypeSpec();
+        captures = getDomainIdentityTypeSpec();
+        switches = getDirectoryNameIClientChannelSinkStack();
+        subSequences = MonthSpaceCheckAssertion();
+        EmptyHandleDescriptionMetadataEntry(this, 0);
+        ReorderArgumentArraypfnDeferredFillIn(this, "");
+        IsVerifiedSearchData(this, "");
+        RangeManagerDefaultInvariant(this, "");
+        CMSSCHEMAVERSIONVCpblk(this, "");
+    }
+
+    static object GetTypeKindCalli(DateTime c) => new DateTime?[] { c };
+    static BindingList<Pane> SetSetMethodIsTypeSpec() => new();
+    static BindingList<Capture> getDomainIdentityTypeSpec() => new();
+    static BindingList<Switch> getDirectoryNameIClientChannelSinkStack() => new();
+    static BindingList<SubSequence> MonthSpaceCheckAssertion() => new();
+    static void ctimegetEnvoySinks(object c) { }
+    static void ReorderArgumentArraypfnDeferredFillIn(Sequence c, string e) => c.name = e;
+    static void IsVerifiedSearchData(Sequence c, string e) => c.targetName = e;
+    static void RangeManagerDefaultInvariant(Sequence c, string e) => c.autoFocusOn = e;
+    static void CMSSCHEMAVERSIONVCpblk(Sequence c, string e) => c.ditherFrame = e;
+
+    static string getTicksFilter(Sequence c) => c.ce;
+    static bool BrowserForwardEmitCalli(Sequence c) => c.cn;
+    static string RedirectionProxyASMNAME(Sequence c) => c.cp;
+    static int DSASignatureDeformatterMissingManifestResourceException(Sequence c) => c.cj;
+    static bool guidInsertAce(Sequence c) => c.cx;
+    static bool BeginWritegetIsTypeDef(Sequence c) => c.bm;
+    static string SafeHandleMinusOneIsInvalidgetSourceName(Sequence c) => c.cu;
+    static string TwoLetterISORegionNameTraceOperationRelation(Sequence c) => c.name;
+    static string VTUIManifestEtw(Switch c) => c.name;
+    static string AddYearsParseRecord() => Environment.NewLine;
+    static bool ArgRegKeyStrLenBugGetFileNames(string c, string e) => c == e;
+
+    static void GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL() => StreamingContextCrossContextDelegate();
+    static void CopyNotEnoughMemory() => ReadAndExecuteCompressedStackSwitcher();
+    static void InvariantCultureNestedFamily() => IServerFormatterSinkProvidergetTotalSize();
+    static void IAforkJoinContextID() => PopulateDefaultValuesaction();
+    static void getOSVersionCLSCompliantAttribute() => getASCIIgetApplicationName();
+    static void MetadataSectionManifestFlagsOnDeserialization() => ImporterCallbackObjectType();
+    static void ComputeHashGetRootSectionEntry() => UIPermissiongetArgs();
+
+    /// <summary>
+    /// A day counted from today, with the word that names it.
+    /// </summary>
+    internal class DayOffset(int offset, string name)
+    {
+        internal int offset = offset;
+        internal string offsetName = name;
+    }
+
+    static readonly List<DayOffset> dayOffsets = DayOffsets();
+
+    /// <summary>
+    /// The days a time is named by, counted from today.
+    /// </summary>
+    static List<DayOffset> DayOffsets()
+    {
+        List<DayOffset> offsets = [];
+        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(0, "today"));
+        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(1, "tomorrow"));
+        for (int days = 2; days < 7; days++)
+            ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(days, $"in {days} days"));
+        return offsets;
+    }
+
+    /// <summary>
+    /// A time as the day it falls on, counted from today, and its time of day; a day with no
+    /// name (such as a duration's) gives the time alone, and null gives "".
+    /// </summary>
+    internal static string DayOffsetAndTime(DateTime? time)
+    {
+        if (time is not DateTime t)
+            return "";
+        int days = (t.Date - DateTime.Today).Days;
+        DayOffset day = dayOffsets.FirstOrDefault(o => o.offset == days);
+        return (day == null ? "" : EntryEmptyArray(day) + " ") + t.ToString("HH:mm");
+    }
+
+    internal static string TimeStampStatements(string statements) =>
+        $"# generated {DateTime.Now:yyyy-MM-dd HH:mm:ss}{Environment.NewLine}{statements}";
+
+    /// <summary>
+    /// Resolves the plate-solve profile of the sequence; false when there is none.
+    /// </summary>
+    bool dd(ref d x)
+    {
+        int psId = SerializeXmlIgnoreMemberAttribute(this);
+        x.configPs = Globals.Current.config.platesolves.FirstOrDefault(p => p.Id == psId);
+        return x.configPs != null;
+    }
+
+    /// <summary>
+    /// Resolves the autofocus profile of the sequence; false when there is none.
+    /// </summary>
+    bool da(ref d x)
+    {
+        int afId = getBytesUnknownCategoryMembershipSection(this);
+        x.configAf = Globals.Current.config.autofocuses.FirstOrDefault(a => SetupInformationCustomAttributeEncodedArgument(a) == afId);
+        return x.configAf != null;
+    }
+
+    /// <summary>
+    /// The script of one part of the sequence, one statement per line; null gives the start, the
+    /// panes and the end in that order. Fills stats with what the returned statements take.
+    /// </summary>
+    internal string GetStatements(StatementsPart? part)
+    {
+        stats = new Stats();
+        List<string> s = [];
+        d x = new();
+        if (part is null or StatementsPart.mainSeqStart)
+            StartStatements(s);
+        // Alone, the panes are a row of a custom sequence, which waits for the row's start time.
+        if (part == StatementsPart.subSeq)
+            WaitStatement(s);
+        if (part is null or StatementsPart.subSeq)
+            PaneStatements(s, ref x);
+        if (part is null or StatementsPart.mainSeqEnd)
+            EndStatements(s);
+        stats.totalSecs += stats.plateSolveSecs + stats.autoFocusSecs + stats.frameSecs
+            + stats.filterSettleSecs + stats.paneSettleSecs + stats.ditherSettleSecs;
+        stats.plateSolvePercent = Percent(stats.plateSolveSecs);
+        stats.autoFocusPercent = Percent(stats.autoFocusSecs);
+        stats.framePercent = Percent(stats.frameSecs);
+        stats.filterSettlePercent = Percent(stats.filterSettleSecs);
+        stats.paneSettlePercent = Percent(stats.paneSettleSecs);
+        stats.ditherSettlePercent = Percent(stats.ditherSettleSecs);
+        return string.Concat(s.Select(line => line + Environment.NewLine));
+    }
+
+    float Percent(int secs) => stats.totalSecs == 0 ? 0 : secs * 100f / stats.totalSecs;
+
+    void WaitStatement(List<string> s)
+    {
+        if (startTimeEnabled)
+            SettingAssemblyVersionCompatibility(s, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
+    }
+
+    void StartStatements(List<string> s)
+    {
+        WaitStatement(s);
+        if (cameraTempAsNullInt is int temp)
+            SettingAssemblyVersionCompatibility(s, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
+        SwitchStatements(s, "begin");
+    }
+
+    void EndStatements(List<string> s)
+    {
+        // The switches flagged useExternalApplicationTrustList (all but the PC's shut-down) are
+        // set first, so the shut-down comes last.
+        if (switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault() != null)
+            SwitchStatements(s, "end", true);
+        SwitchStatements(s, "end", false);
+        if (!string.IsNullOrEmpty(horizonStopBelow))
+            SettingAssemblyVersionCompatibility(s, $"StopBelowHorizon altitude={horizonStopBelow}");
+        int? ignore = ignoreErrorsAsNullInt;
+        if (ignore > 0)
+            SettingAssemblyVersionCompatibility(s, $"IgnoreErrors retries={ignore}");
+        else if (ignore == 0)
+            SettingAssemblyVersionCompatibility(s, "StopOnError");
+    }
+
+    /// <summary>
+    /// The switches set at the beginning or at the end of the sequence; flagged picks them by
+    /// useExternalApplicationTrustList when it has a value.
+    /// </summary>
+    void SwitchStatements(List<string> s, string beginOrEnd, bool? flagged = null)
+    {
+        foreach (Switch sw in switches)
+            if (sw.beginOrEnd == beginOrEnd && (flagged == null || sw.useExternalApplicationTrustList == flagged))
+                SwitchStatement(s, sw);
+    }
+
+    void SwitchStatement(List<string> s, Switch sw)
+    {
+        SettingAssemblyVersionCompatibility(s, FormattableString.Invariant($"SetSwitch name=\"{VTUIManifestEtw(sw)}\" value={sw.stateValue} wait={sw.wait}"));
+        stats.totalSecs += sw.wait;
+    }
+
+    void PaneStatements(List<string> s, ref d x)
+    {
+        Config config = Globals.Current.config;
+        foreach (Pane pane in panes)
+        {
+            SettingAssemblyVersionCompatibility(s, FormattableString.Invariant(
+                $"GotoPane name=\"{pane.name}\" ra=\"{Pane.raFromDeg(pane.raAsDeg, 1)}\" dec=\"{Pane.decFromDeg(pane.decAsDeg)}\" angle={pane.angle}"));
+            if (dd(ref x))
+            {
+                SettingAssemblyVersionCompatibility(s, $"PlateSolve profile=\"{x.configPs.Name}\" exposure={x.configPs.Exposure} gain={x.configPs.Gain}");
+                stats.plateSolveCount++;
+                stats.plateSolveSecs += x.configPs.Exposure;
+            }
+            if (paneSettleAsNullInt is int settle)
+            {
+                SettingAssemblyVersionCompatibility(s, $"SettlePane secs={settle}");
+                stats.paneSettleCount++;
+                stats.paneSettleSecs += settle;
+            }
+            foreach (Capture capture in captures)
+            {
+                string filter = config.useFilterNameNotId ? $"name=\"{capture.filterName}\"" : $"id={capture.filterId}";
+                FilterOffset offset = config.filterOffsets.FirstOrDefault(o => o.id == capture.filterOffsetId);
+                SettingAssemblyVersionCompatibility(s, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
+                stats.filterSettleCount++;
+                // The first capture's filter is the one the pane is focused with.
+                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && da(ref x))
+                {
+                    SettingAssemblyVersionCompatibility(s, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{x.configAf.Name}\" exposure={x.configAf.Exposure} steps={x.configAf.Steps}");
+                    stats.autoFocusCount++;
+                    stats.autoFocusSecs += x.configAf.Exposure.GetValueOrDefault() * x.configAf.Steps;
+                }
+                if (capture.pauseBefore)
+                    SettingAssemblyVersionCompatibility(s, "Pause");
+                if (int.TryParse(ditherFrame, out int every) && every > 0)
+                {
+                    SettingAssemblyVersionCompatibility(s, $"Dither every={every}");
+                    stats.ditherSettleCount += capture.frames / every;
+                }
+                string file = targetName + (paneIdInFname ? "_" + pane.name : "") + (filterIdInFname ? "_" + capture.filterId : "");
+                SettingAssemblyVersionCompatibility(s, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
+                stats.frameCount += capture.frames;
+                stats.frameSecs += capture.frames * capture.exposure.GetValueOrDefault();
+                if (capture.pauseAfter)
+                    SettingAssemblyVersionCompatibility(s, "Pause");
+            }
+        }
+    }
+}
