@@ -270,7 +270,7 @@ namespace Telnenor.FormKDAddCustom
             sequence.subSequences = subSequences;
         }
 
-        private static global::Telnenor.Sequences.ConfigFile.SaveResult GetFormatInfo(object value)
+        private static global::Telnenor.Sequences.ConfigFile.SaveResult SaveConfigFile(object value)
         {
             return global::Telnenor.Sequences.ConfigFile.Save(value);
         }
@@ -336,7 +336,7 @@ namespace Telnenor.FormKDAddCustom
             CharSetUnicodeNamespaceName[17] = (nint)(delegate*<object, string>)&SerializeSubSequences;
             CharSetUnicodeNamespaceName[18] = (nint)(delegate*<string, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&DeserializeSubSequences;
             CharSetUnicodeNamespaceName[19] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>, void>)&AssignSubSequences;
-            CharSetUnicodeNamespaceName[20] = (nint)(delegate*<object, global::Telnenor.Sequences.ConfigFile.SaveResult>)&GetFormatInfo;
+            CharSetUnicodeNamespaceName[20] = (nint)(delegate*<object, global::Telnenor.Sequences.ConfigFile.SaveResult>)&SaveConfigFile;
             CharSetUnicodeNamespaceName[21] = (nint)(delegate*<CustomSequenceForm, global::Telnenor.Sequences.Sequence>)&GetCurrentSequence;
             CharSetUnicodeNamespaceName[22] = (nint)(delegate*<CustomSequenceForm, SfForm>)&GetOwnerForm;
             CharSetUnicodeNamespaceName[23] = (nint)(delegate*<object, string>)&SerializeValue;
@@ -468,7 +468,7 @@ namespace Telnenor.FormKDAddCustom
             args.Handled = handled;
         }
 
-        private static unsafe void ObjectHolderListEnumeratorLegalBlockSizes()
+        private static unsafe void InitializeUnboundRowHelpers()
         {
             functionTable6 = new nint[22];
             functionTable6[0] = (nint)(delegate*<List<string>>)&GetRowWordList;
@@ -900,7 +900,7 @@ namespace Telnenor.FormKDAddCustom
             return global::Telnenor.Sequences.Sequence.TimeStampStatements(statements);
         }
 
-        private static unsafe void SendIsReadOnly()
+        private static unsafe void InitializeCodeHelpers()
         {
             functionTable7 = new nint[63];
             functionTable7[0] = (nint)(delegate*<List<string>>)&GetLoadWordList;
@@ -978,7 +978,7 @@ namespace Telnenor.FormKDAddCustom
             return list.Count;
         }
 
-        private static unsafe void CreateAggregatedObjectIsSame()
+        private static unsafe void InitializeFinalWordHelpers()
         {
             functionTable8 = new nint[2];
             functionTable8[0] = (nint)(delegate*<List<string>>)&GetFinalWordList;
@@ -1054,7 +1054,7 @@ namespace Telnenor.FormKDAddCustom
             int id = GetCurrentSequence(this).id;
             global::Telnenor.Sequences.Sequence sequence = GetFirstSequence(FilterSequences(GetConfigSequences(GetConfig()), s => s.id == id));
             AssignSubSequences(sequence, DeserializeSubSequences(SerializeSubSequences(GetEditorSubSequences(this))));
-            GetFormatInfo(GetConfig());
+            SaveConfigFile(GetConfig());
             EditControl editor = GetEditControl(this);
             SetEditorText(editor, GetSequenceCode(this));
             GoToEditorPosition(editor, 1);

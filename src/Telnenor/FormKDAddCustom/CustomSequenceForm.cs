@@ -99,9 +99,9 @@ namespace Telnenor.FormKDAddCustom
             InitSelectionTable();
             EncoderFallbackgetDeploymentFlags();
             NeversetCapacity();
-            ObjectHolderListEnumeratorLegalBlockSizes();
-            SendIsReadOnly();
-            CreateAggregatedObjectIsSame();
+            InitializeUnboundRowHelpers();
+            InitializeCodeHelpers();
+            InitializeFinalWordHelpers();
             addFirstChanceExceptionHelpLink();
             InitFunctionTableA();
             InitFunctionTableB();
