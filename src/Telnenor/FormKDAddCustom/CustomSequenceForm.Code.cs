@@ -1052,7 +1052,7 @@ namespace Telnenor.FormKDAddCustom
         private void CustomSequenceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             int id = GetCurrentSequence(this).id;
-            global::Telnenor.Sequences.Sequence sequence = GetFirstSequence(FilterSequences(GetConfigSequences(GetConfig()), s => s.id == id));
+            global::Telnenor.Sequences.Sequence sequence = GetFirstSequence(FilterSequences(GetConfigSequences(GetConfig()), candidate => candidate.id == id));
             AssignSubSequences(sequence, DeserializeSubSequences(SerializeSubSequences(GetEditorSubSequences(this))));
             SaveConfigFile(GetConfig());
             EditControl editor = GetEditControl(this);
