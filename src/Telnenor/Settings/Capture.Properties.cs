@@ -7,19 +7,19 @@ partial class Capture
     /// <summary>
     /// The name of the filter of config.filters with this filterId; a new Filter's when none.
     /// </summary>
-    internal string filterName => GetFilterName(FirstFilterForName(WhereFilterForName(GetFiltersForName(GetConfigForName()), f => GetFilterId(f) == GetCaptureFilterId(this)), NewFilterForName()));
+    internal string filterName => GetFilterName(FirstFilterForName(WhereFilterForName(GetFiltersForName(GetConfigForName()), filter => GetFilterId(filter) == GetCaptureFilterId(this)), NewFilterForName()));
 
     /// <summary>
     /// The position of the filter of config.filters with this filterId; a new Filter's when none.
     /// </summary>
-    internal int? filterPos => GetFilterPosition(FirstFilterForPosition(WhereFilterForPosition(GetFiltersForPosition(GetConfigForPosition()), f => GetFilterIdAlt(f) == GetCaptureFilterIdAlt(this)), NewFilterForPosition()));
+    internal int? filterPos => GetFilterPosition(FirstFilterForPosition(WhereFilterForPosition(GetFiltersForPosition(GetConfigForPosition()), filter => GetFilterIdForPosition(filter) == GetCaptureFilterIdForPosition(this)), NewFilterForPosition()));
 
     internal int? filterOffsetId { get => GetFilterOffsetIdField(this); set => fe = value; }
 
     /// <summary>
     /// The offset of config.filterOffsets with this filterOffsetId; a new FilterOffset's when none.
     /// </summary>
-    internal int? filterOffset => GetOffsetValue(FirstFilterOffset(WhereFilterOffset(GetFilterOffsets(GetConfigForOffset()), o => GetFilterOffsetId(o) == GetCaptureFilterOffsetId(this)), NewFilterOffset()));
+    internal int? filterOffset => GetOffsetValue(FirstFilterOffset(WhereFilterOffset(GetFilterOffsets(GetConfigForOffset()), offsetEntry => GetFilterOffsetId(offsetEntry) == GetCaptureFilterOffsetId(this)), NewFilterOffset()));
 
     internal int frames { get => GetFramesField(this); set => ff = value; }
 
@@ -34,14 +34,14 @@ partial class Capture
     /// <summary>
     /// callbacks: the base-constructor step.
     /// </summary>
-    internal Capture() => MTANestedPrivate(this);
+    internal Capture() => CallBaseConstructor(this);
 
     /// <summary>
     /// setters: the base-constructor step, then each value in turn.
     /// </summary>
     internal Capture(int filterId, int frames, int exposure, int gain, bool pauseBefore, bool pauseAfter)
     {
-        IDLFLAGFLCIDLastPrimitive(this);
+        CallBaseConstructorWithValues(this);
         SetFilterId(this, filterId);
         SetFrames(this, frames);
         SetExposure(this, exposure);
@@ -53,19 +53,19 @@ partial class Capture
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    static void MTANestedPrivate(object c) { }
+    static void CallBaseConstructor(object instance) { }
 
-    static void IDLFLAGFLCIDLastPrimitive(object c) { }
+    static void CallBaseConstructorWithValues(object instance) { }
 
-    static unsafe void AllocateBufferFreeListEmptyGetConfigurationBytes()
+    static unsafe void InitFilterPosTextHelpers()
     {
-        pendingTable = new nint[] {
-        (nint)(delegate*<Capture, int?>)&GetFilterPos, (nint)(delegate*<ref int?, bool>)&HasPositionValue, (nint)(delegate*<object, string>)&ObjectToText, (nint)(delegate*<string, string, string>)&JoinText, (nint)(delegate*<object, string>)&ObjectToTextAlt, (nint)(delegate*<string, string, string>)&JoinTextAlt };
+        filterPosTextHelpers = new nint[] {
+        (nint)(delegate*<Capture, int?>)&GetFilterPos, (nint)(delegate*<ref int?, bool>)&HasPositionValue, (nint)(delegate*<object, string>)&ObjectToText, (nint)(delegate*<string, string, string>)&JoinText, (nint)(delegate*<object, string>)&ObjectToTextSecond, (nint)(delegate*<string, string, string>)&JoinTextSecond };
     }
 
-    static unsafe void TimeZoneUrtSystem()
+    static unsafe void InitFilterOffsetIdMatch()
     {
-        pendingTableAlt = new nint[] {
-        (nint)(delegate*<Sequences.FilterOffset, int?>)&GetFilterOffsetId, (nint)(delegate*<Capture, int?>)&GetCaptureFilterOffsetId, (nint)(delegate*<ref int?, int>)&ValueOrDefault, (nint)(delegate*<ref int?, int>)&ValueOrDefaultAlt, (nint)(delegate*<ref int?, bool>)&IsSet, (nint)(delegate*<ref int?, bool>)&IsSetAlt };
+        filterOffsetIdMatch = new nint[] {
+        (nint)(delegate*<Sequences.FilterOffset, int?>)&GetFilterOffsetId, (nint)(delegate*<Capture, int?>)&GetCaptureFilterOffsetId, (nint)(delegate*<ref int?, int>)&OffsetIdValueOrDefault, (nint)(delegate*<ref int?, int>)&CaptureOffsetIdValueOrDefault, (nint)(delegate*<ref int?, bool>)&OffsetIdIsSet, (nint)(delegate*<ref int?, bool>)&CaptureOffsetIdIsSet };
     }
 }

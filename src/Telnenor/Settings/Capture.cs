@@ -60,9 +60,9 @@ namespace Telnenor.Settings
         /// <summary>
         /// Static, so any value here is shared by every Capture instance rather than held per step.
         /// </summary>
-        static int? cachedValue;
+        static int? storedFilterPos;
 
-        static nint[] pendingTable;
+        static nint[] filterPosTextHelpers;
 
         static nint[] filterOffsetIdFieldGetters;
 
@@ -84,11 +84,11 @@ namespace Telnenor.Settings
 
         static nint[] filterIdMatch;
 
-        static nint[] filterIdMatchAlt;
+        static nint[] filterIdMatchForPosition;
 
-        static int? cachedValueAlt;
+        static int? storedFilterOffsetId;
 
-        static nint[] pendingTableAlt;
+        static nint[] filterOffsetIdMatch;
 
         /// <summary>
         /// Helper stored as a raw function pointer in listHelpers so callers can build a
@@ -97,19 +97,19 @@ namespace Telnenor.Settings
         static List<int> NewIntList()
         => new List<int>();
 
-        static void AddToIntList(List<int> c, int e)
-        => c.Add(e);
+        static void AddToIntList(List<int> list, int value)
+        => list.Add(value);
 
         /// <summary>
         /// Each Init method fills its own table and none reads another, so the call order only
-        /// matters for TimeZoneUrtSystem and AllocateBufferFreeListEmptyGetConfigurationBytes,
+        /// matters for InitFilterOffsetIdMatch and InitFilterPosTextHelpers,
         /// whose bodies are not in this file.
         /// </summary>
         static
         Capture()
         {
-            TimeZoneUrtSystem();
-            InitFilterIdMatchAlt();
+            InitFilterOffsetIdMatch();
+            InitFilterIdMatchForPosition();
             InitFilterIdMatch();
             InitSetters();
             InitCallbacks();
@@ -120,7 +120,7 @@ namespace Telnenor.Settings
             InitFramesFieldGetters();
             InitFilterOffsetLookup();
             InitFilterOffsetIdFieldGetters();
-            AllocateBufferFreeListEmptyGetConfigurationBytes();
+            InitFilterPosTextHelpers();
             InitFilterPositionLookup();
             InitFilterNameLookup();
             InitFilterIdFieldGetters();
@@ -157,9 +157,9 @@ namespace Telnenor.Settings
         /// </summary>
         static
         int
-        GetFilterIdField(Capture c)
+        GetFilterIdField(Capture capture)
         =>
-        c.fd;
+        capture.fd;
 
         static
         unsafe
@@ -190,9 +190,9 @@ namespace Telnenor.Settings
         static
         System.ComponentModel.BindingList<
         Filters.Filter>
-        GetFiltersForName(Config c)
+        GetFiltersForName(Config config)
         =>
-        c
+        config
         .filters;
 
         /// <summary>
@@ -205,10 +205,10 @@ namespace Telnenor.Settings
         Filters.Filter,
         bool>
         MakeNamePredicate(
-        object c,
-        nint e)
+        object state,
+        nint predicateFunction)
         =>
-        f => ((delegate*<object, Filters.Filter, bool>)e)(c, f);
+        filter => ((delegate*<object, Filters.Filter, bool>)predicateFunction)(state, filter);
 
         static
         IEnumerable<
@@ -216,14 +216,14 @@ namespace Telnenor.Settings
         WhereFilterForName(
         IEnumerable<
         Filters.Filter>
-        c,
+        filters,
         Func<
         Filters.Filter,
         bool>
-        e)
+        predicate)
         =>
-        c.Where(
-        e);
+        filters.Where(
+        predicate);
 
         /// <summary>
         /// Supplies the default passed to FirstFilterForName, so a step with no matching filter
@@ -238,26 +238,26 @@ namespace Telnenor.Settings
 
         /// <summary>
         /// Returns the first match, so if several filters share the key, the earliest one in config
-        /// order wins; with none it returns e.
+        /// order wins; with none it returns fallback.
         /// </summary>
         static
         Filters.Filter
         FirstFilterForName(
         IEnumerable<
         Filters.Filter>
-        c,
+        filters,
         Filters.Filter
-        e)
+        fallback)
         =>
-        c
+        filters
         .FirstOrDefault(
-        e);
+        fallback);
 
         static
         string
-        GetFilterName(Filters.Filter c)
+        GetFilterName(Filters.Filter filter)
         =>
-        c
+        filter
         .name;
 
         /// <summary>
@@ -329,9 +329,9 @@ namespace Telnenor.Settings
         static
         System.ComponentModel.BindingList<
         Filters.Filter>
-        GetFiltersForPosition(Config c)
+        GetFiltersForPosition(Config config)
         =>
-        c
+        config
         .filters;
 
         static
@@ -340,10 +340,10 @@ namespace Telnenor.Settings
         Filters.Filter,
         bool>
         MakePositionPredicate(
-        object c,
-        nint e)
+        object state,
+        nint predicateFunction)
         =>
-        f => ((delegate*<object, Filters.Filter, bool>)e)(c, f);
+        filter => ((delegate*<object, Filters.Filter, bool>)predicateFunction)(state, filter);
 
         static
         IEnumerable<
@@ -351,14 +351,14 @@ namespace Telnenor.Settings
         WhereFilterForPosition(
         IEnumerable<
         Filters.Filter>
-        c,
+        filters,
         Func<
         Filters.Filter,
         bool>
-        e)
+        predicate)
         =>
-        c.Where(
-        e);
+        filters.Where(
+        predicate);
 
         static
         Filters.Filter
@@ -372,22 +372,22 @@ namespace Telnenor.Settings
         FirstFilterForPosition(
         IEnumerable<
         Filters.Filter>
-        c,
+        filters,
         Filters.Filter
-        e)
+        fallback)
         =>
-        c
+        filters
         .FirstOrDefault(
-        e);
+        fallback);
 
         /// <summary>
         /// Position is nullable, so a filter found in config may still report no position.
         /// </summary>
         static
         int?
-        GetFilterPosition(Filters.Filter c)
+        GetFilterPosition(Filters.Filter filter)
         =>
-        c
+        filter
         .position;
 
         /// <summary>
@@ -450,9 +450,9 @@ namespace Telnenor.Settings
 
         static
         int?
-        GetFilterPos(Capture c)
+        GetFilterPos(Capture capture)
         =>
-        c
+        capture
         .filterPos;
 
         /// <summary>
@@ -460,19 +460,19 @@ namespace Telnenor.Settings
         /// </summary>
         static
         bool
-        HasPositionValue(ref int? c)
+        HasPositionValue(ref int? position)
         =>
-        c
+        position
         .HasValue;
 
         /// <summary>
-        /// Throws NullReferenceException when c is null.
+        /// Throws NullReferenceException when value is null.
         /// </summary>
         static
         string
-        ObjectToText(object c)
+        ObjectToText(object value)
         =>
-        c
+        value
         .ToString();
 
         /// <summary>
@@ -480,32 +480,32 @@ namespace Telnenor.Settings
         /// </summary>
         static
         string
-        JoinText(string c, string e)
+        JoinText(string left, string right)
         =>
-        c
+        left
         +
-        e;
+        right;
 
         static
         string
-        ObjectToTextAlt(object c)
+        ObjectToTextSecond(object value)
         =>
-        c
+        value
         .ToString();
 
         static
         string
-        JoinTextAlt(string c, string e)
+        JoinTextSecond(string left, string right)
         =>
-        c
+        left
         +
-        e;
+        right;
 
         static
         int?
-        GetFilterOffsetIdField(Capture c)
+        GetFilterOffsetIdField(Capture capture)
         =>
-        c
+        capture
         .fe;
 
         static
@@ -536,9 +536,9 @@ namespace Telnenor.Settings
         static
         System.ComponentModel.BindingList<
         Sequences.FilterOffset>
-        GetFilterOffsets(Config c)
+        GetFilterOffsets(Config config)
         =>
-        c
+        config
         .filterOffsets;
 
         static
@@ -547,10 +547,10 @@ namespace Telnenor.Settings
         Sequences.FilterOffset,
         bool>
         MakeOffsetPredicate(
-        object c,
-        nint e)
+        object state,
+        nint predicateFunction)
         =>
-        f => ((delegate*<object, Sequences.FilterOffset, bool>)e)(c, f);
+        offsetEntry => ((delegate*<object, Sequences.FilterOffset, bool>)predicateFunction)(state, offsetEntry);
 
         static
         IEnumerable<
@@ -558,14 +558,14 @@ namespace Telnenor.Settings
         WhereFilterOffset(
         IEnumerable<
         Sequences.FilterOffset>
-        c,
+        offsets,
         Func<
         Sequences.FilterOffset,
         bool>
-        e)
+        predicate)
         =>
-        c.Where(
-        e);
+        offsets.Where(
+        predicate);
 
         static
         Sequences.FilterOffset
@@ -579,22 +579,22 @@ namespace Telnenor.Settings
         FirstFilterOffset(
         IEnumerable<
         Sequences.FilterOffset>
-        c,
+        offsets,
         Sequences.FilterOffset
-        e)
+        fallback)
         =>
-        c
+        offsets
         .FirstOrDefault(
-        e);
+        fallback);
 
         /// <summary>
         /// Null when the matched entry, or the fallback new FilterOffset, has no offset set.
         /// </summary>
         static
         int?
-        GetOffsetValue(Sequences.FilterOffset c)
+        GetOffsetValue(Sequences.FilterOffset offsetEntry)
         =>
-        c
+        offsetEntry
         .offset;
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace Telnenor.Settings
 
         static
         int
-        GetFramesField(Capture c)
+        GetFramesField(Capture capture)
         =>
-        c
+        capture
         .ff;
 
         static
@@ -681,9 +681,9 @@ namespace Telnenor.Settings
 
         static
         int?
-        GetExposureField(Capture c)
+        GetExposureField(Capture capture)
         =>
-        c
+        capture
         .fg;
 
         static
@@ -704,9 +704,9 @@ namespace Telnenor.Settings
 
         static
         int?
-        GetGainField(Capture c)
+        GetGainField(Capture capture)
         =>
-        c
+        capture
         .fh;
 
         static
@@ -727,9 +727,9 @@ namespace Telnenor.Settings
 
         static
         bool
-        GetPauseBeforeField(Capture c)
+        GetPauseBeforeField(Capture capture)
         =>
-        c
+        capture
         .fi;
 
         static
@@ -750,9 +750,9 @@ namespace Telnenor.Settings
 
         static
         bool
-        GetPauseAfterField(Capture c)
+        GetPauseAfterField(Capture capture)
         =>
-        c
+        capture
         .fj;
 
         static
@@ -783,27 +783,27 @@ namespace Telnenor.Settings
             (delegate*<
             object,
             void>)
-            &MTANestedPrivate}
+            &CallBaseConstructor}
             ;
         }
 
         static
         void
-        SetFilterId(Capture c, int e)
+        SetFilterId(Capture capture, int value)
         =>
-        c
+        capture
         .filterId
         =
-        e;
+        value;
 
         static
         void
-        SetFrames(Capture c, int e)
+        SetFrames(Capture capture, int value)
         =>
-        c
+        capture
         .frames
         =
-        e;
+        value;
 
         /// <summary>
         /// Boxes the value inside a one-element int?[] so it can travel as object; the receiver has
@@ -811,47 +811,47 @@ namespace Telnenor.Settings
         /// </summary>
         static
         object
-        WrapNullable(int c)
+        WrapNullable(int value)
         =>
         new int?[ 1 ] {
-        c}
+        value}
         ;
 
         static
         void
-        SetExposure(Capture c, int? e)
+        SetExposure(Capture capture, int? value)
         =>
-        c
+        capture
         .exposure
         =
-        e;
+        value;
 
         static
         void
-        SetGain(Capture c, int? e)
+        SetGain(Capture capture, int? value)
         =>
-        c
+        capture
         .gain
         =
-        e;
+        value;
 
         static
         void
-        SetPauseBefore(Capture c, bool e)
+        SetPauseBefore(Capture capture, bool value)
         =>
-        c
+        capture
         .pauseBefore
         =
-        e;
+        value;
 
         static
         void
-        SetPauseAfter(Capture c, bool e)
+        SetPauseAfter(Capture capture, bool value)
         =>
-        c
+        capture
         .pauseAfter
         =
-        e;
+        value;
 
         /// <summary>
         /// Slot order is fixed: 0 is the object callback, 1 to 2 the int setters, 3 the wrapper, 4
@@ -869,7 +869,7 @@ namespace Telnenor.Settings
             (delegate*<
             object,
             void>)
-            &IDLFLAGFLCIDLastPrimitive,
+            &CallBaseConstructorWithValues,
             (nint)
             (delegate*<
             Capture,
@@ -919,16 +919,16 @@ namespace Telnenor.Settings
         /// </summary>
         static
         int
-        GetFilterId(Filters.Filter c)
+        GetFilterId(Filters.Filter filter)
         =>
-        c
+        filter
         .id;
 
         static
         int
-        GetCaptureFilterId(Capture c)
+        GetCaptureFilterId(Capture capture)
         =>
-        c
+        capture
         .filterId;
 
         /// <summary>
@@ -958,36 +958,36 @@ namespace Telnenor.Settings
 
         static
         int
-        GetFilterIdAlt(Filters.Filter c)
+        GetFilterIdForPosition(Filters.Filter filter)
         =>
-        c
+        filter
         .id;
 
         static
         int
-        GetCaptureFilterIdAlt(Capture c)
+        GetCaptureFilterIdForPosition(Capture capture)
         =>
-        c
+        capture
         .filterId;
 
         static
         unsafe
         void
-        InitFilterIdMatchAlt()
+        InitFilterIdMatchForPosition()
         {
-            filterIdMatchAlt
+            filterIdMatchForPosition
             =
             new nint [ 2 ] {
             (nint)
             (delegate*<
             Filters.Filter,
             int>)
-            &GetFilterIdAlt,
+            &GetFilterIdForPosition,
             (nint)
             (delegate*<
             Capture,
             int>)
-            &GetCaptureFilterIdAlt}
+            &GetCaptureFilterIdForPosition}
             ;
         }
 
@@ -998,16 +998,16 @@ namespace Telnenor.Settings
         static
         int?
         GetFilterOffsetId(
-        Sequences.FilterOffset c)
+        Sequences.FilterOffset offsetEntry)
         =>
-        c
+        offsetEntry
         .id;
 
         static
         int?
-        GetCaptureFilterOffsetId(Capture c)
+        GetCaptureFilterOffsetId(Capture capture)
         =>
-        c
+        capture
         .filterOffsetId;
 
         /// <summary>
@@ -1015,33 +1015,33 @@ namespace Telnenor.Settings
         /// </summary>
         static
         int
-        ValueOrDefault(ref int? c)
+        OffsetIdValueOrDefault(ref int? offsetId)
         =>
-        c
+        offsetId
         .GetValueOrDefault();
 
         static
         int
-        ValueOrDefaultAlt(ref int? c)
+        CaptureOffsetIdValueOrDefault(ref int? offsetId)
         =>
-        c
+        offsetId
         .GetValueOrDefault();
 
         /// <summary>
-        /// Use this before ValueOrDefault when 0 and unset must be told apart.
+        /// Use this before OffsetIdValueOrDefault when 0 and unset must be told apart.
         /// </summary>
         static
         bool
-        IsSet(ref int? c)
+        OffsetIdIsSet(ref int? offsetId)
         =>
-        c
+        offsetId
         .HasValue;
 
         static
         bool
-        IsSetAlt(ref int? c)
+        CaptureOffsetIdIsSet(ref int? offsetId)
         =>
-        c
+        offsetId
         .HasValue;
     }
 }
