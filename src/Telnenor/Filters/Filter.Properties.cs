@@ -11,14 +11,14 @@ partial class Filter
     /// <summary>
     /// sig_ArrayFactory: the base-constructor step.
     /// </summary>
-    internal Filter() => DeploymentMetadataMinimumRequiredVersionServicePackMajor(this);
+    internal Filter() => DefaultConstructorBaseStep(this);
 
     /// <summary>
     /// sig_Setters: the base-constructor step, then id, name and position.
     /// </summary>
     internal Filter(int id, string name, int position)
     {
-        GetArgNameaddDesignerNamespaceResolve(this);
+        ValueConstructorBaseStep(this);
         SetId(this, id);
         SetName(this, name);
         SetPosition(this, position);
@@ -27,7 +27,7 @@ partial class Filter
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    private static void DeploymentMetadataMinimumRequiredVersionServicePackMajor(object c) { }
+    private static void DefaultConstructorBaseStep(object c) { }
 
-    private static void GetArgNameaddDesignerNamespaceResolve(object c) { }
+    private static void ValueConstructorBaseStep(object c) { }
 }

@@ -60,7 +60,7 @@ namespace Telnenor.Filters
             sig_ArrayFactory[0] = (nint)(delegate*<int, object>)&CreatePositionArray;
             // Index order is the contract: slot 0 builds the array and slot 1 takes an object, and
             // callers that read by position depend on that order.
-            sig_ArrayFactory[1] = (nint)(delegate*<object, void>)&DeploymentMetadataMinimumRequiredVersionServicePackMajor;
+            sig_ArrayFactory[1] = (nint)(delegate*<object, void>)&DefaultConstructorBaseStep;
         }
         private static object CreateSetterPositionArray(int i) => new int?[] { i };
         /// <summary>
@@ -78,7 +78,7 @@ namespace Telnenor.Filters
             // setters at 2, 3 and 4.
             sig_Setters = new nint[5];
             sig_Setters[0] = (nint)(delegate*<int, object>)&CreateSetterPositionArray;
-            sig_Setters[1] = (nint)(delegate*<object, void>)&GetArgNameaddDesignerNamespaceResolve;
+            sig_Setters[1] = (nint)(delegate*<object, void>)&ValueConstructorBaseStep;
             sig_Setters[2] = (nint)(delegate*<Filter, int, void>)&SetId;
             sig_Setters[3] = (nint)(delegate*<Filter, string, void>)&SetName;
             sig_Setters[4] = (nint)(delegate*<Filter, int?, void>)&SetPosition;

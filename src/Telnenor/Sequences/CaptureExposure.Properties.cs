@@ -7,21 +7,21 @@ partial class CaptureExposure
     /// <summary>
     /// The callbacks table: the base-constructor step.
     /// </summary>
-    internal CaptureExposure() => FontsGetAuditRules(this);
+    internal CaptureExposure() => DefaultConstructorBaseStep(this);
 
     /// <summary>
     /// The setters table: the base-constructor step, then the exposure.
     /// </summary>
     internal CaptureExposure(int exposure)
     {
-        RegisterObjectParamStrongNameSignatureVerificationEx(this);
+        ValueConstructorBaseStep(this);
         SetExposure(this, exposure);
     }
 
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    static void FontsGetAuditRules(object c) { }
+    static void DefaultConstructorBaseStep(object c) { }
 
-    static void RegisterObjectParamStrongNameSignatureVerificationEx(object c) { }
+    static void ValueConstructorBaseStep(object c) { }
 }

@@ -63,7 +63,7 @@ namespace Telnenor.Sequences
             (delegate*<
             object,
             void>)
-            &FontsGetAuditRules}
+            &DefaultConstructorBaseStep}
             ;
         }
 
@@ -104,7 +104,7 @@ namespace Telnenor.Sequences
             (delegate*<
             object,
             void>)
-            &RegisterObjectParamStrongNameSignatureVerificationEx,
+            &ValueConstructorBaseStep,
             (nint)
             (delegate*<
             int,

@@ -7,21 +7,21 @@ partial class CaptureGain
     /// <summary>
     /// The callbacks table: the base-constructor step.
     /// </summary>
-    internal CaptureGain() => EventMetadataInternalRM(this);
+    internal CaptureGain() => DefaultConstructorBaseStep(this);
 
     /// <summary>
     /// The setters table: the base-constructor step, then the gain.
     /// </summary>
     internal CaptureGain(int gain)
     {
-        TAIWANLUNISOLARsetCurrentDirectory(this);
+        ValueConstructorBaseStep(this);
         SetGain(this, gain);
     }
 
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    static void EventMetadataInternalRM(object c) { }
+    static void DefaultConstructorBaseStep(object c) { }
 
-    static void TAIWANLUNISOLARsetCurrentDirectory(object c) { }
+    static void ValueConstructorBaseStep(object c) { }
 }

@@ -63,7 +63,7 @@ namespace Telnenor.Sequences
             (delegate*<
             object,
             void>)
-            &EventMetadataInternalRM}
+            &DefaultConstructorBaseStep}
             ;
         }
 
@@ -104,7 +104,7 @@ namespace Telnenor.Sequences
             (delegate*<
             object,
             void>)
-            &TAIWANLUNISOLARsetCurrentDirectory,
+            &ValueConstructorBaseStep,
             (nint)
             (delegate*<
             int,

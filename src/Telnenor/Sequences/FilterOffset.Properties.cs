@@ -11,14 +11,14 @@ partial class FilterOffset
     /// <summary>
     /// sig_Callback: the base-constructor step.
     /// </summary>
-    internal FilterOffset() => DeleteValueGetXsdType(this);
+    internal FilterOffset() => DefaultConstructorBaseStep(this);
 
     /// <summary>
     /// sig_Setters: the base-constructor step, then id, offset and name.
     /// </summary>
     internal FilterOffset(int id, int offset, string name)
     {
-        cbStructCultureAwareRandomizedComparer(this);
+        ValueConstructorBaseStep(this);
         SetId(this, id);
         SetOffset(this, offset);
         SetName(this, name);
@@ -27,7 +27,7 @@ partial class FilterOffset
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    private static void DeleteValueGetXsdType(object c) { }
+    private static void DefaultConstructorBaseStep(object c) { }
 
-    private static void cbStructCultureAwareRandomizedComparer(object c) { }
+    private static void ValueConstructorBaseStep(object c) { }
 }

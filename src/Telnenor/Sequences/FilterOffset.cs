@@ -54,7 +54,7 @@ namespace Telnenor.Sequences
             sig_Callback = new nint[1];
             // This table holds one object-taking routine; callers cast slot 0 back to
             // delegate*<object, void>.
-            sig_Callback[0] = (nint)(delegate*<object, void>)&DeleteValueGetXsdType;
+            sig_Callback[0] = (nint)(delegate*<object, void>)&DefaultConstructorBaseStep;
         }
         /// <summary>
         /// A non-null int is wrapped in a one-element int? array, for example 7 gives an array
@@ -70,7 +70,7 @@ namespace Telnenor.Sequences
             // Slot order here differs from Filter: the object routine is at 0 and the array
             // factory at 1, so shared code cannot use the same indices for both types.
             sig_Setters = new nint[5];
-            sig_Setters[0] = (nint)(delegate*<object, void>)&cbStructCultureAwareRandomizedComparer;
+            sig_Setters[0] = (nint)(delegate*<object, void>)&ValueConstructorBaseStep;
             sig_Setters[1] = (nint)(delegate*<int, object>)&CreateIdArray;
             sig_Setters[2] = (nint)(delegate*<FilterOffset, int?, void>)&SetId;
             sig_Setters[3] = (nint)(delegate*<FilterOffset, int?, void>)&SetOffset;

@@ -20,30 +20,30 @@ namespace Telnenor.Settings
         int eg;
         decimal eh, ei;
 
-        private static nint[] duGetterTable;
-        private static nint[] dvGetterTable;
+        private static nint[] nameFieldGetterTable;
+        private static nint[] raFieldGetterTable;
         private static nint[] raParseTable;
-        private static nint[] dwGetterTable;
+        private static nint[] decFieldGetterTable;
         private static nint[] decParseTable;
-        private static nint[] dxGetterTable;
-        private static nint[] dyGetterTable;
-        private static nint[] dzGetterTable;
-        private static nint[] eaGetterTable;
-        private static nint[] ebGetterTable;
-        private static nint[] ecGetterTable;
+        private static nint[] angleFieldGetterTable;
+        private static nint[] widthFieldGetterTable;
+        private static nint[] heightFieldGetterTable;
+        private static nint[] overlapFieldGetterTable;
+        private static nint[] rowFieldGetterTable;
+        private static nint[] colFieldGetterTable;
         private static nint[] positionKeyTable;
-        private static nint[] edGetterTable;
-        private static nint[] eeGetterTable;
-        private static nint[] efGetterTable;
+        private static nint[] raHrFieldGetterTable;
+        private static nint[] raMinFieldGetterTable;
+        private static nint[] raSecFieldGetterTable;
         private static nint[] raAsDegTable;
-        private static nint[] egGetterTable;
-        private static nint[] ehGetterTable;
-        private static nint[] eiGetterTable;
+        private static nint[] decDegFieldGetterTable;
+        private static nint[] decMinFieldGetterTable;
+        private static nint[] decSecFieldGetterTable;
         private static nint[] decAsDegTable;
-        private static decimal lineUpdateValue;
-        private static nint[] lineUpdateTable;
-        private static decimal lineUpdateValue2;
-        private static nint[] lineUpdateTable2;
+        private static decimal raFromDegValue;
+        private static nint[] raFromDegTable;
+        private static decimal decFromDegValue;
+        private static nint[] decFromDegTable;
         private static nint[] positionLabelTable;
         private static nint[] coordinateTextTable;
         private static decimal detailValue;
@@ -63,43 +63,43 @@ namespace Telnenor.Settings
         {
             InitFirstConstructorTable();
             InitSecondConstructorTable();
-            ParentWindowHandlegetParamNames();
-            setSecurityIdentifierRemoveAccessSpecific();
+            InitSummaryTable();
+            InitDetailTable();
             InitCoordinateTextTable();
-            RectangulargetLowestBreakIteration();
-            setClipboardgetCompilationRelaxations();
-            HasCopySemanticsAttributeReturnValueInArray();
+            InitPositionLabelTable();
+            InitDecFromDegTable();
+            InitRaFromDegTable();
             InitDecAsDegTable();
-            InitEiGetterTable();
-            InitEhGetterTable();
-            InitEgGetterTable();
+            InitDecSecFieldGetterTable();
+            InitDecMinFieldGetterTable();
+            InitDecDegFieldGetterTable();
             InitRaAsDegTable();
-            InitEfGetterTable();
-            InitEeGetterTable();
-            InitEdGetterTable();
-            FilterOffsetIIterator();
-            InitEcGetterTable();
-            InitEbGetterTable();
-            InitEaGetterTable();
-            InitDzGetterTable();
-            InitDyGetterTable();
-            InitDxGetterTable();
+            InitRaSecFieldGetterTable();
+            InitRaMinFieldGetterTable();
+            InitRaHrFieldGetterTable();
+            InitPositionKeyTable();
+            InitColFieldGetterTable();
+            InitRowFieldGetterTable();
+            InitOverlapFieldGetterTable();
+            InitHeightFieldGetterTable();
+            InitWidthFieldGetterTable();
+            InitAngleFieldGetterTable();
             InitDecParseTable();
-            InitDwGetterTable();
+            InitDecFieldGetterTable();
             InitRaParseTable();
-            InitDvGetterTable();
-            InitDuGetterTable();
+            InitRaFieldGetterTable();
+            InitNameFieldGetterTable();
         }
 
-        private static void SetName1(Pane c, string e) => c.name = e;
-        private static void SetRa1(Pane c, string e) => c.ra = e;
-        private static void SetDec1(Pane c, string e) => c.dec = e;
-        private static void SetAngle1(Pane c, float e) => c.angle = e;
-        private static void SetWidth1(Pane c, float e) => c.width = e;
-        private static void SetHeight1(Pane c, float e) => c.height = e;
-        private static void SetOverlap1(Pane c, float e) => c.overlap = e;
-        private static void SetRow1(Pane c, int e) => c.row = e;
-        private static void SetCol1(Pane c, int e) => c.col = e;
+        private static void SetNameForFirstConstructor(Pane c, string e) => c.name = e;
+        private static void SetRaForFirstConstructor(Pane c, string e) => c.ra = e;
+        private static void SetDecForFirstConstructor(Pane c, string e) => c.dec = e;
+        private static void SetAngleForFirstConstructor(Pane c, float e) => c.angle = e;
+        private static void SetWidthForFirstConstructor(Pane c, float e) => c.width = e;
+        private static void SetHeightForFirstConstructor(Pane c, float e) => c.height = e;
+        private static void SetOverlapForFirstConstructor(Pane c, float e) => c.overlap = e;
+        private static void SetRowForFirstConstructor(Pane c, int e) => c.row = e;
+        private static void SetColForFirstConstructor(Pane c, int e) => c.col = e;
 
         static unsafe void InitFirstConstructorTable()
         {
@@ -108,121 +108,121 @@ namespace Telnenor.Settings
             // calls through this table depends on those indexes, so reordering the slots changes
             // which field receives which argument.
             firstConstructorTable = new nint[10];
-            firstConstructorTable[0] = (nint)(delegate*<object, void>)(&StaticIndexRangePartitionsetPrivateBinPathProbe);
-            firstConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetName1);
-            firstConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRa1);
-            firstConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDec1);
-            firstConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngle1);
-            firstConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidth1);
-            firstConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeight1);
-            firstConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlap1);
-            firstConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRow1);
-            firstConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetCol1);
+            firstConstructorTable[0] = (nint)(delegate*<object, void>)(&ValueConstructorBaseStep);
+            firstConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetNameForFirstConstructor);
+            firstConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRaForFirstConstructor);
+            firstConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDecForFirstConstructor);
+            firstConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngleForFirstConstructor);
+            firstConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidthForFirstConstructor);
+            firstConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeightForFirstConstructor);
+            firstConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlapForFirstConstructor);
+            firstConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRowForFirstConstructor);
+            firstConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetColForFirstConstructor);
         }
 
-        private static void SetName2(Pane c, string e) => c.name = e;
-        private static void SetRa2(Pane c, string e) => c.ra = e;
-        private static void SetDec2(Pane c, string e) => c.dec = e;
-        private static void SetAngle2(Pane c, float e) => c.angle = e;
-        private static void SetWidth2(Pane c, float e) => c.width = e;
-        private static void SetHeight2(Pane c, float e) => c.height = e;
-        private static void SetOverlap2(Pane c, float e) => c.overlap = e;
-        private static void SetRow2(Pane c, int e) => c.row = e;
-        private static void SetCol2(Pane c, int e) => c.col = e;
+        private static void SetNameForSecondConstructor(Pane c, string e) => c.name = e;
+        private static void SetRaForSecondConstructor(Pane c, string e) => c.ra = e;
+        private static void SetDecForSecondConstructor(Pane c, string e) => c.dec = e;
+        private static void SetAngleForSecondConstructor(Pane c, float e) => c.angle = e;
+        private static void SetWidthForSecondConstructor(Pane c, float e) => c.width = e;
+        private static void SetHeightForSecondConstructor(Pane c, float e) => c.height = e;
+        private static void SetOverlapForSecondConstructor(Pane c, float e) => c.overlap = e;
+        private static void SetRowForSecondConstructor(Pane c, int e) => c.row = e;
+        private static void SetColForSecondConstructor(Pane c, int e) => c.col = e;
 
         static unsafe void InitSecondConstructorTable()
         {
             // Same slot layout as firstConstructorTable, except that slot 0 holds a different
             // object hook. Keep both tables in step when a settable field is added or moved.
             secondConstructorTable = new nint[10];
-            secondConstructorTable[0] = (nint)(delegate*<object, void>)(&ToLongDateStringExceptionArgument);
-            secondConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetName2);
-            secondConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRa2);
-            secondConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDec2);
-            secondConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngle2);
-            secondConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidth2);
-            secondConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeight2);
-            secondConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlap2);
-            secondConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRow2);
-            secondConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetCol2);
+            secondConstructorTable[0] = (nint)(delegate*<object, void>)(&DefaultConstructorBaseStep);
+            secondConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetNameForSecondConstructor);
+            secondConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRaForSecondConstructor);
+            secondConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDecForSecondConstructor);
+            secondConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngleForSecondConstructor);
+            secondConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidthForSecondConstructor);
+            secondConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeightForSecondConstructor);
+            secondConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlapForSecondConstructor);
+            secondConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRowForSecondConstructor);
+            secondConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetColForSecondConstructor);
         }
 
         /// <summary>
         /// Both line helper groups take the same shared list from another type. Edits made through
         /// either group are therefore seen by every caller of that list, not only by this instance.
         /// </summary>
-        private static List<string> GetSharedLines() => Globals.Current.strings;
-        private static int CountLines(List<string> c) => c.Count;
-        private static string GetLine(List<string> c, int e) => c[e];
-        private static bool LineContains(string c, string e) => c.Contains(e);
-        private static string GetLineAgain(List<string> c, int e) => c[e];
-        private static string AppendText(string c, string e) => c + e;
-        private static void SetLine(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLine(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLinesAgain(List<string> c) => c.Count;
-        private static void RemoveLine(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLine(string c) => Console.WriteLine(c);
+        private static List<string> GetSharedLinesForRaText() => Globals.Current.strings;
+        private static int CountLinesForRaText(List<string> c) => c.Count;
+        private static string GetLineForRaText(List<string> c, int e) => c[e];
+        private static bool LineContainsForRaText(string c, string e) => c.Contains(e);
+        private static string GetLineAgainForRaText(List<string> c, int e) => c[e];
+        private static string AppendTextForRaText(string c, string e) => c + e;
+        private static void SetLineForRaText(List<string> c, int e, string g) => c[e] = g;
+        private static void InsertLineForRaText(List<string> c, int e, string g) => c.Insert(e, g);
+        private static int CountLinesAgainForRaText(List<string> c) => c.Count;
+        private static void RemoveLineForRaText(List<string> c, int e) => c.RemoveAt(e);
+        private static void WriteConsoleLineForRaText(string c) => Console.WriteLine(c);
         private static decimal GetZero() => decimal.Zero;
         private static bool IsLess(decimal c, decimal e) => c < e;
-        private static object NewDecimal1(int c) => new decimal(c);
-        private static decimal AddDecimals1(decimal c, decimal e) => c + e;
+        private static object NewDecimalForRaWrap(int c) => new decimal(c);
+        private static decimal AddForRaWrap(decimal c, decimal e) => c + e;
         /// <summary>
         /// A decimal-to-int cast truncates toward zero, so 12.9 becomes 12 and -12.9 becomes -12.
         /// It throws OverflowException when the value is outside the int range.
         /// </summary>
-        private static int DecimalToInt1(decimal c) => (int)c;
-        private static decimal IntToDecimal1(int c) => (decimal)c;
-        private static object NewDecimal2(int c) => new decimal(c);
-        private static decimal MultiplyDecimals1(decimal c, decimal e) => c * e;
-        private static decimal SubtractDecimals1(decimal c, decimal e) => c - e;
-        private static int DecimalToInt2(decimal c) => (int)c;
-        private static decimal IntToDecimal2(int c) => (decimal)c;
-        private static decimal DivideDecimals1(decimal c, decimal e) => c / e;
-        private static object NewDecimal3(int c) => new decimal(c);
-        private static decimal MultiplyDecimals2(decimal c, decimal e) => c * e;
-        private static System.Globalization.CultureInfo GetInvariantCulture1() => System.Globalization.CultureInfo.InvariantCulture;
+        private static int DecimalToIntForRaHours(decimal c) => (int)c;
+        private static decimal IntToDecimalForRaHours(int c) => (decimal)c;
+        private static object NewDecimalForRaMinutes(int c) => new decimal(c);
+        private static decimal MultiplyForRaMinutes(decimal c, decimal e) => c * e;
+        private static decimal SubtractForRaText(decimal c, decimal e) => c - e;
+        private static int DecimalToIntForRaMinutes(decimal c) => (int)c;
+        private static decimal IntToDecimalForRaMinutes(int c) => (decimal)c;
+        private static decimal DivideForRaHours(decimal c, decimal e) => c / e;
+        private static object NewDecimalForRaSeconds(int c) => new decimal(c);
+        private static decimal MultiplyForRaSeconds(decimal c, decimal e) => c * e;
+        private static System.Globalization.CultureInfo GetInvariantCultureForRaText() => System.Globalization.CultureInfo.InvariantCulture;
         /// <summary>
         /// Formatting passes InvariantCulture, so the decimal separator is always '.', whatever the
         /// machine culture is.
         /// </summary>
-        private static string FormatDecimal1(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static decimal RoundDecimal1(decimal c, int e) => decimal.Round(c, e);
-        private static string ConcatStrings1(string[] c) => string.Concat(c);
+        private static string FormatRaSeconds(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
+        private static decimal RoundForRaSeconds(decimal c, int e) => decimal.Round(c, e);
+        private static string ConcatForRaText(string[] c) => string.Concat(c);
 
-        private static List<string> GetSharedLines2() => Globals.Current.strings;
-        private static int CountLines2(List<string> c) => c.Count;
-        private static string GetLine2(List<string> c, int e) => c[e];
-        private static bool LineContains2(string c, string e) => c.Contains(e);
-        private static string GetLine3(List<string> c, int e) => c[e];
-        private static string AppendText2(string c, string e) => c + e;
-        private static void SetLine2(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLine2(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLines3(List<string> c) => c.Count;
-        private static void RemoveLine2(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLine2(string c) => Console.WriteLine(c);
-        private static object NewDecimal4(int c) => new decimal(c);
+        private static List<string> GetSharedLinesForDecText() => Globals.Current.strings;
+        private static int CountLinesForDecText(List<string> c) => c.Count;
+        private static string GetLineForDecText(List<string> c, int e) => c[e];
+        private static bool LineContainsForDecText(string c, string e) => c.Contains(e);
+        private static string GetLineAgainForDecText(List<string> c, int e) => c[e];
+        private static string AppendTextForDecText(string c, string e) => c + e;
+        private static void SetLineForDecText(List<string> c, int e, string g) => c[e] = g;
+        private static void InsertLineForDecText(List<string> c, int e, string g) => c.Insert(e, g);
+        private static int CountLinesAgainForDecText(List<string> c) => c.Count;
+        private static void RemoveLineForDecText(List<string> c, int e) => c.RemoveAt(e);
+        private static void WriteConsoleLineForDecText(string c) => Console.WriteLine(c);
+        private static object NewDecimalForDecFraction(int c) => new decimal(c);
         private static decimal ModuloDecimals(decimal c, decimal e) => c % e;
-        private static int DecimalToInt3(decimal c) => (int)c;
-        private static int DecimalToInt4(decimal c) => (int)c;
-        private static decimal IntToDecimal3(int c) => (decimal)c;
-        private static decimal SubtractDecimals2(decimal c, decimal e) => c - e;
-        private static object NewDecimal5(int c) => new decimal(c);
-        private static decimal MultiplyDecimals3(decimal c, decimal e) => c * e;
-        private static decimal MultiplyDecimals4(decimal c, decimal e) => c * e;
-        private static System.Globalization.CultureInfo GetInvariantCulture2() => System.Globalization.CultureInfo.InvariantCulture;
+        private static int DecimalToIntForDecDegrees(decimal c) => (int)c;
+        private static int DecimalToIntForDecMinutes(decimal c) => (int)c;
+        private static decimal IntToDecimalForDecMinutes(int c) => (decimal)c;
+        private static decimal SubtractForDecText(decimal c, decimal e) => c - e;
+        private static object NewDecimalForDecMinutes(int c) => new decimal(c);
+        private static decimal MultiplyForDecMinutes(decimal c, decimal e) => c * e;
+        private static decimal MultiplyForDecSeconds(decimal c, decimal e) => c * e;
+        private static System.Globalization.CultureInfo GetInvariantCultureForDecText() => System.Globalization.CultureInfo.InvariantCulture;
         private static string FormatInt(ref int c, string e, IFormatProvider g) => c.ToString(e, g);
         private static int AbsInt(int c) => Math.Abs(c);
-        private static decimal RoundDecimal2(decimal c, int e) => decimal.Round(c, e);
+        private static decimal RoundForDecSeconds(decimal c, int e) => decimal.Round(c, e);
         private static decimal AbsDecimal(decimal c) => Math.Abs(c);
-        private static System.Globalization.CultureInfo GetInvariantCulture3() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecimal2(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static string ConcatStrings2(string[] c) => string.Concat(c);
+        private static System.Globalization.CultureInfo GetInvariantCultureForDecSeconds() => System.Globalization.CultureInfo.InvariantCulture;
+        private static string FormatDecSeconds(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
+        private static string ConcatForDecText(string[] c) => string.Concat(c);
 
         private static string GetName(Pane c) => c.name;
         private static int GetRow(Pane c) => c.row;
-        private static string IntToText(ref int c) => c.ToString();
+        private static string IntToTextForPositionLabel(ref int c) => c.ToString();
         private static int GetCol(Pane c) => c.col;
-        private static string ConcatStrings3(string[] c) => string.Concat(c);
+        private static string ConcatForPositionLabel(string[] c) => string.Concat(c);
 
         private static decimal GetRaAsDeg(Pane c) => c.raAsDeg;
         private static string FormatRa(decimal c, int e) => raFromDeg(c, e);
@@ -244,7 +244,7 @@ namespace Telnenor.Settings
         }
 
         private static int GetRaHrForText(Pane c) => c.raHr;
-        private static string IntToText2(ref int c) => c.ToString();
+        private static string IntToTextForDetail(ref int c) => c.ToString();
         private static decimal GetRaMinForText(Pane c) => c.raMin;
         /// <summary>
         /// This ToString call takes no format provider, so the text follows the current culture.
@@ -252,12 +252,12 @@ namespace Telnenor.Settings
         /// </summary>
         private static string DecimalToText(ref decimal c) => c.ToString();
         private static decimal GetRaSecForText(Pane c) => c.raSec;
-        private static System.Globalization.CultureInfo GetInvariantCulture4() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecimal3(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
+        private static System.Globalization.CultureInfo GetInvariantCultureForDetail() => System.Globalization.CultureInfo.InvariantCulture;
+        private static string FormatDecimalForDetail(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
         private static int GetDecDegForText(Pane c) => c.decDeg;
         private static decimal GetDecMinForText(Pane c) => c.decMin;
         private static decimal GetDecSecForText(Pane c) => c.decSec;
-        private static string ConcatStrings4(string[] c) => string.Concat(c);
+        private static string ConcatForDetail(string[] c) => string.Concat(c);
         private static decimal GetRaAsDegForText(Pane c) => c.raAsDeg;
         private static string FormatRaForText(decimal c, int e) => raFromDeg(c, e);
         private static decimal GetDecAsDegForText(Pane c) => c.decAsDeg;
@@ -265,10 +265,10 @@ namespace Telnenor.Settings
         private static float GetAngle(Pane c) => c.angle;
         private static string FloatToText(ref float c) => c.ToString();
         private static int GetRowForText(Pane c) => c.row;
-        private static string IntToText3(ref int c) => c.ToString();
+        private static string IntToTextForSummary(ref int c) => c.ToString();
         private static int GetColForText(Pane c) => c.col;
         private static string GetNameForText(Pane c) => c.name;
-        private static string ConcatStrings5(string[] c) => string.Concat(c);
+        private static string ConcatForSummary(string[] c) => string.Concat(c);
 
         private static int GetDecDeg(Pane c) => c.decDeg;
         private static int AbsForDecAsDeg(int c) => Math.Abs(c);
@@ -303,28 +303,28 @@ namespace Telnenor.Settings
             decAsDegTable[10] = (nint)(delegate*<decimal, decimal, decimal>)(&MultiplyForDecAsDeg);
         }
 
-        private static decimal GetEi(Pane c) => c.ei;
+        private static decimal GetDecSecField(Pane c) => c.ei;
 
-        private static unsafe void InitEiGetterTable()
+        private static unsafe void InitDecSecFieldGetterTable()
         {
-            eiGetterTable = new nint[1];
-            eiGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEi);
+            decSecFieldGetterTable = new nint[1];
+            decSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecSecField);
         }
 
-        private static decimal GetEh(Pane c) => c.eh;
+        private static decimal GetDecMinField(Pane c) => c.eh;
 
-        private static unsafe void InitEhGetterTable()
+        private static unsafe void InitDecMinFieldGetterTable()
         {
-            ehGetterTable = new nint[1];
-            ehGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEh);
+            decMinFieldGetterTable = new nint[1];
+            decMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecMinField);
         }
 
-        private static int GetEg(Pane c) => c.eg;
+        private static int GetDecDegField(Pane c) => c.eg;
 
-        private static unsafe void InitEgGetterTable()
+        private static unsafe void InitDecDegFieldGetterTable()
         {
-            egGetterTable = new nint[1];
-            egGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEg);
+            decDegFieldGetterTable = new nint[1];
+            decDegFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetDecDegField);
         }
 
         private static int GetRaHr(Pane c) => c.raHr;
@@ -351,20 +351,20 @@ namespace Telnenor.Settings
             raAsDegTable[6] = (nint)(delegate*<Pane, decimal>)(&GetRaSec);
         }
 
-        private static decimal GetEf(Pane c) => c.ef;
+        private static decimal GetRaSecField(Pane c) => c.ef;
 
-        private static unsafe void InitEfGetterTable()
+        private static unsafe void InitRaSecFieldGetterTable()
         {
-            efGetterTable = new nint[1];
-            efGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEf);
+            raSecFieldGetterTable = new nint[1];
+            raSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaSecField);
         }
 
-        private static decimal GetEe(Pane c) => c.ee;
+        private static decimal GetRaMinField(Pane c) => c.ee;
 
-        private static unsafe void InitEeGetterTable()
+        private static unsafe void InitRaMinFieldGetterTable()
         {
-            eeGetterTable = new nint[1];
-            eeGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEe);
+            raMinFieldGetterTable = new nint[1];
+            raMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaMinField);
         }
 
         private static int GetRowForKey(Pane c) => c.row;
@@ -372,60 +372,60 @@ namespace Telnenor.Settings
         private static int GetColForKey(Pane c) => c.col;
         private static string ConcatForKey(string[] c) => string.Concat(c);
 
-        private static int GetEd(Pane c) => c.ed;
+        private static int GetRaHrField(Pane c) => c.ed;
 
-        static unsafe void InitEdGetterTable()
+        static unsafe void InitRaHrFieldGetterTable()
         {
-            edGetterTable = new nint[1];
-            edGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEd);
+            raHrFieldGetterTable = new nint[1];
+            raHrFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRaHrField);
         }
 
-        private static int GetEc(Pane c) => c.ec;
+        private static int GetColField(Pane c) => c.ec;
 
-        private static unsafe void InitEcGetterTable()
+        private static unsafe void InitColFieldGetterTable()
         {
-            ecGetterTable = new nint[1];
-            ecGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEc);
+            colFieldGetterTable = new nint[1];
+            colFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetColField);
         }
 
-        private static int GetEb(Pane c) => c.eb;
+        private static int GetRowField(Pane c) => c.eb;
 
-        private static unsafe void InitEbGetterTable()
+        private static unsafe void InitRowFieldGetterTable()
         {
-            ebGetterTable = new nint[1];
-            ebGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEb);
+            rowFieldGetterTable = new nint[1];
+            rowFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRowField);
         }
 
-        private static float GetEa(Pane c) => c.ea;
+        private static float GetOverlapField(Pane c) => c.ea;
 
-        private static unsafe void InitEaGetterTable()
+        private static unsafe void InitOverlapFieldGetterTable()
         {
-            eaGetterTable = new nint[1];
-            eaGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetEa);
+            overlapFieldGetterTable = new nint[1];
+            overlapFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetOverlapField);
         }
 
-        private static float GetDz(Pane c) => c.dz;
+        private static float GetHeightField(Pane c) => c.dz;
 
-        private static unsafe void InitDzGetterTable()
+        private static unsafe void InitHeightFieldGetterTable()
         {
-            dzGetterTable = new nint[1];
-            dzGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDz);
+            heightFieldGetterTable = new nint[1];
+            heightFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetHeightField);
         }
 
-        private static float GetDy(Pane c) => c.dy;
+        private static float GetWidthField(Pane c) => c.dy;
 
-        private static unsafe void InitDyGetterTable()
+        private static unsafe void InitWidthFieldGetterTable()
         {
-            dyGetterTable = new nint[1];
-            dyGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDy);
+            widthFieldGetterTable = new nint[1];
+            widthFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetWidthField);
         }
 
-        private static float GetDx(Pane c) => c.dx;
+        private static float GetAngleField(Pane c) => c.dx;
 
-        private static unsafe void InitDxGetterTable()
+        private static unsafe void InitAngleFieldGetterTable()
         {
-            dxGetterTable = new nint[1];
-            dxGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDx);
+            angleFieldGetterTable = new nint[1];
+            angleFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetAngleField);
         }
 
         private static string[] SplitForDec(string c, string e, StringSplitOptions g) => c.Split(e, g);
@@ -470,12 +470,12 @@ namespace Telnenor.Settings
             decParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetDecSec);
         }
 
-        private static string GetDw(Pane c) => c.dw;
+        private static string GetDecField(Pane c) => c.dw;
 
-        static unsafe void InitDwGetterTable()
+        static unsafe void InitDecFieldGetterTable()
         {
-            dwGetterTable = new nint[1];
-            dwGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDw);
+            decFieldGetterTable = new nint[1];
+            decFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDecField);
         }
 
         private static string[] SplitForRa(string c, string e, StringSplitOptions g) => c.Split(e, g);
@@ -512,20 +512,20 @@ namespace Telnenor.Settings
             raParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetRaSec);
         }
 
-        private static String GetDv(Pane c) => c.dv;
+        private static String GetRaField(Pane c) => c.dv;
 
-        private static unsafe void InitDvGetterTable()
+        private static unsafe void InitRaFieldGetterTable()
         {
-            dvGetterTable = new nint[1];
-            dvGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDv);
+            raFieldGetterTable = new nint[1];
+            raFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetRaField);
         }
 
-        private static string GetDu(Pane c) => c.du;
+        private static string GetNameField(Pane c) => c.du;
 
-        private static unsafe void InitDuGetterTable()
+        private static unsafe void InitNameFieldGetterTable()
         {
-            duGetterTable = new nint[1];
-            duGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDu);
+            nameFieldGetterTable = new nint[1];
+            nameFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetNameField);
         }
 
         #endregion
@@ -549,12 +549,12 @@ namespace Telnenor.Settings
 
             private static nint[] createTable;
             private static nint[] constructorTable;
-            private static nint[] containsTable1;
-            private static nint[] containsTable2;
-            private static nint[] containsTable3;
-            private static nint[] containsTable4;
-            private static nint[] containsTable5;
-            private static nint[] containsTable6;
+            private static nint[] raFilter1Table;
+            private static nint[] raFilter2Table;
+            private static nint[] raFilter3Table;
+            private static nint[] decFilter1Table;
+            private static nint[] decFilter2Table;
+            private static nint[] decFilter3Table;
 
             static Pane.FilterCache CreateInstance() => new Pane.FilterCache();
 
@@ -567,7 +567,7 @@ namespace Telnenor.Settings
             static unsafe void InitConstructorTable()
             {
                 constructorTable = new nint[1];
-                constructorTable[0] = (nint)(delegate*<object, void>)(&getTaskSwitchValueState);
+                constructorTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
 
             /// <summary>
@@ -575,52 +575,52 @@ namespace Telnenor.Settings
             /// comparison. The six helpers behave the same and differ only in which table holds
             /// them.
             /// </summary>
-            static bool ContainsChar1(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter1(string c, char e) => c.Contains(e);
 
-            private static unsafe void InitContainsTable1()
+            private static unsafe void InitRaFilter1Table()
             {
-                containsTable1 = new nint[1];
-                containsTable1[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar1);
+                raFilter1Table = new nint[1];
+                raFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter1);
             }
 
-            static bool ContainsChar2(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter2(string c, char e) => c.Contains(e);
 
-            static unsafe void InitContainsTable2()
+            static unsafe void InitRaFilter2Table()
             {
-                containsTable2 = new nint[1];
-                containsTable2[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar2);
+                raFilter2Table = new nint[1];
+                raFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter2);
             }
 
-            static bool ContainsChar3(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter3(string c, char e) => c.Contains(e);
 
-            private static unsafe void InitContainsTable3()
+            private static unsafe void InitRaFilter3Table()
             {
-                containsTable3 = new nint[1];
-                containsTable3[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar3);
+                raFilter3Table = new nint[1];
+                raFilter3Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter3);
             }
 
-            static bool ContainsChar4(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter1(string c, char e) => c.Contains(e);
 
-            private static unsafe void InitContainsTable4()
+            private static unsafe void InitDecFilter1Table()
             {
-                containsTable4 = new nint[1];
-                containsTable4[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar4);
+                decFilter1Table = new nint[1];
+                decFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter1);
             }
 
-            static bool ContainsChar5(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter2(string c, char e) => c.Contains(e);
 
-            private static unsafe void InitContainsTable5()
+            private static unsafe void InitDecFilter2Table()
             {
-                containsTable5 = new nint[1];
-                containsTable5[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar5);
+                decFilter2Table = new nint[1];
+                decFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter2);
             }
 
-            static bool ContainsChar6(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter3(string c, char e) => c.Contains(e);
 
-            private static unsafe void InitContainsTable6()
+            private static unsafe void InitDecFilter3Table()
             {
-                containsTable6 = new nint[1];
-                containsTable6[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar6);
+                decFilter3Table = new nint[1];
+                decFilter3Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter3);
             }
 
             /// <summary>
@@ -630,23 +630,23 @@ namespace Telnenor.Settings
             static FilterCache()
             {
                 Instance = CreateInstance();
-                RaFilter1 = c => ContainsChar1("0123456789", c);
-                RaFilter2 = c => ContainsChar2("0123456789", c);
-                RaFilter3 = c => ContainsChar3("0123456789.", c);
-                DecFilter1 = c => ContainsChar4("+-0123456789", c);
-                DecFilter2 = c => ContainsChar5("0123456789", c);
-                DecFilter3 = c => ContainsChar6("0123456789.", c);
+                RaFilter1 = c => ContainsCharForRaFilter1("0123456789", c);
+                RaFilter2 = c => ContainsCharForRaFilter2("0123456789", c);
+                RaFilter3 = c => ContainsCharForRaFilter3("0123456789.", c);
+                DecFilter1 = c => ContainsCharForDecFilter1("+-0123456789", c);
+                DecFilter2 = c => ContainsCharForDecFilter2("0123456789", c);
+                DecFilter3 = c => ContainsCharForDecFilter3("0123456789.", c);
             }
 
             /// <summary>
             /// constructorTable: the base-constructor step.
             /// </summary>
-            FilterCache() => getTaskSwitchValueState(this);
+            FilterCache() => BaseConstructorStep(this);
 
             /// <summary>
             /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
             /// </summary>
-            static void getTaskSwitchValueState(object c) { }
+            static void BaseConstructorStep(object c) { }
         }
     }
 }
