@@ -27,7 +27,7 @@ partial class Filter
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    private static void DefaultConstructorBaseStep(object c) { }
+    private static void DefaultConstructorBaseStep(object instance) { }
 
-    private static void ValueConstructorBaseStep(object c) { }
+    private static void ValueConstructorBaseStep(object instance) { }
 }

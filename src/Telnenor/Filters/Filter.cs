@@ -24,7 +24,7 @@ namespace Telnenor.Filters
         private static nint[] sig_Setters;
         private static nint[] sig_Initializers;
 
-        private static int GetId(Filter i) => i.idValue;
+        private static int GetId(Filter filter) => filter.idValue;
 
         private static unsafe void RegisterIdGetter()
         {
@@ -34,14 +34,14 @@ namespace Telnenor.Filters
             // is undefined.
             sig_IdGetter[0] = (nint)(delegate*<Filter, int>)&GetId;
         }
-        private static string GetName(Filter i) => i.nameValue;
+        private static string GetName(Filter filter) => filter.nameValue;
 
         private static unsafe void RegisterNameGetter()
         {
             sig_NameGetter = new nint[1];
             sig_NameGetter[0] = (nint)(delegate*<Filter, string>)&GetName;
         }
-        private static int? GetPosition(Filter i) => i.positionValue;
+        private static int? GetPosition(Filter filter) => filter.positionValue;
 
         private static unsafe void RegisterPositionGetter()
         {
@@ -52,7 +52,7 @@ namespace Telnenor.Filters
         /// The int is widened to int?, so the one-element array never holds null even though the
         /// element type allows it.
         /// </summary>
-        private static object CreatePositionArray(int i) => new int?[] { i };
+        private static object CreatePositionArray(int value) => new int?[] { value };
 
         private static unsafe void RegisterArrayFactory()
         {
@@ -62,15 +62,15 @@ namespace Telnenor.Filters
             // callers that read by position depend on that order.
             sig_ArrayFactory[1] = (nint)(delegate*<object, void>)&DefaultConstructorBaseStep;
         }
-        private static object CreateSetterPositionArray(int i) => new int?[] { i };
+        private static object CreateSetterPositionArray(int value) => new int?[] { value };
         /// <summary>
         /// Setters write id, name and position rather than the backing fields the getters read, so
         /// a set followed by a get only round-trips if those members feed the fields.
         /// </summary>
-        private static void SetId(Filter i, int v) => i.id = v;
-        private static void SetName(Filter i, string v) => i.name = v;
+        private static void SetId(Filter filter, int value) => filter.id = value;
+        private static void SetName(Filter filter, string value) => filter.name = value;
 
-        private static void SetPosition(Filter i, int? v) => i.position = v;
+        private static void SetPosition(Filter filter, int? value) => filter.position = value;
 
         private static unsafe void RegisterSetters()
         {
@@ -93,8 +93,8 @@ namespace Telnenor.Filters
         private static void InvokeRegisterNameGetter() => RegisterNameGetter();
         private static void InvokeRegisterIdGetter() => RegisterIdGetter();
 
-        private static System.Collections.ObjectModel.ReadOnlyCollection<string> CreateEnumerator(string[] m) => new System.Collections.ObjectModel.ReadOnlyCollection<string>(m);
-        private static List<string> ToList(IEnumerable<string> o) => [.. o];
+        private static System.Collections.ObjectModel.ReadOnlyCollection<string> CreateEnumerator(string[] items) => new System.Collections.ObjectModel.ReadOnlyCollection<string>(items);
+        private static List<string> ToList(IEnumerable<string> items) => [.. items];
 
         private static unsafe void RegisterInitializers()
         {

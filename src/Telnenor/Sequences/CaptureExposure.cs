@@ -19,9 +19,9 @@ namespace Telnenor.Sequences
         static nint[] setters;
 
         static int?
-        GetExposureField(CaptureExposure c)
+        GetExposureField(CaptureExposure captureExposure)
         =>
-        c
+        captureExposure
         .fn;
 
         /// <summary>
@@ -73,20 +73,20 @@ namespace Telnenor.Sequences
         /// </summary>
         static
         object
-        WrapNullable(int c)
+        WrapNullable(int value)
         =>
         new int?[ 1 ] {
-        c}
+        value}
         ;
 
         static
         void
-        SetExposure(CaptureExposure c, int? e)
+        SetExposure(CaptureExposure captureExposure, int? value)
         =>
-        c
+        captureExposure
         .exposure
         =
-        e;
+        value;
 
         /// <summary>
         /// Slot 0 is the object callback, 1 the wrapper, 2 the exposure setter; callers depend on

@@ -21,7 +21,7 @@ partial class CaptureGain
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    static void DefaultConstructorBaseStep(object c) { }
+    static void DefaultConstructorBaseStep(object instance) { }
 
-    static void ValueConstructorBaseStep(object c) { }
+    static void ValueConstructorBaseStep(object instance) { }
 }

@@ -19,9 +19,9 @@ namespace Telnenor.Sequences
         static nint[] setters;
 
         static int?
-        GetGainField(CaptureGain c)
+        GetGainField(CaptureGain captureGain)
         =>
-        c
+        captureGain
         .fo;
 
         /// <summary>
@@ -73,20 +73,20 @@ namespace Telnenor.Sequences
         /// </summary>
         static
         object
-        WrapNullable(int c)
+        WrapNullable(int value)
         =>
         new int?[ 1 ] {
-        c}
+        value}
         ;
 
         static
         void
-        SetGain(CaptureGain c, int? e)
+        SetGain(CaptureGain captureGain, int? value)
         =>
-        c
+        captureGain
         .gain
         =
-        e;
+        value;
 
         /// <summary>
         /// Slot 0 is the object callback, 1 the wrapper, 2 the gain setter; callers depend on these

@@ -28,21 +28,21 @@ namespace Telnenor.Sequences
         /// Id is nullable here, unlike Filter, so callers must cast the pointer back with int? as
         /// the return type.
         /// </summary>
-        private static int? GetId(FilterOffset i) => i.idValue;
+        private static int? GetId(FilterOffset filterOffset) => filterOffset.idValue;
 
         private static unsafe void RegisterIdGetter()
         {
             sig_IdGetter = new nint[1];
             sig_IdGetter[0] = (nint)(delegate*<FilterOffset, int?>)&GetId;
         }
-        private static int? GetOffset(FilterOffset i) => i.offsetValue;
+        private static int? GetOffset(FilterOffset filterOffset) => filterOffset.offsetValue;
 
         private static unsafe void RegisterOffsetGetter()
         {
             sig_OffsetGetter = new nint[1];
             sig_OffsetGetter[0] = (nint)(delegate*<FilterOffset, int?>)&GetOffset;
         }
-        private static string GetName(FilterOffset i) => i.nameValue;
+        private static string GetName(FilterOffset filterOffset) => filterOffset.nameValue;
 
         private static unsafe void RegisterNameGetter()
         {
@@ -60,10 +60,10 @@ namespace Telnenor.Sequences
         /// A non-null int is wrapped in a one-element int? array, for example 7 gives an array
         /// holding 7.
         /// </summary>
-        private static object CreateIdArray(int i) => new int?[] { i };
-        private static void SetId(FilterOffset i, int? v) => i.id = v;
-        private static void SetOffset(FilterOffset i, int? v) => i.offset = v;
-        private static void SetName(FilterOffset i, string v) => i.name = v;
+        private static object CreateIdArray(int value) => new int?[] { value };
+        private static void SetId(FilterOffset filterOffset, int? value) => filterOffset.id = value;
+        private static void SetOffset(FilterOffset filterOffset, int? value) => filterOffset.offset = value;
+        private static void SetName(FilterOffset filterOffset, string value) => filterOffset.name = value;
 
         private static unsafe void RegisterSetters()
         {
@@ -82,8 +82,8 @@ namespace Telnenor.Sequences
         private static void InvokeRegisterOffsetGetter() => RegisterOffsetGetter();
         private static void InvokeRegisterIdGetter() => RegisterIdGetter();
 
-        private static System.Collections.ObjectModel.ReadOnlyCollection<string> CreateEnumerator(string[] g) => new System.Collections.ObjectModel.ReadOnlyCollection<string>(g);
-        private static List<string> ToList(IEnumerable<string> o) => [.. o];
+        private static System.Collections.ObjectModel.ReadOnlyCollection<string> CreateEnumerator(string[] items) => new System.Collections.ObjectModel.ReadOnlyCollection<string>(items);
+        private static List<string> ToList(IEnumerable<string> items) => [.. items];
 
 
         private static unsafe void RegisterInitializers()

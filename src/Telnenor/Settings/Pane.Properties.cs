@@ -134,9 +134,9 @@ partial class Pane
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    private static void ValueConstructorBaseStep(object c) { }
+    private static void ValueConstructorBaseStep(object instance) { }
 
-    private static void DefaultConstructorBaseStep(object c) { }
+    private static void DefaultConstructorBaseStep(object instance) { }
 
     private static unsafe void InitPositionKeyTable()
     {

@@ -91,15 +91,15 @@ namespace Telnenor.Settings
             InitNameFieldGetterTable();
         }
 
-        private static void SetNameForFirstConstructor(Pane c, string e) => c.name = e;
-        private static void SetRaForFirstConstructor(Pane c, string e) => c.ra = e;
-        private static void SetDecForFirstConstructor(Pane c, string e) => c.dec = e;
-        private static void SetAngleForFirstConstructor(Pane c, float e) => c.angle = e;
-        private static void SetWidthForFirstConstructor(Pane c, float e) => c.width = e;
-        private static void SetHeightForFirstConstructor(Pane c, float e) => c.height = e;
-        private static void SetOverlapForFirstConstructor(Pane c, float e) => c.overlap = e;
-        private static void SetRowForFirstConstructor(Pane c, int e) => c.row = e;
-        private static void SetColForFirstConstructor(Pane c, int e) => c.col = e;
+        private static void SetNameForFirstConstructor(Pane pane, string value) => pane.name = value;
+        private static void SetRaForFirstConstructor(Pane pane, string value) => pane.ra = value;
+        private static void SetDecForFirstConstructor(Pane pane, string value) => pane.dec = value;
+        private static void SetAngleForFirstConstructor(Pane pane, float value) => pane.angle = value;
+        private static void SetWidthForFirstConstructor(Pane pane, float value) => pane.width = value;
+        private static void SetHeightForFirstConstructor(Pane pane, float value) => pane.height = value;
+        private static void SetOverlapForFirstConstructor(Pane pane, float value) => pane.overlap = value;
+        private static void SetRowForFirstConstructor(Pane pane, int value) => pane.row = value;
+        private static void SetColForFirstConstructor(Pane pane, int value) => pane.col = value;
 
         static unsafe void InitFirstConstructorTable()
         {
@@ -120,15 +120,15 @@ namespace Telnenor.Settings
             firstConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetColForFirstConstructor);
         }
 
-        private static void SetNameForSecondConstructor(Pane c, string e) => c.name = e;
-        private static void SetRaForSecondConstructor(Pane c, string e) => c.ra = e;
-        private static void SetDecForSecondConstructor(Pane c, string e) => c.dec = e;
-        private static void SetAngleForSecondConstructor(Pane c, float e) => c.angle = e;
-        private static void SetWidthForSecondConstructor(Pane c, float e) => c.width = e;
-        private static void SetHeightForSecondConstructor(Pane c, float e) => c.height = e;
-        private static void SetOverlapForSecondConstructor(Pane c, float e) => c.overlap = e;
-        private static void SetRowForSecondConstructor(Pane c, int e) => c.row = e;
-        private static void SetColForSecondConstructor(Pane c, int e) => c.col = e;
+        private static void SetNameForSecondConstructor(Pane pane, string value) => pane.name = value;
+        private static void SetRaForSecondConstructor(Pane pane, string value) => pane.ra = value;
+        private static void SetDecForSecondConstructor(Pane pane, string value) => pane.dec = value;
+        private static void SetAngleForSecondConstructor(Pane pane, float value) => pane.angle = value;
+        private static void SetWidthForSecondConstructor(Pane pane, float value) => pane.width = value;
+        private static void SetHeightForSecondConstructor(Pane pane, float value) => pane.height = value;
+        private static void SetOverlapForSecondConstructor(Pane pane, float value) => pane.overlap = value;
+        private static void SetRowForSecondConstructor(Pane pane, int value) => pane.row = value;
+        private static void SetColForSecondConstructor(Pane pane, int value) => pane.col = value;
 
         static unsafe void InitSecondConstructorTable()
         {
@@ -152,83 +152,83 @@ namespace Telnenor.Settings
         /// either group are therefore seen by every caller of that list, not only by this instance.
         /// </summary>
         private static List<string> GetSharedLinesForRaText() => Globals.Current.strings;
-        private static int CountLinesForRaText(List<string> c) => c.Count;
-        private static string GetLineForRaText(List<string> c, int e) => c[e];
-        private static bool LineContainsForRaText(string c, string e) => c.Contains(e);
-        private static string GetLineAgainForRaText(List<string> c, int e) => c[e];
-        private static string AppendTextForRaText(string c, string e) => c + e;
-        private static void SetLineForRaText(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLineForRaText(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLinesAgainForRaText(List<string> c) => c.Count;
-        private static void RemoveLineForRaText(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLineForRaText(string c) => Console.WriteLine(c);
+        private static int CountLinesForRaText(List<string> lines) => lines.Count;
+        private static string GetLineForRaText(List<string> lines, int index) => lines[index];
+        private static bool LineContainsForRaText(string text, string part) => text.Contains(part);
+        private static string GetLineAgainForRaText(List<string> lines, int index) => lines[index];
+        private static string AppendTextForRaText(string text, string suffix) => text + suffix;
+        private static void SetLineForRaText(List<string> lines, int index, string line) => lines[index] = line;
+        private static void InsertLineForRaText(List<string> lines, int index, string line) => lines.Insert(index, line);
+        private static int CountLinesAgainForRaText(List<string> lines) => lines.Count;
+        private static void RemoveLineForRaText(List<string> lines, int index) => lines.RemoveAt(index);
+        private static void WriteConsoleLineForRaText(string text) => Console.WriteLine(text);
         private static decimal GetZero() => decimal.Zero;
-        private static bool IsLess(decimal c, decimal e) => c < e;
-        private static object NewDecimalForRaWrap(int c) => new decimal(c);
-        private static decimal AddForRaWrap(decimal c, decimal e) => c + e;
+        private static bool IsLess(decimal left, decimal right) => left < right;
+        private static object NewDecimalForRaWrap(int value) => new decimal(value);
+        private static decimal AddForRaWrap(decimal left, decimal right) => left + right;
         /// <summary>
         /// A decimal-to-int cast truncates toward zero, so 12.9 becomes 12 and -12.9 becomes -12.
         /// It throws OverflowException when the value is outside the int range.
         /// </summary>
-        private static int DecimalToIntForRaHours(decimal c) => (int)c;
-        private static decimal IntToDecimalForRaHours(int c) => (decimal)c;
-        private static object NewDecimalForRaMinutes(int c) => new decimal(c);
-        private static decimal MultiplyForRaMinutes(decimal c, decimal e) => c * e;
-        private static decimal SubtractForRaText(decimal c, decimal e) => c - e;
-        private static int DecimalToIntForRaMinutes(decimal c) => (int)c;
-        private static decimal IntToDecimalForRaMinutes(int c) => (decimal)c;
-        private static decimal DivideForRaHours(decimal c, decimal e) => c / e;
-        private static object NewDecimalForRaSeconds(int c) => new decimal(c);
-        private static decimal MultiplyForRaSeconds(decimal c, decimal e) => c * e;
+        private static int DecimalToIntForRaHours(decimal value) => (int)value;
+        private static decimal IntToDecimalForRaHours(int value) => (decimal)value;
+        private static object NewDecimalForRaMinutes(int value) => new decimal(value);
+        private static decimal MultiplyForRaMinutes(decimal left, decimal right) => left * right;
+        private static decimal SubtractForRaText(decimal left, decimal right) => left - right;
+        private static int DecimalToIntForRaMinutes(decimal value) => (int)value;
+        private static decimal IntToDecimalForRaMinutes(int value) => (decimal)value;
+        private static decimal DivideForRaHours(decimal left, decimal right) => left / right;
+        private static object NewDecimalForRaSeconds(int value) => new decimal(value);
+        private static decimal MultiplyForRaSeconds(decimal left, decimal right) => left * right;
         private static System.Globalization.CultureInfo GetInvariantCultureForRaText() => System.Globalization.CultureInfo.InvariantCulture;
         /// <summary>
         /// Formatting passes InvariantCulture, so the decimal separator is always '.', whatever the
         /// machine culture is.
         /// </summary>
-        private static string FormatRaSeconds(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static decimal RoundForRaSeconds(decimal c, int e) => decimal.Round(c, e);
-        private static string ConcatForRaText(string[] c) => string.Concat(c);
+        private static string FormatRaSeconds(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static decimal RoundForRaSeconds(decimal value, int decimals) => decimal.Round(value, decimals);
+        private static string ConcatForRaText(string[] parts) => string.Concat(parts);
 
         private static List<string> GetSharedLinesForDecText() => Globals.Current.strings;
-        private static int CountLinesForDecText(List<string> c) => c.Count;
-        private static string GetLineForDecText(List<string> c, int e) => c[e];
-        private static bool LineContainsForDecText(string c, string e) => c.Contains(e);
-        private static string GetLineAgainForDecText(List<string> c, int e) => c[e];
-        private static string AppendTextForDecText(string c, string e) => c + e;
-        private static void SetLineForDecText(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLineForDecText(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLinesAgainForDecText(List<string> c) => c.Count;
-        private static void RemoveLineForDecText(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLineForDecText(string c) => Console.WriteLine(c);
-        private static object NewDecimalForDecFraction(int c) => new decimal(c);
-        private static decimal ModuloDecimals(decimal c, decimal e) => c % e;
-        private static int DecimalToIntForDecDegrees(decimal c) => (int)c;
-        private static int DecimalToIntForDecMinutes(decimal c) => (int)c;
-        private static decimal IntToDecimalForDecMinutes(int c) => (decimal)c;
-        private static decimal SubtractForDecText(decimal c, decimal e) => c - e;
-        private static object NewDecimalForDecMinutes(int c) => new decimal(c);
-        private static decimal MultiplyForDecMinutes(decimal c, decimal e) => c * e;
-        private static decimal MultiplyForDecSeconds(decimal c, decimal e) => c * e;
+        private static int CountLinesForDecText(List<string> lines) => lines.Count;
+        private static string GetLineForDecText(List<string> lines, int index) => lines[index];
+        private static bool LineContainsForDecText(string text, string part) => text.Contains(part);
+        private static string GetLineAgainForDecText(List<string> lines, int index) => lines[index];
+        private static string AppendTextForDecText(string text, string suffix) => text + suffix;
+        private static void SetLineForDecText(List<string> lines, int index, string line) => lines[index] = line;
+        private static void InsertLineForDecText(List<string> lines, int index, string line) => lines.Insert(index, line);
+        private static int CountLinesAgainForDecText(List<string> lines) => lines.Count;
+        private static void RemoveLineForDecText(List<string> lines, int index) => lines.RemoveAt(index);
+        private static void WriteConsoleLineForDecText(string text) => Console.WriteLine(text);
+        private static object NewDecimalForDecFraction(int value) => new decimal(value);
+        private static decimal ModuloDecimals(decimal left, decimal right) => left % right;
+        private static int DecimalToIntForDecDegrees(decimal value) => (int)value;
+        private static int DecimalToIntForDecMinutes(decimal value) => (int)value;
+        private static decimal IntToDecimalForDecMinutes(int value) => (decimal)value;
+        private static decimal SubtractForDecText(decimal left, decimal right) => left - right;
+        private static object NewDecimalForDecMinutes(int value) => new decimal(value);
+        private static decimal MultiplyForDecMinutes(decimal left, decimal right) => left * right;
+        private static decimal MultiplyForDecSeconds(decimal left, decimal right) => left * right;
         private static System.Globalization.CultureInfo GetInvariantCultureForDecText() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatInt(ref int c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static int AbsInt(int c) => Math.Abs(c);
-        private static decimal RoundForDecSeconds(decimal c, int e) => decimal.Round(c, e);
-        private static decimal AbsDecimal(decimal c) => Math.Abs(c);
+        private static string FormatInt(ref int value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static int AbsInt(int value) => Math.Abs(value);
+        private static decimal RoundForDecSeconds(decimal value, int decimals) => decimal.Round(value, decimals);
+        private static decimal AbsDecimal(decimal value) => Math.Abs(value);
         private static System.Globalization.CultureInfo GetInvariantCultureForDecSeconds() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecSeconds(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static string ConcatForDecText(string[] c) => string.Concat(c);
+        private static string FormatDecSeconds(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static string ConcatForDecText(string[] parts) => string.Concat(parts);
 
-        private static string GetName(Pane c) => c.name;
-        private static int GetRow(Pane c) => c.row;
-        private static string IntToTextForPositionLabel(ref int c) => c.ToString();
-        private static int GetCol(Pane c) => c.col;
-        private static string ConcatForPositionLabel(string[] c) => string.Concat(c);
+        private static string GetName(Pane pane) => pane.name;
+        private static int GetRow(Pane pane) => pane.row;
+        private static string IntToTextForPositionLabel(ref int value) => value.ToString();
+        private static int GetCol(Pane pane) => pane.col;
+        private static string ConcatForPositionLabel(string[] parts) => string.Concat(parts);
 
-        private static decimal GetRaAsDeg(Pane c) => c.raAsDeg;
-        private static string FormatRa(decimal c, int e) => raFromDeg(c, e);
-        private static decimal GetDecAsDeg(Pane c) => c.decAsDeg;
-        private static string FormatDec(decimal c) => decFromDeg(c);
-        private static string JoinThree(string c, string e, string g) => c + e + g;
+        private static decimal GetRaAsDeg(Pane pane) => pane.raAsDeg;
+        private static string FormatRa(decimal deg, int decimals) => raFromDeg(deg, decimals);
+        private static decimal GetDecAsDeg(Pane pane) => pane.decAsDeg;
+        private static string FormatDec(decimal deg) => decFromDeg(deg);
+        private static string JoinThree(string raText, string separator, string decText) => raText + separator + decText;
 
         private static unsafe void InitCoordinateTextTable()
         {
@@ -243,44 +243,44 @@ namespace Telnenor.Settings
             coordinateTextTable[4] = (nint)(delegate*<string, string, string, string>)(&JoinThree);
         }
 
-        private static int GetRaHrForText(Pane c) => c.raHr;
-        private static string IntToTextForDetail(ref int c) => c.ToString();
-        private static decimal GetRaMinForText(Pane c) => c.raMin;
+        private static int GetRaHrForText(Pane pane) => pane.raHr;
+        private static string IntToTextForDetail(ref int value) => value.ToString();
+        private static decimal GetRaMinForText(Pane pane) => pane.raMin;
         /// <summary>
         /// This ToString call takes no format provider, so the text follows the current culture.
         /// The InvariantCulture overload next to it does not.
         /// </summary>
-        private static string DecimalToText(ref decimal c) => c.ToString();
-        private static decimal GetRaSecForText(Pane c) => c.raSec;
+        private static string DecimalToText(ref decimal value) => value.ToString();
+        private static decimal GetRaSecForText(Pane pane) => pane.raSec;
         private static System.Globalization.CultureInfo GetInvariantCultureForDetail() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecimalForDetail(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static int GetDecDegForText(Pane c) => c.decDeg;
-        private static decimal GetDecMinForText(Pane c) => c.decMin;
-        private static decimal GetDecSecForText(Pane c) => c.decSec;
-        private static string ConcatForDetail(string[] c) => string.Concat(c);
-        private static decimal GetRaAsDegForText(Pane c) => c.raAsDeg;
-        private static string FormatRaForText(decimal c, int e) => raFromDeg(c, e);
-        private static decimal GetDecAsDegForText(Pane c) => c.decAsDeg;
-        private static string FormatDecForText(decimal c) => decFromDeg(c);
-        private static float GetAngle(Pane c) => c.angle;
-        private static string FloatToText(ref float c) => c.ToString();
-        private static int GetRowForText(Pane c) => c.row;
-        private static string IntToTextForSummary(ref int c) => c.ToString();
-        private static int GetColForText(Pane c) => c.col;
-        private static string GetNameForText(Pane c) => c.name;
-        private static string ConcatForSummary(string[] c) => string.Concat(c);
+        private static string FormatDecimalForDetail(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static int GetDecDegForText(Pane pane) => pane.decDeg;
+        private static decimal GetDecMinForText(Pane pane) => pane.decMin;
+        private static decimal GetDecSecForText(Pane pane) => pane.decSec;
+        private static string ConcatForDetail(string[] parts) => string.Concat(parts);
+        private static decimal GetRaAsDegForText(Pane pane) => pane.raAsDeg;
+        private static string FormatRaForText(decimal deg, int decimals) => raFromDeg(deg, decimals);
+        private static decimal GetDecAsDegForText(Pane pane) => pane.decAsDeg;
+        private static string FormatDecForText(decimal deg) => decFromDeg(deg);
+        private static float GetAngle(Pane pane) => pane.angle;
+        private static string FloatToText(ref float value) => value.ToString();
+        private static int GetRowForText(Pane pane) => pane.row;
+        private static string IntToTextForSummary(ref int value) => value.ToString();
+        private static int GetColForText(Pane pane) => pane.col;
+        private static string GetNameForText(Pane pane) => pane.name;
+        private static string ConcatForSummary(string[] parts) => string.Concat(parts);
 
-        private static int GetDecDeg(Pane c) => c.decDeg;
-        private static int AbsForDecAsDeg(int c) => Math.Abs(c);
-        private static decimal IntToDecimalForDecAsDeg(int c) => (decimal)c;
-        private static decimal GetDecMin(Pane c) => c.decMin;
-        private static object NewDecimalForDecAsDeg(int c) => new decimal(c);
-        private static decimal DivideForDecAsDeg(decimal c, decimal e) => c / e;
-        private static decimal AddForDecAsDeg(decimal c, decimal e) => c + e;
-        private static decimal GetDecSec(Pane c) => c.decSec;
-        private static int GetDecDegForSign(Pane c) => c.decDeg;
-        private static decimal IntToDecimalForSign(int c) => (decimal)c;
-        private static decimal MultiplyForDecAsDeg(decimal c, decimal e) => c * e;
+        private static int GetDecDeg(Pane pane) => pane.decDeg;
+        private static int AbsForDecAsDeg(int value) => Math.Abs(value);
+        private static decimal IntToDecimalForDecAsDeg(int value) => (decimal)value;
+        private static decimal GetDecMin(Pane pane) => pane.decMin;
+        private static object NewDecimalForDecAsDeg(int value) => new decimal(value);
+        private static decimal DivideForDecAsDeg(decimal left, decimal right) => left / right;
+        private static decimal AddForDecAsDeg(decimal left, decimal right) => left + right;
+        private static decimal GetDecSec(Pane pane) => pane.decSec;
+        private static int GetDecDegForSign(Pane pane) => pane.decDeg;
+        private static decimal IntToDecimalForSign(int value) => (decimal)value;
+        private static decimal MultiplyForDecAsDeg(decimal left, decimal right) => left * right;
 
         private static unsafe void InitDecAsDegTable()
         {
@@ -303,7 +303,7 @@ namespace Telnenor.Settings
             decAsDegTable[10] = (nint)(delegate*<decimal, decimal, decimal>)(&MultiplyForDecAsDeg);
         }
 
-        private static decimal GetDecSecField(Pane c) => c.ei;
+        private static decimal GetDecSecField(Pane pane) => pane.ei;
 
         private static unsafe void InitDecSecFieldGetterTable()
         {
@@ -311,7 +311,7 @@ namespace Telnenor.Settings
             decSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecSecField);
         }
 
-        private static decimal GetDecMinField(Pane c) => c.eh;
+        private static decimal GetDecMinField(Pane pane) => pane.eh;
 
         private static unsafe void InitDecMinFieldGetterTable()
         {
@@ -319,7 +319,7 @@ namespace Telnenor.Settings
             decMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecMinField);
         }
 
-        private static int GetDecDegField(Pane c) => c.eg;
+        private static int GetDecDegField(Pane pane) => pane.eg;
 
         private static unsafe void InitDecDegFieldGetterTable()
         {
@@ -327,13 +327,13 @@ namespace Telnenor.Settings
             decDegFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetDecDegField);
         }
 
-        private static int GetRaHr(Pane c) => c.raHr;
-        private static decimal IntToDecimalForRaAsDeg(int c) => (decimal)c;
-        private static decimal GetRaMin(Pane c) => c.raMin;
-        private static object NewDecimalForRaAsDeg(int c) => new decimal(c);
-        private static decimal DivideForRaAsDeg(decimal c, decimal e) => c / e;
-        private static decimal AddForRaAsDeg(decimal c, decimal e) => c + e;
-        private static decimal GetRaSec(Pane c) => c.raSec;
+        private static int GetRaHr(Pane pane) => pane.raHr;
+        private static decimal IntToDecimalForRaAsDeg(int value) => (decimal)value;
+        private static decimal GetRaMin(Pane pane) => pane.raMin;
+        private static object NewDecimalForRaAsDeg(int value) => new decimal(value);
+        private static decimal DivideForRaAsDeg(decimal left, decimal right) => left / right;
+        private static decimal AddForRaAsDeg(decimal left, decimal right) => left + right;
+        private static decimal GetRaSec(Pane pane) => pane.raSec;
 
         private static unsafe void InitRaAsDegTable()
         {
@@ -351,7 +351,7 @@ namespace Telnenor.Settings
             raAsDegTable[6] = (nint)(delegate*<Pane, decimal>)(&GetRaSec);
         }
 
-        private static decimal GetRaSecField(Pane c) => c.ef;
+        private static decimal GetRaSecField(Pane pane) => pane.ef;
 
         private static unsafe void InitRaSecFieldGetterTable()
         {
@@ -359,7 +359,7 @@ namespace Telnenor.Settings
             raSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaSecField);
         }
 
-        private static decimal GetRaMinField(Pane c) => c.ee;
+        private static decimal GetRaMinField(Pane pane) => pane.ee;
 
         private static unsafe void InitRaMinFieldGetterTable()
         {
@@ -367,12 +367,12 @@ namespace Telnenor.Settings
             raMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaMinField);
         }
 
-        private static int GetRowForKey(Pane c) => c.row;
-        private static string IntToTextForKey(ref int c) => c.ToString();
-        private static int GetColForKey(Pane c) => c.col;
-        private static string ConcatForKey(string[] c) => string.Concat(c);
+        private static int GetRowForKey(Pane pane) => pane.row;
+        private static string IntToTextForKey(ref int value) => value.ToString();
+        private static int GetColForKey(Pane pane) => pane.col;
+        private static string ConcatForKey(string[] parts) => string.Concat(parts);
 
-        private static int GetRaHrField(Pane c) => c.ed;
+        private static int GetRaHrField(Pane pane) => pane.ed;
 
         static unsafe void InitRaHrFieldGetterTable()
         {
@@ -380,7 +380,7 @@ namespace Telnenor.Settings
             raHrFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRaHrField);
         }
 
-        private static int GetColField(Pane c) => c.ec;
+        private static int GetColField(Pane pane) => pane.ec;
 
         private static unsafe void InitColFieldGetterTable()
         {
@@ -388,7 +388,7 @@ namespace Telnenor.Settings
             colFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetColField);
         }
 
-        private static int GetRowField(Pane c) => c.eb;
+        private static int GetRowField(Pane pane) => pane.eb;
 
         private static unsafe void InitRowFieldGetterTable()
         {
@@ -396,7 +396,7 @@ namespace Telnenor.Settings
             rowFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRowField);
         }
 
-        private static float GetOverlapField(Pane c) => c.ea;
+        private static float GetOverlapField(Pane pane) => pane.ea;
 
         private static unsafe void InitOverlapFieldGetterTable()
         {
@@ -404,7 +404,7 @@ namespace Telnenor.Settings
             overlapFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetOverlapField);
         }
 
-        private static float GetHeightField(Pane c) => c.dz;
+        private static float GetHeightField(Pane pane) => pane.dz;
 
         private static unsafe void InitHeightFieldGetterTable()
         {
@@ -412,7 +412,7 @@ namespace Telnenor.Settings
             heightFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetHeightField);
         }
 
-        private static float GetWidthField(Pane c) => c.dy;
+        private static float GetWidthField(Pane pane) => pane.dy;
 
         private static unsafe void InitWidthFieldGetterTable()
         {
@@ -420,7 +420,7 @@ namespace Telnenor.Settings
             widthFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetWidthField);
         }
 
-        private static float GetAngleField(Pane c) => c.dx;
+        private static float GetAngleField(Pane pane) => pane.dx;
 
         private static unsafe void InitAngleFieldGetterTable()
         {
@@ -428,25 +428,25 @@ namespace Telnenor.Settings
             angleFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetAngleField);
         }
 
-        private static string[] SplitForDec(string c, string e, StringSplitOptions g) => c.Split(e, g);
+        private static string[] SplitForDec(string text, string separator, StringSplitOptions options) => text.Split(separator, options);
         private static Func<char, bool> GetDecFilter1() => Pane.FilterCache.DecFilter1;
         private static Pane.FilterCache GetFilterCacheForDec() => Pane.FilterCache.Instance;
-        private static IEnumerable<char> FilterCharsForDec(IEnumerable<char> c, Func<char, bool> e) => Enumerable.Where<char>(c, e);
-        private static string ConcatCharsForDec(IEnumerable<char> c) => string.Concat<char>(c);
+        private static IEnumerable<char> FilterCharsForDec(IEnumerable<char> chars, Func<char, bool> predicate) => Enumerable.Where<char>(chars, predicate);
+        private static string ConcatCharsForDec(IEnumerable<char> chars) => string.Concat<char>(chars);
         /// <summary>
         /// int.Parse uses the current culture here; decimal.Parse uses InvariantCulture, so the
         /// seconds read '.' as the decimal point, as raFromDeg and decFromDeg write it. Empty or
         /// non-numeric text throws FormatException, and text outside the type's range throws
         /// OverflowException.
         /// </summary>
-        private static int ParseIntForDec(string c) => int.Parse(c);
-        private static void SetDecDeg(Pane c, int e) => c.decDeg = e;
+        private static int ParseIntForDec(string text) => int.Parse(text);
+        private static void SetDecDeg(Pane pane, int value) => pane.decDeg = value;
         private static Func<char, bool> GetDecFilter2() => Pane.FilterCache.DecFilter2;
-        private static decimal IntToDecimalForDec(int c) => (decimal)c;
-        private static void SetDecMin(Pane c, decimal e) => c.decMin = e;
+        private static decimal IntToDecimalForDec(int value) => (decimal)value;
+        private static void SetDecMin(Pane pane, decimal value) => pane.decMin = value;
         private static Func<char, bool> GetDecFilter3() => Pane.FilterCache.DecFilter3;
-        private static decimal ParseDecimalForDec(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
-        private static void SetDecSec(Pane c, decimal e) => c.decSec = e;
+        private static decimal ParseDecimalForDec(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        private static void SetDecSec(Pane pane, decimal value) => pane.decSec = value;
 
         private static unsafe void InitDecParseTable()
         {
@@ -470,7 +470,7 @@ namespace Telnenor.Settings
             decParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetDecSec);
         }
 
-        private static string GetDecField(Pane c) => c.dw;
+        private static string GetDecField(Pane pane) => pane.dw;
 
         static unsafe void InitDecFieldGetterTable()
         {
@@ -478,19 +478,19 @@ namespace Telnenor.Settings
             decFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDecField);
         }
 
-        private static string[] SplitForRa(string c, string e, StringSplitOptions g) => c.Split(e, g);
+        private static string[] SplitForRa(string text, string separator, StringSplitOptions options) => text.Split(separator, options);
         private static Func<char, bool> GetRaFilter1() => Pane.FilterCache.RaFilter1;
         private static Pane.FilterCache GetFilterCacheForRa() => Pane.FilterCache.Instance;
-        private static IEnumerable<char> FilterCharsForRa(IEnumerable<char> c, Func<char, bool> e) => Enumerable.Where<char>(c, e);
-        private static string ConcatCharsForRa(IEnumerable<char> c) => string.Concat<char>(c);
-        private static int ParseIntForRa(string c) => int.Parse(c);
-        private static void SetRaHr(Pane c, int e) => c.raHr = e;
+        private static IEnumerable<char> FilterCharsForRa(IEnumerable<char> chars, Func<char, bool> predicate) => Enumerable.Where<char>(chars, predicate);
+        private static string ConcatCharsForRa(IEnumerable<char> chars) => string.Concat<char>(chars);
+        private static int ParseIntForRa(string text) => int.Parse(text);
+        private static void SetRaHr(Pane pane, int value) => pane.raHr = value;
         private static Func<char, bool> GetRaFilter2() => Pane.FilterCache.RaFilter2;
-        private static decimal IntToDecimalForRa(int c) => (decimal)c;
-        private static void SetRaMin(Pane c, decimal e) => c.raMin = e;
+        private static decimal IntToDecimalForRa(int value) => (decimal)value;
+        private static void SetRaMin(Pane pane, decimal value) => pane.raMin = value;
         private static Func<char, bool> GetRaFilter3() => Pane.FilterCache.RaFilter3;
-        private static decimal ParseDecimalForRa(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
-        private static void SetRaSec(Pane c, decimal e) => c.raSec = e;
+        private static decimal ParseDecimalForRa(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        private static void SetRaSec(Pane pane, decimal value) => pane.raSec = value;
 
         private static unsafe void InitRaParseTable()
         {
@@ -512,7 +512,7 @@ namespace Telnenor.Settings
             raParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetRaSec);
         }
 
-        private static String GetRaField(Pane c) => c.dv;
+        private static String GetRaField(Pane pane) => pane.dv;
 
         private static unsafe void InitRaFieldGetterTable()
         {
@@ -520,7 +520,7 @@ namespace Telnenor.Settings
             raFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetRaField);
         }
 
-        private static string GetNameField(Pane c) => c.du;
+        private static string GetNameField(Pane pane) => pane.du;
 
         private static unsafe void InitNameFieldGetterTable()
         {
@@ -575,7 +575,7 @@ namespace Telnenor.Settings
             /// comparison. The six helpers behave the same and differ only in which table holds
             /// them.
             /// </summary>
-            static bool ContainsCharForRaFilter1(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter1(string allowed, char character) => allowed.Contains(character);
 
             private static unsafe void InitRaFilter1Table()
             {
@@ -583,7 +583,7 @@ namespace Telnenor.Settings
                 raFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter1);
             }
 
-            static bool ContainsCharForRaFilter2(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter2(string allowed, char character) => allowed.Contains(character);
 
             static unsafe void InitRaFilter2Table()
             {
@@ -591,7 +591,7 @@ namespace Telnenor.Settings
                 raFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter2);
             }
 
-            static bool ContainsCharForRaFilter3(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter3(string allowed, char character) => allowed.Contains(character);
 
             private static unsafe void InitRaFilter3Table()
             {
@@ -599,7 +599,7 @@ namespace Telnenor.Settings
                 raFilter3Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter3);
             }
 
-            static bool ContainsCharForDecFilter1(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter1(string allowed, char character) => allowed.Contains(character);
 
             private static unsafe void InitDecFilter1Table()
             {
@@ -607,7 +607,7 @@ namespace Telnenor.Settings
                 decFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter1);
             }
 
-            static bool ContainsCharForDecFilter2(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter2(string allowed, char character) => allowed.Contains(character);
 
             private static unsafe void InitDecFilter2Table()
             {
@@ -615,7 +615,7 @@ namespace Telnenor.Settings
                 decFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter2);
             }
 
-            static bool ContainsCharForDecFilter3(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter3(string allowed, char character) => allowed.Contains(character);
 
             private static unsafe void InitDecFilter3Table()
             {
@@ -630,12 +630,12 @@ namespace Telnenor.Settings
             static FilterCache()
             {
                 Instance = CreateInstance();
-                RaFilter1 = c => ContainsCharForRaFilter1("0123456789", c);
-                RaFilter2 = c => ContainsCharForRaFilter2("0123456789", c);
-                RaFilter3 = c => ContainsCharForRaFilter3("0123456789.", c);
-                DecFilter1 = c => ContainsCharForDecFilter1("+-0123456789", c);
-                DecFilter2 = c => ContainsCharForDecFilter2("0123456789", c);
-                DecFilter3 = c => ContainsCharForDecFilter3("0123456789.", c);
+                RaFilter1 = character => ContainsCharForRaFilter1("0123456789", character);
+                RaFilter2 = character => ContainsCharForRaFilter2("0123456789", character);
+                RaFilter3 = character => ContainsCharForRaFilter3("0123456789.", character);
+                DecFilter1 = character => ContainsCharForDecFilter1("+-0123456789", character);
+                DecFilter2 = character => ContainsCharForDecFilter2("0123456789", character);
+                DecFilter3 = character => ContainsCharForDecFilter3("0123456789.", character);
             }
 
             /// <summary>
@@ -646,7 +646,7 @@ namespace Telnenor.Settings
             /// <summary>
             /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
             /// </summary>
-            static void BaseConstructorStep(object c) { }
+            static void BaseConstructorStep(object instance) { }
         }
     }
 }
