@@ -20,30 +20,30 @@ namespace Telnenor.Settings
         int eg;
         decimal eh, ei;
 
-        private static nint[] duGetterTable;
-        private static nint[] dvGetterTable;
+        private static nint[] nameFieldGetterTable;
+        private static nint[] raFieldGetterTable;
         private static nint[] raParseTable;
-        private static nint[] dwGetterTable;
+        private static nint[] decFieldGetterTable;
         private static nint[] decParseTable;
-        private static nint[] dxGetterTable;
-        private static nint[] dyGetterTable;
-        private static nint[] dzGetterTable;
-        private static nint[] eaGetterTable;
-        private static nint[] ebGetterTable;
-        private static nint[] ecGetterTable;
+        private static nint[] angleFieldGetterTable;
+        private static nint[] widthFieldGetterTable;
+        private static nint[] heightFieldGetterTable;
+        private static nint[] overlapFieldGetterTable;
+        private static nint[] rowFieldGetterTable;
+        private static nint[] colFieldGetterTable;
         private static nint[] positionKeyTable;
-        private static nint[] edGetterTable;
-        private static nint[] eeGetterTable;
-        private static nint[] efGetterTable;
+        private static nint[] raHrFieldGetterTable;
+        private static nint[] raMinFieldGetterTable;
+        private static nint[] raSecFieldGetterTable;
         private static nint[] raAsDegTable;
-        private static nint[] egGetterTable;
-        private static nint[] ehGetterTable;
-        private static nint[] eiGetterTable;
+        private static nint[] decDegFieldGetterTable;
+        private static nint[] decMinFieldGetterTable;
+        private static nint[] decSecFieldGetterTable;
         private static nint[] decAsDegTable;
-        private static decimal lineUpdateValue;
-        private static nint[] lineUpdateTable;
-        private static decimal lineUpdateValue2;
-        private static nint[] lineUpdateTable2;
+        private static decimal raFromDegValue;
+        private static nint[] raFromDegTable;
+        private static decimal decFromDegValue;
+        private static nint[] decFromDegTable;
         private static nint[] positionLabelTable;
         private static nint[] coordinateTextTable;
         private static decimal detailValue;
@@ -63,43 +63,43 @@ namespace Telnenor.Settings
         {
             InitFirstConstructorTable();
             InitSecondConstructorTable();
-            ParentWindowHandlegetParamNames();
-            setSecurityIdentifierRemoveAccessSpecific();
+            InitSummaryTable();
+            InitDetailTable();
             InitCoordinateTextTable();
-            RectangulargetLowestBreakIteration();
-            setClipboardgetCompilationRelaxations();
-            HasCopySemanticsAttributeReturnValueInArray();
+            InitPositionLabelTable();
+            InitDecFromDegTable();
+            InitRaFromDegTable();
             InitDecAsDegTable();
-            InitEiGetterTable();
-            InitEhGetterTable();
-            InitEgGetterTable();
+            InitDecSecFieldGetterTable();
+            InitDecMinFieldGetterTable();
+            InitDecDegFieldGetterTable();
             InitRaAsDegTable();
-            InitEfGetterTable();
-            InitEeGetterTable();
-            InitEdGetterTable();
-            FilterOffsetIIterator();
-            InitEcGetterTable();
-            InitEbGetterTable();
-            InitEaGetterTable();
-            InitDzGetterTable();
-            InitDyGetterTable();
-            InitDxGetterTable();
+            InitRaSecFieldGetterTable();
+            InitRaMinFieldGetterTable();
+            InitRaHrFieldGetterTable();
+            InitPositionKeyTable();
+            InitColFieldGetterTable();
+            InitRowFieldGetterTable();
+            InitOverlapFieldGetterTable();
+            InitHeightFieldGetterTable();
+            InitWidthFieldGetterTable();
+            InitAngleFieldGetterTable();
             InitDecParseTable();
-            InitDwGetterTable();
+            InitDecFieldGetterTable();
             InitRaParseTable();
-            InitDvGetterTable();
-            InitDuGetterTable();
+            InitRaFieldGetterTable();
+            InitNameFieldGetterTable();
         }
 
-        private static void SetName1(Pane c, string e) => c.name = e;
-        private static void SetRa1(Pane c, string e) => c.ra = e;
-        private static void SetDec1(Pane c, string e) => c.dec = e;
-        private static void SetAngle1(Pane c, float e) => c.angle = e;
-        private static void SetWidth1(Pane c, float e) => c.width = e;
-        private static void SetHeight1(Pane c, float e) => c.height = e;
-        private static void SetOverlap1(Pane c, float e) => c.overlap = e;
-        private static void SetRow1(Pane c, int e) => c.row = e;
-        private static void SetCol1(Pane c, int e) => c.col = e;
+        private static void SetNameForFirstConstructor(Pane pane, string value) => pane.name = value;
+        private static void SetRaForFirstConstructor(Pane pane, string value) => pane.ra = value;
+        private static void SetDecForFirstConstructor(Pane pane, string value) => pane.dec = value;
+        private static void SetAngleForFirstConstructor(Pane pane, float value) => pane.angle = value;
+        private static void SetWidthForFirstConstructor(Pane pane, float value) => pane.width = value;
+        private static void SetHeightForFirstConstructor(Pane pane, float value) => pane.height = value;
+        private static void SetOverlapForFirstConstructor(Pane pane, float value) => pane.overlap = value;
+        private static void SetRowForFirstConstructor(Pane pane, int value) => pane.row = value;
+        private static void SetColForFirstConstructor(Pane pane, int value) => pane.col = value;
 
         static unsafe void InitFirstConstructorTable()
         {
@@ -108,127 +108,127 @@ namespace Telnenor.Settings
             // calls through this table depends on those indexes, so reordering the slots changes
             // which field receives which argument.
             firstConstructorTable = new nint[10];
-            firstConstructorTable[0] = (nint)(delegate*<object, void>)(&StaticIndexRangePartitionsetPrivateBinPathProbe);
-            firstConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetName1);
-            firstConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRa1);
-            firstConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDec1);
-            firstConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngle1);
-            firstConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidth1);
-            firstConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeight1);
-            firstConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlap1);
-            firstConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRow1);
-            firstConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetCol1);
+            firstConstructorTable[0] = (nint)(delegate*<object, void>)(&ValueConstructorBaseStep);
+            firstConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetNameForFirstConstructor);
+            firstConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRaForFirstConstructor);
+            firstConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDecForFirstConstructor);
+            firstConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngleForFirstConstructor);
+            firstConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidthForFirstConstructor);
+            firstConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeightForFirstConstructor);
+            firstConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlapForFirstConstructor);
+            firstConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRowForFirstConstructor);
+            firstConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetColForFirstConstructor);
         }
 
-        private static void SetName2(Pane c, string e) => c.name = e;
-        private static void SetRa2(Pane c, string e) => c.ra = e;
-        private static void SetDec2(Pane c, string e) => c.dec = e;
-        private static void SetAngle2(Pane c, float e) => c.angle = e;
-        private static void SetWidth2(Pane c, float e) => c.width = e;
-        private static void SetHeight2(Pane c, float e) => c.height = e;
-        private static void SetOverlap2(Pane c, float e) => c.overlap = e;
-        private static void SetRow2(Pane c, int e) => c.row = e;
-        private static void SetCol2(Pane c, int e) => c.col = e;
+        private static void SetNameForSecondConstructor(Pane pane, string value) => pane.name = value;
+        private static void SetRaForSecondConstructor(Pane pane, string value) => pane.ra = value;
+        private static void SetDecForSecondConstructor(Pane pane, string value) => pane.dec = value;
+        private static void SetAngleForSecondConstructor(Pane pane, float value) => pane.angle = value;
+        private static void SetWidthForSecondConstructor(Pane pane, float value) => pane.width = value;
+        private static void SetHeightForSecondConstructor(Pane pane, float value) => pane.height = value;
+        private static void SetOverlapForSecondConstructor(Pane pane, float value) => pane.overlap = value;
+        private static void SetRowForSecondConstructor(Pane pane, int value) => pane.row = value;
+        private static void SetColForSecondConstructor(Pane pane, int value) => pane.col = value;
 
         static unsafe void InitSecondConstructorTable()
         {
             // Same slot layout as firstConstructorTable, except that slot 0 holds a different
             // object hook. Keep both tables in step when a settable field is added or moved.
             secondConstructorTable = new nint[10];
-            secondConstructorTable[0] = (nint)(delegate*<object, void>)(&ToLongDateStringExceptionArgument);
-            secondConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetName2);
-            secondConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRa2);
-            secondConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDec2);
-            secondConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngle2);
-            secondConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidth2);
-            secondConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeight2);
-            secondConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlap2);
-            secondConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRow2);
-            secondConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetCol2);
+            secondConstructorTable[0] = (nint)(delegate*<object, void>)(&DefaultConstructorBaseStep);
+            secondConstructorTable[1] = (nint)(delegate*<Pane, string, void>)(&SetNameForSecondConstructor);
+            secondConstructorTable[2] = (nint)(delegate*<Pane, string, void>)(&SetRaForSecondConstructor);
+            secondConstructorTable[3] = (nint)(delegate*<Pane, string, void>)(&SetDecForSecondConstructor);
+            secondConstructorTable[4] = (nint)(delegate*<Pane, float, void>)(&SetAngleForSecondConstructor);
+            secondConstructorTable[5] = (nint)(delegate*<Pane, float, void>)(&SetWidthForSecondConstructor);
+            secondConstructorTable[6] = (nint)(delegate*<Pane, float, void>)(&SetHeightForSecondConstructor);
+            secondConstructorTable[7] = (nint)(delegate*<Pane, float, void>)(&SetOverlapForSecondConstructor);
+            secondConstructorTable[8] = (nint)(delegate*<Pane, int, void>)(&SetRowForSecondConstructor);
+            secondConstructorTable[9] = (nint)(delegate*<Pane, int, void>)(&SetColForSecondConstructor);
         }
 
         /// <summary>
         /// Both line helper groups take the same shared list from another type. Edits made through
         /// either group are therefore seen by every caller of that list, not only by this instance.
         /// </summary>
-        private static List<string> GetSharedLines() => Globals.Current.strings;
-        private static int CountLines(List<string> c) => c.Count;
-        private static string GetLine(List<string> c, int e) => c[e];
-        private static bool LineContains(string c, string e) => c.Contains(e);
-        private static string GetLineAgain(List<string> c, int e) => c[e];
-        private static string AppendText(string c, string e) => c + e;
-        private static void SetLine(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLine(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLinesAgain(List<string> c) => c.Count;
-        private static void RemoveLine(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLine(string c) => Console.WriteLine(c);
+        private static List<string> GetSharedLinesForRaText() => Globals.Current.strings;
+        private static int CountLinesForRaText(List<string> lines) => lines.Count;
+        private static string GetLineForRaText(List<string> lines, int index) => lines[index];
+        private static bool LineContainsForRaText(string text, string part) => text.Contains(part);
+        private static string GetLineAgainForRaText(List<string> lines, int index) => lines[index];
+        private static string AppendTextForRaText(string text, string suffix) => text + suffix;
+        private static void SetLineForRaText(List<string> lines, int index, string line) => lines[index] = line;
+        private static void InsertLineForRaText(List<string> lines, int index, string line) => lines.Insert(index, line);
+        private static int CountLinesAgainForRaText(List<string> lines) => lines.Count;
+        private static void RemoveLineForRaText(List<string> lines, int index) => lines.RemoveAt(index);
+        private static void WriteConsoleLineForRaText(string text) => Console.WriteLine(text);
         private static decimal GetZero() => decimal.Zero;
-        private static bool IsLess(decimal c, decimal e) => c < e;
-        private static object NewDecimal1(int c) => new decimal(c);
-        private static decimal AddDecimals1(decimal c, decimal e) => c + e;
+        private static bool IsLess(decimal left, decimal right) => left < right;
+        private static object NewDecimalForRaWrap(int value) => new decimal(value);
+        private static decimal AddForRaWrap(decimal left, decimal right) => left + right;
         /// <summary>
         /// A decimal-to-int cast truncates toward zero, so 12.9 becomes 12 and -12.9 becomes -12.
         /// It throws OverflowException when the value is outside the int range.
         /// </summary>
-        private static int DecimalToInt1(decimal c) => (int)c;
-        private static decimal IntToDecimal1(int c) => (decimal)c;
-        private static object NewDecimal2(int c) => new decimal(c);
-        private static decimal MultiplyDecimals1(decimal c, decimal e) => c * e;
-        private static decimal SubtractDecimals1(decimal c, decimal e) => c - e;
-        private static int DecimalToInt2(decimal c) => (int)c;
-        private static decimal IntToDecimal2(int c) => (decimal)c;
-        private static decimal DivideDecimals1(decimal c, decimal e) => c / e;
-        private static object NewDecimal3(int c) => new decimal(c);
-        private static decimal MultiplyDecimals2(decimal c, decimal e) => c * e;
-        private static System.Globalization.CultureInfo GetInvariantCulture1() => System.Globalization.CultureInfo.InvariantCulture;
+        private static int DecimalToIntForRaHours(decimal value) => (int)value;
+        private static decimal IntToDecimalForRaHours(int value) => (decimal)value;
+        private static object NewDecimalForRaMinutes(int value) => new decimal(value);
+        private static decimal MultiplyForRaMinutes(decimal left, decimal right) => left * right;
+        private static decimal SubtractForRaText(decimal left, decimal right) => left - right;
+        private static int DecimalToIntForRaMinutes(decimal value) => (int)value;
+        private static decimal IntToDecimalForRaMinutes(int value) => (decimal)value;
+        private static decimal DivideForRaHours(decimal left, decimal right) => left / right;
+        private static object NewDecimalForRaSeconds(int value) => new decimal(value);
+        private static decimal MultiplyForRaSeconds(decimal left, decimal right) => left * right;
+        private static System.Globalization.CultureInfo GetInvariantCultureForRaText() => System.Globalization.CultureInfo.InvariantCulture;
         /// <summary>
         /// Formatting passes InvariantCulture, so the decimal separator is always '.', whatever the
         /// machine culture is.
         /// </summary>
-        private static string FormatDecimal1(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static decimal RoundDecimal1(decimal c, int e) => decimal.Round(c, e);
-        private static string ConcatStrings1(string[] c) => string.Concat(c);
+        private static string FormatRaSeconds(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static decimal RoundForRaSeconds(decimal value, int decimals) => decimal.Round(value, decimals);
+        private static string ConcatForRaText(string[] parts) => string.Concat(parts);
 
-        private static List<string> GetSharedLines2() => Globals.Current.strings;
-        private static int CountLines2(List<string> c) => c.Count;
-        private static string GetLine2(List<string> c, int e) => c[e];
-        private static bool LineContains2(string c, string e) => c.Contains(e);
-        private static string GetLine3(List<string> c, int e) => c[e];
-        private static string AppendText2(string c, string e) => c + e;
-        private static void SetLine2(List<string> c, int e, string g) => c[e] = g;
-        private static void InsertLine2(List<string> c, int e, string g) => c.Insert(e, g);
-        private static int CountLines3(List<string> c) => c.Count;
-        private static void RemoveLine2(List<string> c, int e) => c.RemoveAt(e);
-        private static void WriteConsoleLine2(string c) => Console.WriteLine(c);
-        private static object NewDecimal4(int c) => new decimal(c);
-        private static decimal ModuloDecimals(decimal c, decimal e) => c % e;
-        private static int DecimalToInt3(decimal c) => (int)c;
-        private static int DecimalToInt4(decimal c) => (int)c;
-        private static decimal IntToDecimal3(int c) => (decimal)c;
-        private static decimal SubtractDecimals2(decimal c, decimal e) => c - e;
-        private static object NewDecimal5(int c) => new decimal(c);
-        private static decimal MultiplyDecimals3(decimal c, decimal e) => c * e;
-        private static decimal MultiplyDecimals4(decimal c, decimal e) => c * e;
-        private static System.Globalization.CultureInfo GetInvariantCulture2() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatInt(ref int c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static int AbsInt(int c) => Math.Abs(c);
-        private static decimal RoundDecimal2(decimal c, int e) => decimal.Round(c, e);
-        private static decimal AbsDecimal(decimal c) => Math.Abs(c);
-        private static System.Globalization.CultureInfo GetInvariantCulture3() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecimal2(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static string ConcatStrings2(string[] c) => string.Concat(c);
+        private static List<string> GetSharedLinesForDecText() => Globals.Current.strings;
+        private static int CountLinesForDecText(List<string> lines) => lines.Count;
+        private static string GetLineForDecText(List<string> lines, int index) => lines[index];
+        private static bool LineContainsForDecText(string text, string part) => text.Contains(part);
+        private static string GetLineAgainForDecText(List<string> lines, int index) => lines[index];
+        private static string AppendTextForDecText(string text, string suffix) => text + suffix;
+        private static void SetLineForDecText(List<string> lines, int index, string line) => lines[index] = line;
+        private static void InsertLineForDecText(List<string> lines, int index, string line) => lines.Insert(index, line);
+        private static int CountLinesAgainForDecText(List<string> lines) => lines.Count;
+        private static void RemoveLineForDecText(List<string> lines, int index) => lines.RemoveAt(index);
+        private static void WriteConsoleLineForDecText(string text) => Console.WriteLine(text);
+        private static object NewDecimalForDecFraction(int value) => new decimal(value);
+        private static decimal ModuloDecimals(decimal left, decimal right) => left % right;
+        private static int DecimalToIntForDecDegrees(decimal value) => (int)value;
+        private static int DecimalToIntForDecMinutes(decimal value) => (int)value;
+        private static decimal IntToDecimalForDecMinutes(int value) => (decimal)value;
+        private static decimal SubtractForDecText(decimal left, decimal right) => left - right;
+        private static object NewDecimalForDecMinutes(int value) => new decimal(value);
+        private static decimal MultiplyForDecMinutes(decimal left, decimal right) => left * right;
+        private static decimal MultiplyForDecSeconds(decimal left, decimal right) => left * right;
+        private static System.Globalization.CultureInfo GetInvariantCultureForDecText() => System.Globalization.CultureInfo.InvariantCulture;
+        private static string FormatInt(ref int value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static int AbsInt(int value) => Math.Abs(value);
+        private static decimal RoundForDecSeconds(decimal value, int decimals) => decimal.Round(value, decimals);
+        private static decimal AbsDecimal(decimal value) => Math.Abs(value);
+        private static System.Globalization.CultureInfo GetInvariantCultureForDecSeconds() => System.Globalization.CultureInfo.InvariantCulture;
+        private static string FormatDecSeconds(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static string ConcatForDecText(string[] parts) => string.Concat(parts);
 
-        private static string GetName(Pane c) => c.name;
-        private static int GetRow(Pane c) => c.row;
-        private static string IntToText(ref int c) => c.ToString();
-        private static int GetCol(Pane c) => c.col;
-        private static string ConcatStrings3(string[] c) => string.Concat(c);
+        private static string GetName(Pane pane) => pane.name;
+        private static int GetRow(Pane pane) => pane.row;
+        private static string IntToTextForPositionLabel(ref int value) => value.ToString();
+        private static int GetCol(Pane pane) => pane.col;
+        private static string ConcatForPositionLabel(string[] parts) => string.Concat(parts);
 
-        private static decimal GetRaAsDeg(Pane c) => c.raAsDeg;
-        private static string FormatRa(decimal c, int e) => raFromDeg(c, e);
-        private static decimal GetDecAsDeg(Pane c) => c.decAsDeg;
-        private static string FormatDec(decimal c) => decFromDeg(c);
-        private static string JoinThree(string c, string e, string g) => c + e + g;
+        private static decimal GetRaAsDeg(Pane pane) => pane.raAsDeg;
+        private static string FormatRa(decimal deg, int decimals) => raFromDeg(deg, decimals);
+        private static decimal GetDecAsDeg(Pane pane) => pane.decAsDeg;
+        private static string FormatDec(decimal deg) => decFromDeg(deg);
+        private static string JoinThree(string raText, string separator, string decText) => raText + separator + decText;
 
         private static unsafe void InitCoordinateTextTable()
         {
@@ -243,44 +243,44 @@ namespace Telnenor.Settings
             coordinateTextTable[4] = (nint)(delegate*<string, string, string, string>)(&JoinThree);
         }
 
-        private static int GetRaHrForText(Pane c) => c.raHr;
-        private static string IntToText2(ref int c) => c.ToString();
-        private static decimal GetRaMinForText(Pane c) => c.raMin;
+        private static int GetRaHrForText(Pane pane) => pane.raHr;
+        private static string IntToTextForDetail(ref int value) => value.ToString();
+        private static decimal GetRaMinForText(Pane pane) => pane.raMin;
         /// <summary>
         /// This ToString call takes no format provider, so the text follows the current culture.
         /// The InvariantCulture overload next to it does not.
         /// </summary>
-        private static string DecimalToText(ref decimal c) => c.ToString();
-        private static decimal GetRaSecForText(Pane c) => c.raSec;
-        private static System.Globalization.CultureInfo GetInvariantCulture4() => System.Globalization.CultureInfo.InvariantCulture;
-        private static string FormatDecimal3(ref decimal c, string e, IFormatProvider g) => c.ToString(e, g);
-        private static int GetDecDegForText(Pane c) => c.decDeg;
-        private static decimal GetDecMinForText(Pane c) => c.decMin;
-        private static decimal GetDecSecForText(Pane c) => c.decSec;
-        private static string ConcatStrings4(string[] c) => string.Concat(c);
-        private static decimal GetRaAsDegForText(Pane c) => c.raAsDeg;
-        private static string FormatRaForText(decimal c, int e) => raFromDeg(c, e);
-        private static decimal GetDecAsDegForText(Pane c) => c.decAsDeg;
-        private static string FormatDecForText(decimal c) => decFromDeg(c);
-        private static float GetAngle(Pane c) => c.angle;
-        private static string FloatToText(ref float c) => c.ToString();
-        private static int GetRowForText(Pane c) => c.row;
-        private static string IntToText3(ref int c) => c.ToString();
-        private static int GetColForText(Pane c) => c.col;
-        private static string GetNameForText(Pane c) => c.name;
-        private static string ConcatStrings5(string[] c) => string.Concat(c);
+        private static string DecimalToText(ref decimal value) => value.ToString();
+        private static decimal GetRaSecForText(Pane pane) => pane.raSec;
+        private static System.Globalization.CultureInfo GetInvariantCultureForDetail() => System.Globalization.CultureInfo.InvariantCulture;
+        private static string FormatDecimalForDetail(ref decimal value, string format, IFormatProvider provider) => value.ToString(format, provider);
+        private static int GetDecDegForText(Pane pane) => pane.decDeg;
+        private static decimal GetDecMinForText(Pane pane) => pane.decMin;
+        private static decimal GetDecSecForText(Pane pane) => pane.decSec;
+        private static string ConcatForDetail(string[] parts) => string.Concat(parts);
+        private static decimal GetRaAsDegForText(Pane pane) => pane.raAsDeg;
+        private static string FormatRaForText(decimal deg, int decimals) => raFromDeg(deg, decimals);
+        private static decimal GetDecAsDegForText(Pane pane) => pane.decAsDeg;
+        private static string FormatDecForText(decimal deg) => decFromDeg(deg);
+        private static float GetAngle(Pane pane) => pane.angle;
+        private static string FloatToText(ref float value) => value.ToString();
+        private static int GetRowForText(Pane pane) => pane.row;
+        private static string IntToTextForSummary(ref int value) => value.ToString();
+        private static int GetColForText(Pane pane) => pane.col;
+        private static string GetNameForText(Pane pane) => pane.name;
+        private static string ConcatForSummary(string[] parts) => string.Concat(parts);
 
-        private static int GetDecDeg(Pane c) => c.decDeg;
-        private static int AbsForDecAsDeg(int c) => Math.Abs(c);
-        private static decimal IntToDecimalForDecAsDeg(int c) => (decimal)c;
-        private static decimal GetDecMin(Pane c) => c.decMin;
-        private static object NewDecimalForDecAsDeg(int c) => new decimal(c);
-        private static decimal DivideForDecAsDeg(decimal c, decimal e) => c / e;
-        private static decimal AddForDecAsDeg(decimal c, decimal e) => c + e;
-        private static decimal GetDecSec(Pane c) => c.decSec;
-        private static int GetDecDegForSign(Pane c) => c.decDeg;
-        private static decimal IntToDecimalForSign(int c) => (decimal)c;
-        private static decimal MultiplyForDecAsDeg(decimal c, decimal e) => c * e;
+        private static int GetDecDeg(Pane pane) => pane.decDeg;
+        private static int AbsForDecAsDeg(int value) => Math.Abs(value);
+        private static decimal IntToDecimalForDecAsDeg(int value) => (decimal)value;
+        private static decimal GetDecMin(Pane pane) => pane.decMin;
+        private static object NewDecimalForDecAsDeg(int value) => new decimal(value);
+        private static decimal DivideForDecAsDeg(decimal left, decimal right) => left / right;
+        private static decimal AddForDecAsDeg(decimal left, decimal right) => left + right;
+        private static decimal GetDecSec(Pane pane) => pane.decSec;
+        private static int GetDecDegForSign(Pane pane) => pane.decDeg;
+        private static decimal IntToDecimalForSign(int value) => (decimal)value;
+        private static decimal MultiplyForDecAsDeg(decimal left, decimal right) => left * right;
 
         private static unsafe void InitDecAsDegTable()
         {
@@ -303,37 +303,37 @@ namespace Telnenor.Settings
             decAsDegTable[10] = (nint)(delegate*<decimal, decimal, decimal>)(&MultiplyForDecAsDeg);
         }
 
-        private static decimal GetEi(Pane c) => c.ei;
+        private static decimal GetDecSecField(Pane pane) => pane.ei;
 
-        private static unsafe void InitEiGetterTable()
+        private static unsafe void InitDecSecFieldGetterTable()
         {
-            eiGetterTable = new nint[1];
-            eiGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEi);
+            decSecFieldGetterTable = new nint[1];
+            decSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecSecField);
         }
 
-        private static decimal GetEh(Pane c) => c.eh;
+        private static decimal GetDecMinField(Pane pane) => pane.eh;
 
-        private static unsafe void InitEhGetterTable()
+        private static unsafe void InitDecMinFieldGetterTable()
         {
-            ehGetterTable = new nint[1];
-            ehGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEh);
+            decMinFieldGetterTable = new nint[1];
+            decMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetDecMinField);
         }
 
-        private static int GetEg(Pane c) => c.eg;
+        private static int GetDecDegField(Pane pane) => pane.eg;
 
-        private static unsafe void InitEgGetterTable()
+        private static unsafe void InitDecDegFieldGetterTable()
         {
-            egGetterTable = new nint[1];
-            egGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEg);
+            decDegFieldGetterTable = new nint[1];
+            decDegFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetDecDegField);
         }
 
-        private static int GetRaHr(Pane c) => c.raHr;
-        private static decimal IntToDecimalForRaAsDeg(int c) => (decimal)c;
-        private static decimal GetRaMin(Pane c) => c.raMin;
-        private static object NewDecimalForRaAsDeg(int c) => new decimal(c);
-        private static decimal DivideForRaAsDeg(decimal c, decimal e) => c / e;
-        private static decimal AddForRaAsDeg(decimal c, decimal e) => c + e;
-        private static decimal GetRaSec(Pane c) => c.raSec;
+        private static int GetRaHr(Pane pane) => pane.raHr;
+        private static decimal IntToDecimalForRaAsDeg(int value) => (decimal)value;
+        private static decimal GetRaMin(Pane pane) => pane.raMin;
+        private static object NewDecimalForRaAsDeg(int value) => new decimal(value);
+        private static decimal DivideForRaAsDeg(decimal left, decimal right) => left / right;
+        private static decimal AddForRaAsDeg(decimal left, decimal right) => left + right;
+        private static decimal GetRaSec(Pane pane) => pane.raSec;
 
         private static unsafe void InitRaAsDegTable()
         {
@@ -351,102 +351,102 @@ namespace Telnenor.Settings
             raAsDegTable[6] = (nint)(delegate*<Pane, decimal>)(&GetRaSec);
         }
 
-        private static decimal GetEf(Pane c) => c.ef;
+        private static decimal GetRaSecField(Pane pane) => pane.ef;
 
-        private static unsafe void InitEfGetterTable()
+        private static unsafe void InitRaSecFieldGetterTable()
         {
-            efGetterTable = new nint[1];
-            efGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEf);
+            raSecFieldGetterTable = new nint[1];
+            raSecFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaSecField);
         }
 
-        private static decimal GetEe(Pane c) => c.ee;
+        private static decimal GetRaMinField(Pane pane) => pane.ee;
 
-        private static unsafe void InitEeGetterTable()
+        private static unsafe void InitRaMinFieldGetterTable()
         {
-            eeGetterTable = new nint[1];
-            eeGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetEe);
+            raMinFieldGetterTable = new nint[1];
+            raMinFieldGetterTable[0] = (nint)(delegate*<Pane, decimal>)(&GetRaMinField);
         }
 
-        private static int GetRowForKey(Pane c) => c.row;
-        private static string IntToTextForKey(ref int c) => c.ToString();
-        private static int GetColForKey(Pane c) => c.col;
-        private static string ConcatForKey(string[] c) => string.Concat(c);
+        private static int GetRowForKey(Pane pane) => pane.row;
+        private static string IntToTextForKey(ref int value) => value.ToString();
+        private static int GetColForKey(Pane pane) => pane.col;
+        private static string ConcatForKey(string[] parts) => string.Concat(parts);
 
-        private static int GetEd(Pane c) => c.ed;
+        private static int GetRaHrField(Pane pane) => pane.ed;
 
-        static unsafe void InitEdGetterTable()
+        static unsafe void InitRaHrFieldGetterTable()
         {
-            edGetterTable = new nint[1];
-            edGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEd);
+            raHrFieldGetterTable = new nint[1];
+            raHrFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRaHrField);
         }
 
-        private static int GetEc(Pane c) => c.ec;
+        private static int GetColField(Pane pane) => pane.ec;
 
-        private static unsafe void InitEcGetterTable()
+        private static unsafe void InitColFieldGetterTable()
         {
-            ecGetterTable = new nint[1];
-            ecGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEc);
+            colFieldGetterTable = new nint[1];
+            colFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetColField);
         }
 
-        private static int GetEb(Pane c) => c.eb;
+        private static int GetRowField(Pane pane) => pane.eb;
 
-        private static unsafe void InitEbGetterTable()
+        private static unsafe void InitRowFieldGetterTable()
         {
-            ebGetterTable = new nint[1];
-            ebGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetEb);
+            rowFieldGetterTable = new nint[1];
+            rowFieldGetterTable[0] = (nint)(delegate*<Pane, int>)(&GetRowField);
         }
 
-        private static float GetEa(Pane c) => c.ea;
+        private static float GetOverlapField(Pane pane) => pane.ea;
 
-        private static unsafe void InitEaGetterTable()
+        private static unsafe void InitOverlapFieldGetterTable()
         {
-            eaGetterTable = new nint[1];
-            eaGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetEa);
+            overlapFieldGetterTable = new nint[1];
+            overlapFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetOverlapField);
         }
 
-        private static float GetDz(Pane c) => c.dz;
+        private static float GetHeightField(Pane pane) => pane.dz;
 
-        private static unsafe void InitDzGetterTable()
+        private static unsafe void InitHeightFieldGetterTable()
         {
-            dzGetterTable = new nint[1];
-            dzGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDz);
+            heightFieldGetterTable = new nint[1];
+            heightFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetHeightField);
         }
 
-        private static float GetDy(Pane c) => c.dy;
+        private static float GetWidthField(Pane pane) => pane.dy;
 
-        private static unsafe void InitDyGetterTable()
+        private static unsafe void InitWidthFieldGetterTable()
         {
-            dyGetterTable = new nint[1];
-            dyGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDy);
+            widthFieldGetterTable = new nint[1];
+            widthFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetWidthField);
         }
 
-        private static float GetDx(Pane c) => c.dx;
+        private static float GetAngleField(Pane pane) => pane.dx;
 
-        private static unsafe void InitDxGetterTable()
+        private static unsafe void InitAngleFieldGetterTable()
         {
-            dxGetterTable = new nint[1];
-            dxGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetDx);
+            angleFieldGetterTable = new nint[1];
+            angleFieldGetterTable[0] = (nint)(delegate*<Pane, float>)(&GetAngleField);
         }
 
-        private static string[] SplitForDec(string c, string e, StringSplitOptions g) => c.Split(e, g);
+        private static string[] SplitForDec(string text, string separator, StringSplitOptions options) => text.Split(separator, options);
         private static Func<char, bool> GetDecFilter1() => Pane.FilterCache.DecFilter1;
         private static Pane.FilterCache GetFilterCacheForDec() => Pane.FilterCache.Instance;
-        private static IEnumerable<char> FilterCharsForDec(IEnumerable<char> c, Func<char, bool> e) => Enumerable.Where<char>(c, e);
-        private static string ConcatCharsForDec(IEnumerable<char> c) => string.Concat<char>(c);
+        private static IEnumerable<char> FilterCharsForDec(IEnumerable<char> chars, Func<char, bool> predicate) => Enumerable.Where<char>(chars, predicate);
+        private static string ConcatCharsForDec(IEnumerable<char> chars) => string.Concat<char>(chars);
         /// <summary>
         /// int.Parse uses the current culture here; decimal.Parse uses InvariantCulture, so the
         /// seconds read '.' as the decimal point, as raFromDeg and decFromDeg write it. Empty or
         /// non-numeric text throws FormatException, and text outside the type's range throws
         /// OverflowException.
         /// </summary>
-        private static int ParseIntForDec(string c) => int.Parse(c);
-        private static void SetDecDeg(Pane c, int e) => c.decDeg = e;
+        private static int ParseIntForDec(string text) => int.Parse(text);
+        private static void SetDecDeg(Pane pane, int value) => pane.decDeg = value;
         private static Func<char, bool> GetDecFilter2() => Pane.FilterCache.DecFilter2;
-        private static decimal IntToDecimalForDec(int c) => (decimal)c;
-        private static void SetDecMin(Pane c, decimal e) => c.decMin = e;
+        private static decimal IntToDecimalForDec(int value) => (decimal)value;
+        private static void SetDecMin(Pane pane, decimal value) => pane.decMin = value;
         private static Func<char, bool> GetDecFilter3() => Pane.FilterCache.DecFilter3;
-        private static decimal ParseDecimalForDec(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
-        private static void SetDecSec(Pane c, decimal e) => c.decSec = e;
+        private static decimal ParseDecimalForDec(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        private static void SetDecSec(Pane pane, decimal value) => pane.decSec = value;
 
         private static unsafe void InitDecParseTable()
         {
@@ -470,27 +470,27 @@ namespace Telnenor.Settings
             decParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetDecSec);
         }
 
-        private static string GetDw(Pane c) => c.dw;
+        private static string GetDecField(Pane pane) => pane.dw;
 
-        static unsafe void InitDwGetterTable()
+        static unsafe void InitDecFieldGetterTable()
         {
-            dwGetterTable = new nint[1];
-            dwGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDw);
+            decFieldGetterTable = new nint[1];
+            decFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDecField);
         }
 
-        private static string[] SplitForRa(string c, string e, StringSplitOptions g) => c.Split(e, g);
+        private static string[] SplitForRa(string text, string separator, StringSplitOptions options) => text.Split(separator, options);
         private static Func<char, bool> GetRaFilter1() => Pane.FilterCache.RaFilter1;
         private static Pane.FilterCache GetFilterCacheForRa() => Pane.FilterCache.Instance;
-        private static IEnumerable<char> FilterCharsForRa(IEnumerable<char> c, Func<char, bool> e) => Enumerable.Where<char>(c, e);
-        private static string ConcatCharsForRa(IEnumerable<char> c) => string.Concat<char>(c);
-        private static int ParseIntForRa(string c) => int.Parse(c);
-        private static void SetRaHr(Pane c, int e) => c.raHr = e;
+        private static IEnumerable<char> FilterCharsForRa(IEnumerable<char> chars, Func<char, bool> predicate) => Enumerable.Where<char>(chars, predicate);
+        private static string ConcatCharsForRa(IEnumerable<char> chars) => string.Concat<char>(chars);
+        private static int ParseIntForRa(string text) => int.Parse(text);
+        private static void SetRaHr(Pane pane, int value) => pane.raHr = value;
         private static Func<char, bool> GetRaFilter2() => Pane.FilterCache.RaFilter2;
-        private static decimal IntToDecimalForRa(int c) => (decimal)c;
-        private static void SetRaMin(Pane c, decimal e) => c.raMin = e;
+        private static decimal IntToDecimalForRa(int value) => (decimal)value;
+        private static void SetRaMin(Pane pane, decimal value) => pane.raMin = value;
         private static Func<char, bool> GetRaFilter3() => Pane.FilterCache.RaFilter3;
-        private static decimal ParseDecimalForRa(string c) => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture);
-        private static void SetRaSec(Pane c, decimal e) => c.raSec = e;
+        private static decimal ParseDecimalForRa(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        private static void SetRaSec(Pane pane, decimal value) => pane.raSec = value;
 
         private static unsafe void InitRaParseTable()
         {
@@ -512,20 +512,20 @@ namespace Telnenor.Settings
             raParseTable[13] = (nint)(delegate*<Pane, decimal, void>)(&SetRaSec);
         }
 
-        private static String GetDv(Pane c) => c.dv;
+        private static String GetRaField(Pane pane) => pane.dv;
 
-        private static unsafe void InitDvGetterTable()
+        private static unsafe void InitRaFieldGetterTable()
         {
-            dvGetterTable = new nint[1];
-            dvGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDv);
+            raFieldGetterTable = new nint[1];
+            raFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetRaField);
         }
 
-        private static string GetDu(Pane c) => c.du;
+        private static string GetNameField(Pane pane) => pane.du;
 
-        private static unsafe void InitDuGetterTable()
+        private static unsafe void InitNameFieldGetterTable()
         {
-            duGetterTable = new nint[1];
-            duGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetDu);
+            nameFieldGetterTable = new nint[1];
+            nameFieldGetterTable[0] = (nint)(delegate*<Pane, string>)(&GetNameField);
         }
 
         #endregion
@@ -549,12 +549,12 @@ namespace Telnenor.Settings
 
             private static nint[] createTable;
             private static nint[] constructorTable;
-            private static nint[] containsTable1;
-            private static nint[] containsTable2;
-            private static nint[] containsTable3;
-            private static nint[] containsTable4;
-            private static nint[] containsTable5;
-            private static nint[] containsTable6;
+            private static nint[] raFilter1Table;
+            private static nint[] raFilter2Table;
+            private static nint[] raFilter3Table;
+            private static nint[] decFilter1Table;
+            private static nint[] decFilter2Table;
+            private static nint[] decFilter3Table;
 
             static Pane.FilterCache CreateInstance() => new Pane.FilterCache();
 
@@ -567,7 +567,7 @@ namespace Telnenor.Settings
             static unsafe void InitConstructorTable()
             {
                 constructorTable = new nint[1];
-                constructorTable[0] = (nint)(delegate*<object, void>)(&getTaskSwitchValueState);
+                constructorTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
 
             /// <summary>
@@ -575,52 +575,52 @@ namespace Telnenor.Settings
             /// comparison. The six helpers behave the same and differ only in which table holds
             /// them.
             /// </summary>
-            static bool ContainsChar1(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter1(string allowed, char character) => allowed.Contains(character);
 
-            private static unsafe void InitContainsTable1()
+            private static unsafe void InitRaFilter1Table()
             {
-                containsTable1 = new nint[1];
-                containsTable1[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar1);
+                raFilter1Table = new nint[1];
+                raFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter1);
             }
 
-            static bool ContainsChar2(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter2(string allowed, char character) => allowed.Contains(character);
 
-            static unsafe void InitContainsTable2()
+            static unsafe void InitRaFilter2Table()
             {
-                containsTable2 = new nint[1];
-                containsTable2[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar2);
+                raFilter2Table = new nint[1];
+                raFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter2);
             }
 
-            static bool ContainsChar3(string c, char e) => c.Contains(e);
+            static bool ContainsCharForRaFilter3(string allowed, char character) => allowed.Contains(character);
 
-            private static unsafe void InitContainsTable3()
+            private static unsafe void InitRaFilter3Table()
             {
-                containsTable3 = new nint[1];
-                containsTable3[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar3);
+                raFilter3Table = new nint[1];
+                raFilter3Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForRaFilter3);
             }
 
-            static bool ContainsChar4(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter1(string allowed, char character) => allowed.Contains(character);
 
-            private static unsafe void InitContainsTable4()
+            private static unsafe void InitDecFilter1Table()
             {
-                containsTable4 = new nint[1];
-                containsTable4[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar4);
+                decFilter1Table = new nint[1];
+                decFilter1Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter1);
             }
 
-            static bool ContainsChar5(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter2(string allowed, char character) => allowed.Contains(character);
 
-            private static unsafe void InitContainsTable5()
+            private static unsafe void InitDecFilter2Table()
             {
-                containsTable5 = new nint[1];
-                containsTable5[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar5);
+                decFilter2Table = new nint[1];
+                decFilter2Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter2);
             }
 
-            static bool ContainsChar6(string c, char e) => c.Contains(e);
+            static bool ContainsCharForDecFilter3(string allowed, char character) => allowed.Contains(character);
 
-            private static unsafe void InitContainsTable6()
+            private static unsafe void InitDecFilter3Table()
             {
-                containsTable6 = new nint[1];
-                containsTable6[0] = (nint)(delegate*<string, char, bool>)(&ContainsChar6);
+                decFilter3Table = new nint[1];
+                decFilter3Table[0] = (nint)(delegate*<string, char, bool>)(&ContainsCharForDecFilter3);
             }
 
             /// <summary>
@@ -630,23 +630,23 @@ namespace Telnenor.Settings
             static FilterCache()
             {
                 Instance = CreateInstance();
-                RaFilter1 = c => ContainsChar1("0123456789", c);
-                RaFilter2 = c => ContainsChar2("0123456789", c);
-                RaFilter3 = c => ContainsChar3("0123456789.", c);
-                DecFilter1 = c => ContainsChar4("+-0123456789", c);
-                DecFilter2 = c => ContainsChar5("0123456789", c);
-                DecFilter3 = c => ContainsChar6("0123456789.", c);
+                RaFilter1 = character => ContainsCharForRaFilter1("0123456789", character);
+                RaFilter2 = character => ContainsCharForRaFilter2("0123456789", character);
+                RaFilter3 = character => ContainsCharForRaFilter3("0123456789.", character);
+                DecFilter1 = character => ContainsCharForDecFilter1("+-0123456789", character);
+                DecFilter2 = character => ContainsCharForDecFilter2("0123456789", character);
+                DecFilter3 = character => ContainsCharForDecFilter3("0123456789.", character);
             }
 
             /// <summary>
             /// constructorTable: the base-constructor step.
             /// </summary>
-            FilterCache() => getTaskSwitchValueState(this);
+            FilterCache() => BaseConstructorStep(this);
 
             /// <summary>
             /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
             /// </summary>
-            static void getTaskSwitchValueState(object c) { }
+            static void BaseConstructorStep(object instance) { }
         }
     }
 }
