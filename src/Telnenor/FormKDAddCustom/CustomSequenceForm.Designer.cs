@@ -16,12 +16,12 @@ namespace Telnenor.FormKDAddCustom
 {
     internal partial class CustomSequenceForm : SfForm
     {
-        private static List<string> BodygetSignatureAlgorithm()
+        private static List<string> GetItems()
         {
             return Globals.Current.strings;
         }
 
-        private static int MethodBodymkey(List<string> list)
+        private static int GetItemCount(List<string> list)
         {
             return list.Count;
         }
@@ -104,7 +104,7 @@ namespace Telnenor.FormKDAddCustom
         /// operator. Only static methods can be pointed to this way, which is why every helper here
         /// is static and takes the form or control as its first argument.
         /// </summary>
-        private static unsafe void InitializeMethodTable()
+        private static unsafe void InitializeDisposeTable()
         {
             // Fills a 14-slot table of raw function pointers, one per helper. Each cast names the
             // exact signature, so a caller must invoke a slot through a delegate* of that same
@@ -113,8 +113,8 @@ namespace Telnenor.FormKDAddCustom
             // so inserting or reordering entries shifts every later index.
             setCalendarTargetType = new nint[14]
             {
-            (nint)(delegate*<List<string>>)&BodygetSignatureAlgorithm,
-            (nint)(delegate*<List<string>, int>)&MethodBodymkey,
+            (nint)(delegate*<List<string>>)&GetItems,
+            (nint)(delegate*<List<string>, int>)&GetItemCount,
             (nint)(delegate*<List<string>, int, string>)&GetItem,
             (nint)(delegate*<string, string, bool>)&ContainsText,
             (nint)(delegate*<List<string>, int, string>)&GetItem2,
@@ -274,27 +274,27 @@ namespace Telnenor.FormKDAddCustom
         /// Each BeginInit needs a matching EndInit on the same component, or it stays in its
         /// initializing state.
         /// </summary>
-        private static void BeginInitialize(ISupportInitialize component)
+        private static void BeginInitFirst(ISupportInitialize component)
         {
             component.BeginInit();
         }
 
-        private static void BeginInitialize2(ISupportInitialize component)
+        private static void BeginInitSecond(ISupportInitialize component)
         {
             component.BeginInit();
         }
 
-        private static BindingSource GetFirstBindingSource(CustomSequenceForm component)
+        private static BindingSource GetDesignerGridBindingSource(CustomSequenceForm component)
         {
             return component.gridBindingSource;
         }
 
-        private static void BeginInitialize3(ISupportInitialize component)
+        private static void BeginInitThird(ISupportInitialize component)
         {
             component.BeginInit();
         }
 
-        private static BindingSource GetSecondBindingSource(CustomSequenceForm component)
+        private static BindingSource GetDesignerComboBindingSource(CustomSequenceForm component)
         {
             return component.comboBindingSource;
         }
@@ -304,7 +304,7 @@ namespace Telnenor.FormKDAddCustom
             return component.multiColumnComboBox;
         }
 
-        private static void BeginInitialize4(ISupportInitialize component)
+        private static void BeginInitFourth(ISupportInitialize component)
         {
             component.BeginInit();
         }
@@ -575,12 +575,12 @@ namespace Telnenor.FormKDAddCustom
             target.Width = value;
         }
 
-        private static void SetColumnAllowSorting2(GridColumnBase target, bool value)
+        private static void SetOffsetColumnAllowSorting(GridColumnBase target, bool value)
         {
             target.AllowSorting = value;
         }
 
-        private static CellStyleInfo GetColumnCellStyle2(GridColumnBase instance)
+        private static CellStyleInfo GetOffsetColumnCellStyle(GridColumnBase instance)
         {
             CellStyleInfo cellStyleInfo = instance.CellStyle;
 
@@ -592,27 +592,27 @@ namespace Telnenor.FormKDAddCustom
             instance.HorizontalAlignment = value;
         }
 
-        private static void SetHeaderText2(GridColumnBase target, string value)
+        private static void SetOffsetColumnHeaderText(GridColumnBase target, string value)
         {
             target.HeaderText = value;
         }
 
-        private static void SetMappingName2(GridColumnBase target, string value)
+        private static void SetOffsetColumnMappingName(GridColumnBase target, string value)
         {
             target.MappingName = value;
         }
 
-        private static void SetValidationMode2(GridColumnBase target, GridValidationMode value)
+        private static void SetOffsetColumnValidationMode(GridColumnBase target, GridValidationMode value)
         {
             target.ValidationMode = value;
         }
 
-        private static void SetColumnWidth2(GridColumnBase target, double value)
+        private static void SetOffsetColumnWidth(GridColumnBase target, double value)
         {
             target.Width = value;
         }
 
-        private static void SetColumnVisible2(GridColumnBase target, bool value)
+        private static void SetOffsetColumnVisible(GridColumnBase target, bool value)
         {
             target.Visible = value;
         }
@@ -637,7 +637,7 @@ namespace Telnenor.FormKDAddCustom
             instance.Add(item);
         }
 
-        private static void AddColumn2(Collection<Syncfusion.WinForms.DataGrid.GridColumn> instance, Syncfusion.WinForms.DataGrid.GridColumn item)
+        private static void AddOffsetColumn(Collection<Syncfusion.WinForms.DataGrid.GridColumn> instance, Syncfusion.WinForms.DataGrid.GridColumn item)
         {
             instance.Add(item);
         }
@@ -657,19 +657,19 @@ namespace Telnenor.FormKDAddCustom
             instance.LiveDataUpdateMode = value;
         }
 
-        private static Point CreatePoint2(int x, int y)
+        private static Point CreateGridLocation(int x, int y)
         {
             Point point = new Point(x, y);
 
             return point;
         }
 
-        private static void SetLocation2(Control instance, Point value)
+        private static void SetGridLocation(Control instance, Point value)
         {
             instance.Location = value;
         }
 
-        private static void SetName2(Control instance, string value)
+        private static void SetGridName(Control instance, string value)
         {
             instance.Name = value;
         }
@@ -699,13 +699,13 @@ namespace Telnenor.FormKDAddCustom
             instance.ShowRowHeaderErrorIcon = value;
         }
 
-        private static Size CreateSize2(int width, int height)
+        private static Size CreateGridSize(int width, int height)
         {
             Size size = new Size(width, height);
             return size;
         }
 
-        private static void SetSize2(Control instance, Size value)
+        private static void SetGridSize(Control instance, Size value)
         {
             instance.Size = value;
         }
@@ -717,7 +717,7 @@ namespace Telnenor.FormKDAddCustom
             return dataGridStyle;
         }
 
-        private static Color GetGainsboroColor2()
+        private static Color GetGridGainsboroColor()
         {
             Color color = Color.Gainsboro;
 
@@ -740,7 +740,7 @@ namespace Telnenor.FormKDAddCustom
         /// Each channel must be between 0 and 255, or ArgumentException is thrown. Alpha is fixed
         /// at 255, so the color is fully opaque.
         /// </summary>
-        private static Color CreateColor(int r, int g, int b)
+        private static Color CreateCheckBoxColor(int r, int g, int b)
         {
             Color color = Color.FromArgb(r, g, b);
 
@@ -769,7 +769,7 @@ namespace Telnenor.FormKDAddCustom
             return hyperlinkCellStyleInfo;
         }
 
-        private static Color CreateColor2(int r, int g, int b)
+        private static Color CreateLinkColor(int r, int g, int b)
         {
             Color color = Color.FromArgb(r, g, b);
 
@@ -781,7 +781,7 @@ namespace Telnenor.FormKDAddCustom
             instance.DefaultLinkColor = value;
         }
 
-        private static Color CreateColor3(int r, int g, int b)
+        private static Color CreateRowBorderColor(int r, int g, int b)
         {
             Color color = Color.FromArgb(r, g, b);
 
@@ -831,7 +831,7 @@ namespace Telnenor.FormKDAddCustom
             instance.TextMargins = value;
         }
 
-        private static void SetTabIndex2(Control instance, int value)
+        private static void SetGridTabIndex(Control instance, int value)
         {
             instance.TabIndex = value;
         }
@@ -919,7 +919,7 @@ namespace Telnenor.FormKDAddCustom
             return color;
         }
 
-        private static void SetBackColor2(Control instance, Color value)
+        private static void SetComboBackColor(Control instance, Color value)
         {
             instance.BackColor = value;
         }
@@ -943,7 +943,7 @@ namespace Telnenor.FormKDAddCustom
             instance.Filter = value;
         }
 
-        private static Color GetBlackColor2()
+        private static Color GetComboBlackColor()
         {
             Color color = Color.Black;
 
@@ -955,38 +955,38 @@ namespace Telnenor.FormKDAddCustom
             instance.FlatBorderColor = value;
         }
 
-        private static Font CreateFont2(string familyName, float emSize)
+        private static Font CreateComboFont(string familyName, float emSize)
         {
             Font font = new Font(familyName, emSize);
 
             return font;
         }
 
-        private static void SetFont2(Control instance, Font value)
+        private static void SetComboFont(Control instance, Font value)
         {
             instance.Font = value;
         }
 
-        private static Color CreateColor4(int r, int g, int b)
+        private static Color CreateComboForeColor(int r, int g, int b)
         {
             Color color = Color.FromArgb(r, g, b);
 
             return color;
         }
 
-        private static void SetForeColor2(Control instance, Color value)
+        private static void SetComboForeColor(Control instance, Color value)
         {
             instance.ForeColor = value;
         }
 
-        private static Point CreatePoint3(int x, int y)
+        private static Point CreateComboLocation(int x, int y)
         {
             Point point = new Point(x, y);
 
             return point;
         }
 
-        private static void SetLocation3(Control instance, Point value)
+        private static void SetComboLocation(Control instance, Point value)
         {
             instance.Location = value;
         }
@@ -1001,7 +1001,7 @@ namespace Telnenor.FormKDAddCustom
             instance.MetroColor = value;
         }
 
-        private static void SetName3(Control instance, string value)
+        private static void SetComboName(Control instance, string value)
         {
             instance.Name = value;
         }
@@ -1025,13 +1025,13 @@ namespace Telnenor.FormKDAddCustom
             instance.SelectedIndex = value;
         }
 
-        private static Size CreateSize3(int width, int height)
+        private static Size CreateComboSize(int width, int height)
         {
             Size size = new Size(width, height);
             return size;
         }
 
-        private static void SetSize3(Control instance, Size value)
+        private static void SetComboSize(Control instance, Size value)
         {
             instance.Size = value;
         }
@@ -1041,7 +1041,7 @@ namespace Telnenor.FormKDAddCustom
             instance.Style = value;
         }
 
-        private static void SetTabIndex3(Control instance, int value)
+        private static void SetComboTabIndex(Control instance, int value)
         {
             instance.TabIndex = value;
         }
@@ -1071,31 +1071,31 @@ namespace Telnenor.FormKDAddCustom
             instance.AutoSize = value;
         }
 
-        private static Font CreateFont3(string familyName, float emSize)
+        private static Font CreateLabelFont(string familyName, float emSize)
         {
             Font font = new Font(familyName, emSize);
 
             return font;
         }
 
-        private static void SetFont3(Control instance, Font value)
+        private static void SetLabelFont(Control instance, Font value)
         {
             instance.Font = value;
         }
 
-        private static Point CreatePoint4(int x, int y)
+        private static Point CreateLabelLocation(int x, int y)
         {
             Point point = new Point(x, y);
 
             return point;
         }
 
-        private static void SetLocation4(Control instance, Point value)
+        private static void SetLabelLocation(Control instance, Point value)
         {
             instance.Location = value;
         }
 
-        private static unsafe void addFirstChanceExceptionHelpLink()
+        private static unsafe void InitializeComponentTable()
         {
             functionTable9 = new nint[190];
             functionTable9[0] = (nint)(delegate*<List<string>>)&GetEntries;
@@ -1121,13 +1121,13 @@ namespace Telnenor.FormKDAddCustom
             functionTable9[20] = (nint)(delegate*<MultiColumnComboBox>)&CreateMultiColumnComboBox;
             functionTable9[21] = (nint)(delegate*<Label>)&CreateLabel;
             functionTable9[22] = (nint)(delegate*<CustomSequenceForm, NumericUpDownExt>)&GetNumericUpDown;
-            functionTable9[23] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize;
-            functionTable9[24] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize2;
-            functionTable9[25] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetFirstBindingSource;
-            functionTable9[26] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize3;
-            functionTable9[27] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetSecondBindingSource;
+            functionTable9[23] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitFirst;
+            functionTable9[24] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitSecond;
+            functionTable9[25] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetDesignerGridBindingSource;
+            functionTable9[26] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitThird;
+            functionTable9[27] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetDesignerComboBindingSource;
             functionTable9[28] = (nint)(delegate*<CustomSequenceForm, MultiColumnComboBox>)&GetComboBox;
-            functionTable9[29] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitialize4;
+            functionTable9[29] = (nint)(delegate*<ISupportInitialize, void>)&BeginInitFourth;
             functionTable9[30] = (nint)(delegate*<Control, void>)&SuspendControlLayout;
             functionTable9[31] = (nint)(delegate*<Color>)&GetSnowColor;
             functionTable9[32] = (nint)(delegate*<Control, Color, void>)&SetBackColor;
@@ -1172,49 +1172,49 @@ namespace Telnenor.FormKDAddCustom
             functionTable9[71] = (nint)(delegate*<GridColumnBase, bool, void>)&SetAllowEditing;
             functionTable9[72] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnVisible;
             functionTable9[73] = (nint)(delegate*<GridColumnBase, double, void>)&SetColumnWidth;
-            functionTable9[74] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnAllowSorting2;
-            functionTable9[75] = (nint)(delegate*<GridColumnBase, CellStyleInfo>)&GetColumnCellStyle2;
+            functionTable9[74] = (nint)(delegate*<GridColumnBase, bool, void>)&SetOffsetColumnAllowSorting;
+            functionTable9[75] = (nint)(delegate*<GridColumnBase, CellStyleInfo>)&GetOffsetColumnCellStyle;
             functionTable9[76] = (nint)(delegate*<CellStyleInfo, System.Windows.Forms.HorizontalAlignment, void>)&SetHorizontalAlignment;
-            functionTable9[77] = (nint)(delegate*<GridColumnBase, string, void>)&SetHeaderText2;
-            functionTable9[78] = (nint)(delegate*<GridColumnBase, string, void>)&SetMappingName2;
-            functionTable9[79] = (nint)(delegate*<GridColumnBase, GridValidationMode, void>)&SetValidationMode2;
-            functionTable9[80] = (nint)(delegate*<GridColumnBase, double, void>)&SetColumnWidth2;
-            functionTable9[81] = (nint)(delegate*<GridColumnBase, bool, void>)&SetColumnVisible2;
+            functionTable9[77] = (nint)(delegate*<GridColumnBase, string, void>)&SetOffsetColumnHeaderText;
+            functionTable9[78] = (nint)(delegate*<GridColumnBase, string, void>)&SetOffsetColumnMappingName;
+            functionTable9[79] = (nint)(delegate*<GridColumnBase, GridValidationMode, void>)&SetOffsetColumnValidationMode;
+            functionTable9[80] = (nint)(delegate*<GridColumnBase, double, void>)&SetOffsetColumnWidth;
+            functionTable9[81] = (nint)(delegate*<GridColumnBase, bool, void>)&SetOffsetColumnVisible;
             functionTable9[82] = (nint)(delegate*<SfDataGrid, Syncfusion.WinForms.DataGrid.Columns>)&GetColumns;
             functionTable9[83] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddColumn;
-            functionTable9[84] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddColumn2;
+            functionTable9[84] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddOffsetColumn;
             functionTable9[85] = (nint)(delegate*<SfDataGrid, Syncfusion.WinForms.DataGrid.Enums.EditMode, void>)&SetEditMode;
             functionTable9[86] = (nint)(delegate*<Control, ImeMode, void>)&SetImeMode;
             functionTable9[87] = (nint)(delegate*<SfDataGrid, Syncfusion.Data.LiveDataUpdateMode, void>)&SetLiveDataUpdateMode;
-            functionTable9[88] = (nint)(delegate*<int, int, Point>)&CreatePoint2;
-            functionTable9[89] = (nint)(delegate*<Control, Point, void>)&SetLocation2;
-            functionTable9[90] = (nint)(delegate*<Control, string, void>)&SetName2;
+            functionTable9[88] = (nint)(delegate*<int, int, Point>)&CreateGridLocation;
+            functionTable9[89] = (nint)(delegate*<Control, Point, void>)&SetGridLocation;
+            functionTable9[90] = (nint)(delegate*<Control, string, void>)&SetGridName;
             functionTable9[91] = (nint)(delegate*<SfDataGrid, bool, void>)&SetNotifyEventsToParentDataGrid;
             functionTable9[92] = (nint)(delegate*<SfDataGrid, double, void>)&SetRowHeaderWidth;
             functionTable9[93] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowErrorIcon;
             functionTable9[94] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowRowHeader;
             functionTable9[95] = (nint)(delegate*<SfDataGrid, bool, void>)&SetShowRowHeaderErrorIcon;
-            functionTable9[96] = (nint)(delegate*<int, int, Size>)&CreateSize2;
-            functionTable9[97] = (nint)(delegate*<Control, Size, void>)&SetSize2;
+            functionTable9[96] = (nint)(delegate*<int, int, Size>)&CreateGridSize;
+            functionTable9[97] = (nint)(delegate*<Control, Size, void>)&SetGridSize;
             functionTable9[98] = (nint)(delegate*<SfDataGrid, DataGridStyle>)&GetGridStyle;
-            functionTable9[99] = (nint)(delegate*<Color>)&GetGainsboroColor2;
+            functionTable9[99] = (nint)(delegate*<Color>)&GetGridGainsboroColor;
             functionTable9[100] = (nint)(delegate*<DataGridStyle, Color, void>)&SetGridBorderColor;
             functionTable9[101] = (nint)(delegate*<DataGridStyle, CheckBoxCellStyleInfo>)&GetCheckBoxStyle;
-            functionTable9[102] = (nint)(delegate*<int, int, int, Color>)&CreateColor;
+            functionTable9[102] = (nint)(delegate*<int, int, int, Color>)&CreateCheckBoxColor;
             functionTable9[103] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetCheckedBackColor;
             functionTable9[104] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetCheckedBorderColor;
             functionTable9[105] = (nint)(delegate*<CheckBoxCellStyleInfo, Color, void>)&SetIndeterminateBorderColor;
             functionTable9[106] = (nint)(delegate*<DataGridStyle, HyperlinkCellStyleInfo>)&GetHyperlinkStyle;
-            functionTable9[107] = (nint)(delegate*<int, int, int, Color>)&CreateColor2;
+            functionTable9[107] = (nint)(delegate*<int, int, int, Color>)&CreateLinkColor;
             functionTable9[108] = (nint)(delegate*<HyperlinkCellStyleInfo, Color, void>)&SetDefaultLinkColor;
-            functionTable9[109] = (nint)(delegate*<int, int, int, Color>)&CreateColor3;
+            functionTable9[109] = (nint)(delegate*<int, int, int, Color>)&CreateRowBorderColor;
             functionTable9[110] = (nint)(delegate*<GridBorderStyle, Color, GridBorderWeight, GridBorder>)&CreateGridBorder;
             functionTable9[111] = (nint)(delegate*<GridBordersInfo, GridBorder, void>)&SetBottomBorder;
             functionTable9[112] = (nint)(delegate*<DataGridStyle, CellStyleInfo>)&GetUnboundRowStyle;
             functionTable9[113] = (nint)(delegate*<CellStyleInfo, GridBordersInfo, void>)&SetBorders;
             functionTable9[114] = (nint)(delegate*<int, int, int, int, Padding>)&CreatePadding;
             functionTable9[115] = (nint)(delegate*<CellStyleInfo, Padding, void>)&SetTextMargins;
-            functionTable9[116] = (nint)(delegate*<Control, int, void>)&SetTabIndex2;
+            functionTable9[116] = (nint)(delegate*<Control, int, void>)&SetGridTabIndex;
             functionTable9[117] = (nint)(delegate*<Control, string, void>)&SetText;
             functionTable9[118] = (nint)(delegate*<SfDataGrid, QueryUnboundRowInfoHandler, void>)&AddQueryUnboundRowInfo;
             functionTable9[119] = (nint)(delegate*<SfDataGrid, CurrentCellValidatingEventHandler, void>)&AddCurrentCellValidating;
@@ -1228,37 +1228,37 @@ namespace Telnenor.FormKDAddCustom
             functionTable9[127] = (nint)(delegate*<int, int, int, int, Color>)&CreateColorWithAlpha;
             functionTable9[128] = (nint)(delegate*<MultiColumnComboBox, Color, void>)&SetAlphaBlendSelectionColor;
             functionTable9[129] = (nint)(delegate*<Color>)&GetWhiteColor;
-            functionTable9[130] = (nint)(delegate*<Control, Color, void>)&SetBackColor2;
+            functionTable9[130] = (nint)(delegate*<Control, Color, void>)&SetComboBackColor;
             functionTable9[131] = (nint)(delegate*<ComboDropDown, Border3DStyle, void>)&SetComboBorder3DStyle;
             functionTable9[132] = (nint)(delegate*<ComboDropDown, ComboBoxStyle, void>)&SetDropDownStyle;
             functionTable9[133] = (nint)(delegate*<MultiColumnComboBox, Predicate<object>, void>)&SetFilter;
-            functionTable9[134] = (nint)(delegate*<Color>)&GetBlackColor2;
+            functionTable9[134] = (nint)(delegate*<Color>)&GetComboBlackColor;
             functionTable9[135] = (nint)(delegate*<ComboDropDown, Color, void>)&SetFlatBorderColor;
-            functionTable9[136] = (nint)(delegate*<string, float, Font>)&CreateFont2;
-            functionTable9[137] = (nint)(delegate*<Control, Font, void>)&SetFont2;
-            functionTable9[138] = (nint)(delegate*<int, int, int, Color>)&CreateColor4;
-            functionTable9[139] = (nint)(delegate*<Control, Color, void>)&SetForeColor2;
-            functionTable9[140] = (nint)(delegate*<int, int, Point>)&CreatePoint3;
-            functionTable9[141] = (nint)(delegate*<Control, Point, void>)&SetLocation3;
+            functionTable9[136] = (nint)(delegate*<string, float, Font>)&CreateComboFont;
+            functionTable9[137] = (nint)(delegate*<Control, Font, void>)&SetComboFont;
+            functionTable9[138] = (nint)(delegate*<int, int, int, Color>)&CreateComboForeColor;
+            functionTable9[139] = (nint)(delegate*<Control, Color, void>)&SetComboForeColor;
+            functionTable9[140] = (nint)(delegate*<int, int, Point>)&CreateComboLocation;
+            functionTable9[141] = (nint)(delegate*<Control, Point, void>)&SetComboLocation;
             functionTable9[142] = (nint)(delegate*<ComboBoxBaseDataBound, int, void>)&SetMaxDropDownItems;
             functionTable9[143] = (nint)(delegate*<MultiColumnComboBox, Color, void>)&SetComboMetroColor;
-            functionTable9[144] = (nint)(delegate*<Control, string, void>)&SetName3;
+            functionTable9[144] = (nint)(delegate*<Control, string, void>)&SetComboName;
             functionTable9[145] = (nint)(delegate*<MultiColumnComboBox, Office2010Theme, void>)&SetOffice2010ColorTheme;
             functionTable9[146] = (nint)(delegate*<MultiColumnComboBox, MetroColorTable, void>)&SetScrollMetroColorTable;
             functionTable9[147] = (nint)(delegate*<ComboBoxBaseDataBound, int, void>)&SetSelectedIndex;
-            functionTable9[148] = (nint)(delegate*<int, int, Size>)&CreateSize3;
-            functionTable9[149] = (nint)(delegate*<Control, Size, void>)&SetSize3;
+            functionTable9[148] = (nint)(delegate*<int, int, Size>)&CreateComboSize;
+            functionTable9[149] = (nint)(delegate*<Control, Size, void>)&SetComboSize;
             functionTable9[150] = (nint)(delegate*<MultiColumnComboBox, VisualStyle, void>)&SetComboStyle;
-            functionTable9[151] = (nint)(delegate*<Control, int, void>)&SetTabIndex3;
+            functionTable9[151] = (nint)(delegate*<Control, int, void>)&SetComboTabIndex;
             functionTable9[152] = (nint)(delegate*<Control, bool, void>)&SetTabStop;
             functionTable9[153] = (nint)(delegate*<MultiColumnComboBox, string, void>)&SetComboThemeName;
             functionTable9[154] = (nint)(delegate*<ComboDropDown, EventHandler, void>)&AddSelectionChangeCommitted;
             functionTable9[155] = (nint)(delegate*<CustomSequenceForm, Label>)&GetLabel;
             functionTable9[156] = (nint)(delegate*<Control, bool, void>)&SetAutoSize;
-            functionTable9[157] = (nint)(delegate*<string, float, Font>)&CreateFont3;
-            functionTable9[158] = (nint)(delegate*<Control, Font, void>)&SetFont3;
-            functionTable9[159] = (nint)(delegate*<int, int, Point>)&CreatePoint4;
-            functionTable9[160] = (nint)(delegate*<Control, Point, void>)&SetLocation4;
+            functionTable9[157] = (nint)(delegate*<string, float, Font>)&CreateLabelFont;
+            functionTable9[158] = (nint)(delegate*<Control, Font, void>)&SetLabelFont;
+            functionTable9[159] = (nint)(delegate*<int, int, Point>)&CreateLabelLocation;
+            functionTable9[160] = (nint)(delegate*<Control, Point, void>)&SetLabelLocation;
             functionTable9[161] = (nint)(delegate*<float, float, object>)&CreateSizeF;
             functionTable9[162] = (nint)(delegate*<ContainerControl, SizeF, void>)&SetAutoScaleDimensions;
             functionTable9[163] = (nint)(delegate*<ContainerControl, AutoScaleMode, void>)&SetAutoScaleMode;
@@ -1310,9 +1310,9 @@ namespace Telnenor.FormKDAddCustom
             comboBindingSource = CreateBindingSource(GetDesignerContainer(this));
             multiColumnComboBox = CreateMultiColumnComboBox();
             label = CreateLabel();
-            BeginInitialize(numericUpDown);
-            BeginInitialize3(gridBindingSource);
-            BeginInitialize4(comboBindingSource);
+            BeginInitFirst(numericUpDown);
+            BeginInitThird(gridBindingSource);
+            BeginInitFourth(comboBindingSource);
             SuspendControlLayout(this);
 
             SetBackColor(numericUpDown, GetSnowColor());
@@ -1340,11 +1340,11 @@ namespace Telnenor.FormKDAddCustom
             SetColumnAllowSorting(seqIdColumn, false);
             SetMappingName(seqIdColumn, "seqId");
             SetValidationMode(seqIdColumn, GridValidationMode.InEdit);
-            SetColumnAllowSorting2(offsetColumn, false);
-            SetHorizontalAlignment(GetColumnCellStyle2(offsetColumn), System.Windows.Forms.HorizontalAlignment.Center);
-            SetMappingName2(offsetColumn, "offset");
-            SetValidationMode2(offsetColumn, GridValidationMode.InEdit);
-            SetColumnWidth2(offsetColumn, 80);
+            SetOffsetColumnAllowSorting(offsetColumn, false);
+            SetHorizontalAlignment(GetOffsetColumnCellStyle(offsetColumn), System.Windows.Forms.HorizontalAlignment.Center);
+            SetOffsetColumnMappingName(offsetColumn, "offset");
+            SetOffsetColumnValidationMode(offsetColumn, GridValidationMode.InEdit);
+            SetOffsetColumnWidth(offsetColumn, 80);
             foreach (GridTextColumn column in new[] { startTimeColumn, durationColumn, endTimeColumn })
             {
                 SetColumnAllowFocus(column, false);
@@ -1357,23 +1357,23 @@ namespace Telnenor.FormKDAddCustom
             SetMappingName(durationColumn, "durationDisplay");
             SetMappingName(endTimeColumn, "endTimeDisplay");
             AddColumn(GetColumns(dataGrid), seqIdColumn);
-            AddColumn2(GetColumns(dataGrid), offsetColumn);
+            AddOffsetColumn(GetColumns(dataGrid), offsetColumn);
             AddColumn(GetColumns(dataGrid), startTimeColumn);
             AddColumn(GetColumns(dataGrid), durationColumn);
             AddColumn(GetColumns(dataGrid), endTimeColumn);
             SetEditMode(dataGrid, Syncfusion.WinForms.DataGrid.Enums.EditMode.SingleClick);
             SetLiveDataUpdateMode(dataGrid, Syncfusion.Data.LiveDataUpdateMode.AllowDataShaping);
-            SetLocation2(dataGrid, CreatePoint2(12, 45));
-            SetName2(dataGrid, "dataGrid");
+            SetGridLocation(dataGrid, CreateGridLocation(12, 45));
+            SetGridName(dataGrid, "dataGrid");
             SetShowErrorIcon(dataGrid, false);
             SetShowRowHeader(dataGrid, false);
             SetShowRowHeaderErrorIcon(dataGrid, false);
-            SetSize2(dataGrid, CreateSize2(776, 393));
-            SetGridBorderColor(GetGridStyle(dataGrid), GetGainsboroColor2());
-            SetBottomBorder(unboundRowBorders, CreateGridBorder(GridBorderStyle.Solid, CreateColor3(169, 169, 169), GridBorderWeight.Thin));
+            SetGridSize(dataGrid, CreateGridSize(776, 393));
+            SetGridBorderColor(GetGridStyle(dataGrid), GetGridGainsboroColor());
+            SetBottomBorder(unboundRowBorders, CreateGridBorder(GridBorderStyle.Solid, CreateRowBorderColor(169, 169, 169), GridBorderWeight.Thin));
             SetBorders(GetUnboundRowStyle(GetGridStyle(dataGrid)), unboundRowBorders);
             SetTextMargins(GetUnboundRowStyle(GetGridStyle(dataGrid)), CreatePadding(4, 0, 4, 0));
-            SetTabIndex2(dataGrid, 1);
+            SetGridTabIndex(dataGrid, 1);
             AddQueryUnboundRowInfo(dataGrid, dataGrid_QueryUnboundRowInfo);
             AddCurrentCellValidating(dataGrid, dataGrid_CurrentCellValidating);
             AddCurrentCellValidated(dataGrid, dataGrid_CurrentCellValidated);
@@ -1383,26 +1383,26 @@ namespace Telnenor.FormKDAddCustom
             SetAllowFiltering(multiColumnComboBox, false);
             SetAllowMouseWheelSelection(multiColumnComboBox, false);
             SetAllowNewText(multiColumnComboBox, false);
-            SetBackColor2(multiColumnComboBox, GetWhiteColor());
+            SetComboBackColor(multiColumnComboBox, GetWhiteColor());
             SetComboBorder3DStyle(multiColumnComboBox, Border3DStyle.Flat);
             SetDropDownStyle(multiColumnComboBox, ComboBoxStyle.DropDownList);
-            SetFlatBorderColor(multiColumnComboBox, GetBlackColor2());
-            SetFont2(multiColumnComboBox, CreateFont2(DefaultFont.Name, 9F));
-            SetForeColor2(multiColumnComboBox, CreateColor4(0, 0, 0));
-            SetLocation3(multiColumnComboBox, CreatePoint3(12, 12));
+            SetFlatBorderColor(multiColumnComboBox, GetComboBlackColor());
+            SetComboFont(multiColumnComboBox, CreateComboFont(DefaultFont.Name, 9F));
+            SetComboForeColor(multiColumnComboBox, CreateComboForeColor(0, 0, 0));
+            SetComboLocation(multiColumnComboBox, CreateComboLocation(12, 12));
             SetMaxDropDownItems(multiColumnComboBox, 16);
-            SetName3(multiColumnComboBox, "multiColumnComboBox");
+            SetComboName(multiColumnComboBox, "multiColumnComboBox");
             SetScrollMetroColorTable(multiColumnComboBox, scrollColors);
             SetSelectedIndex(multiColumnComboBox, -1);
-            SetSize3(multiColumnComboBox, CreateSize3(300, 21));
+            SetComboSize(multiColumnComboBox, CreateComboSize(300, 21));
             SetComboStyle(multiColumnComboBox, VisualStyle.Metro);
-            SetTabIndex3(multiColumnComboBox, 0);
+            SetComboTabIndex(multiColumnComboBox, 0);
             SetTabStop(multiColumnComboBox, true);
             AddSelectionChangeCommitted(multiColumnComboBox, multiColumnComboBox_SelectionChangeCommitted);
 
             SetAutoSize(label, true);
-            SetFont3(label, CreateFont3(DefaultFont.Name, 9F));
-            SetLocation4(label, CreatePoint4(330, 15));
+            SetLabelFont(label, CreateLabelFont(DefaultFont.Name, 9F));
+            SetLabelLocation(label, CreateLabelLocation(330, 15));
             SetName(label, "label");
             SetTabIndex(label, 2);
 

@@ -102,7 +102,7 @@ namespace Telnenor.FormKDAddCustom
             ObjectHolderListEnumeratorLegalBlockSizes();
             SendIsReadOnly();
             CreateAggregatedObjectIsSame();
-            addFirstChanceExceptionHelpLink();
+            InitializeComponentTable();
             InitFunctionTableA();
             InitFunctionTableB();
             InitFunctionTableC();
@@ -112,7 +112,7 @@ namespace Telnenor.FormKDAddCustom
             InitializeEditorHelpers();
             LongPathHelpergetHostContext();
             BuiltinUsersSidRevertDeny();
-            InitializeMethodTable();
+            InitializeDisposeTable();
             InitializeFunctionTable();
         }
 
@@ -529,7 +529,7 @@ namespace Telnenor.FormKDAddCustom
             SetColumnDataSource(seqIdColumn, GetSequences(GetConfig()));
             SetDataSourceSelector(seqIdColumn, CreateSelector(GetSequenceId3(sequence), subSequences));
             SetColumnVisible(GetColumn(GetColumns(dataGrid), "startTimeDisplay"), IsStartTimeEnabled2(sequence));
-            SetColumnVisible2(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
+            SetOffsetColumnVisible(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
             SetVisible(GetLabel(this), IsStartTimeEnabled4(sequence));
             RunFormAction2(this);
             RunFormAction3(this);
