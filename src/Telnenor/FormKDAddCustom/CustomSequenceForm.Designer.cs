@@ -234,9 +234,9 @@ namespace Telnenor.FormKDAddCustom
             return sfDataGrid;
         }
 
-        private static IContainer GetDesignerContainer(CustomSequenceForm component)
+        private static IContainer GetDesignerContainer(CustomSequenceForm form)
         {
-            return component.components;
+            return form.components;
         }
 
         /// <summary>
@@ -264,9 +264,9 @@ namespace Telnenor.FormKDAddCustom
             return label;
         }
 
-        private static NumericUpDownExt GetNumericUpDown(CustomSequenceForm component)
+        private static NumericUpDownExt GetNumericUpDown(CustomSequenceForm form)
         {
-            return component.numericUpDown;
+            return form.numericUpDown;
         }
 
         /// <summary>
@@ -284,9 +284,9 @@ namespace Telnenor.FormKDAddCustom
             component.BeginInit();
         }
 
-        private static BindingSource GetDesignerGridBindingSource(CustomSequenceForm component)
+        private static BindingSource GetDesignerGridBindingSource(CustomSequenceForm form)
         {
-            return component.gridBindingSource;
+            return form.gridBindingSource;
         }
 
         private static void BeginInitThird(ISupportInitialize component)
@@ -294,14 +294,14 @@ namespace Telnenor.FormKDAddCustom
             component.BeginInit();
         }
 
-        private static BindingSource GetDesignerComboBindingSource(CustomSequenceForm component)
+        private static BindingSource GetDesignerComboBindingSource(CustomSequenceForm form)
         {
-            return component.comboBindingSource;
+            return form.comboBindingSource;
         }
 
-        private static MultiColumnComboBox GetComboBox(CustomSequenceForm component)
+        private static MultiColumnComboBox GetComboBox(CustomSequenceForm form)
         {
-            return component.multiColumnComboBox;
+            return form.multiColumnComboBox;
         }
 
         private static void BeginInitFourth(ISupportInitialize component)
@@ -314,9 +314,9 @@ namespace Telnenor.FormKDAddCustom
         /// made in between are then laid out once instead of after each setter, and every call
         /// needs a matching ResumeLayout.
         /// </summary>
-        private static void SuspendControlLayout(Control parent)
+        private static void SuspendControlLayout(Control control)
         {
-            parent.SuspendLayout();
+            control.SuspendLayout();
         }
 
         private static Color GetSnowColor()
@@ -326,9 +326,9 @@ namespace Telnenor.FormKDAddCustom
             return color;
         }
 
-        private static void SetBackColor(Control parent, Color color)
+        private static void SetBackColor(Control control, Color color)
         {
-            parent.BackColor = color;
+            control.BackColor = color;
         }
 
         private static Size CreateSize(int width, int height)
@@ -379,9 +379,9 @@ namespace Telnenor.FormKDAddCustom
         /// The control keeps a reference to the Font it is given. The Font is GDI-backed, so it has
         /// to stay undisposed for as long as the control uses it.
         /// </summary>
-        private static void SetFont(Control parent, Font font)
+        private static void SetFont(Control control, Font font)
         {
-            parent.Font = font;
+            control.Font = font;
         }
 
         private static Color GetBlackColor()
@@ -391,9 +391,9 @@ namespace Telnenor.FormKDAddCustom
             return color;
         }
 
-        private static void SetForeColor(Control parent, Color color)
+        private static void SetForeColor(Control control, Color color)
         {
-            parent.ForeColor = color;
+            control.ForeColor = color;
         }
 
         private static Point CreatePoint(int x, int y)
@@ -403,9 +403,9 @@ namespace Telnenor.FormKDAddCustom
             return point;
         }
 
-        private static void SetLocation(Control parent, Point point)
+        private static void SetLocation(Control control, Point point)
         {
-            parent.Location = point;
+            control.Location = point;
         }
 
         /// <summary>
@@ -417,8 +417,8 @@ namespace Telnenor.FormKDAddCustom
         /// </summary>
         private static Decimal CreateDecimal(int[] bits)
         {
-            decimal maximum = new decimal(bits);
-            return maximum;
+            decimal number = new decimal(bits);
+            return number;
         }
 
         /// <summary>
@@ -446,19 +446,19 @@ namespace Telnenor.FormKDAddCustom
             control.Minimum = minimum;
         }
 
-        private static void SetName(Control parent, string name)
+        private static void SetName(Control control, string name)
         {
-            parent.Name = name;
+            control.Name = name;
         }
 
-        private static void SetSize(Control parent, Size size)
+        private static void SetSize(Control control, Size size)
         {
-            parent.Size = size;
+            control.Size = size;
         }
 
-        private static void SetTabIndex(Control parent, int tabIndex)
+        private static void SetTabIndex(Control control, int tabIndex)
         {
-            parent.TabIndex = tabIndex;
+            control.TabIndex = tabIndex;
         }
 
         private static void SetThemeName(NumericUpDownExt control, string themeName)
@@ -612,7 +612,7 @@ namespace Telnenor.FormKDAddCustom
             target.Width = value;
         }
 
-        private static void SetOffsetColumnVisible(GridColumnBase target, bool value)
+        private static void SetEndTimeColumnVisible(GridColumnBase target, bool value)
         {
             target.Visible = value;
         }
@@ -740,9 +740,9 @@ namespace Telnenor.FormKDAddCustom
         /// Each channel must be between 0 and 255, or ArgumentException is thrown. Alpha is fixed
         /// at 255, so the color is fully opaque.
         /// </summary>
-        private static Color CreateCheckBoxColor(int r, int g, int b)
+        private static Color CreateCheckBoxColor(int red, int green, int blue)
         {
-            Color color = Color.FromArgb(r, g, b);
+            Color color = Color.FromArgb(red, green, blue);
 
             return color;
         }
@@ -769,9 +769,9 @@ namespace Telnenor.FormKDAddCustom
             return hyperlinkCellStyleInfo;
         }
 
-        private static Color CreateLinkColor(int r, int g, int b)
+        private static Color CreateLinkColor(int red, int green, int blue)
         {
-            Color color = Color.FromArgb(r, g, b);
+            Color color = Color.FromArgb(red, green, blue);
 
             return color;
         }
@@ -781,9 +781,9 @@ namespace Telnenor.FormKDAddCustom
             instance.DefaultLinkColor = value;
         }
 
-        private static Color CreateRowBorderColor(int r, int g, int b)
+        private static Color CreateRowBorderColor(int red, int green, int blue)
         {
-            Color color = Color.FromArgb(r, g, b);
+            Color color = Color.FromArgb(red, green, blue);
 
             return color;
         }
@@ -900,9 +900,9 @@ namespace Telnenor.FormKDAddCustom
         /// Alpha comes first, and 0 means fully transparent. For example (128, 0, 0, 255) is blue
         /// at about half opacity. All four values must be between 0 and 255.
         /// </summary>
-        private static Color CreateColorWithAlpha(int a, int r, int g, int b)
+        private static Color CreateColorWithAlpha(int alpha, int red, int green, int blue)
         {
-            Color color = Color.FromArgb(a, r, g, b);
+            Color color = Color.FromArgb(alpha, red, green, blue);
 
             return color;
         }
@@ -967,9 +967,9 @@ namespace Telnenor.FormKDAddCustom
             instance.Font = value;
         }
 
-        private static Color CreateComboForeColor(int r, int g, int b)
+        private static Color CreateComboForeColor(int red, int green, int blue)
         {
-            Color color = Color.FromArgb(r, g, b);
+            Color color = Color.FromArgb(red, green, blue);
 
             return color;
         }
@@ -1061,9 +1061,9 @@ namespace Telnenor.FormKDAddCustom
             instance.SelectionChangeCommitted += value;
         }
 
-        private static Label GetLabel(CustomSequenceForm component)
+        private static Label GetLabel(CustomSequenceForm form)
         {
-            return component.label;
+            return form.label;
         }
 
         private static void SetAutoSize(Control instance, bool value)
@@ -1179,7 +1179,7 @@ namespace Telnenor.FormKDAddCustom
             functionTable9[78] = (nint)(delegate*<GridColumnBase, string, void>)&SetOffsetColumnMappingName;
             functionTable9[79] = (nint)(delegate*<GridColumnBase, GridValidationMode, void>)&SetOffsetColumnValidationMode;
             functionTable9[80] = (nint)(delegate*<GridColumnBase, double, void>)&SetOffsetColumnWidth;
-            functionTable9[81] = (nint)(delegate*<GridColumnBase, bool, void>)&SetOffsetColumnVisible;
+            functionTable9[81] = (nint)(delegate*<GridColumnBase, bool, void>)&SetEndTimeColumnVisible;
             functionTable9[82] = (nint)(delegate*<SfDataGrid, Syncfusion.WinForms.DataGrid.Columns>)&GetColumns;
             functionTable9[83] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddColumn;
             functionTable9[84] = (nint)(delegate*<Collection<Syncfusion.WinForms.DataGrid.GridColumn>, Syncfusion.WinForms.DataGrid.GridColumn, void>)&AddOffsetColumn;

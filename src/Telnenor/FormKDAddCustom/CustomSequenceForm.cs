@@ -529,7 +529,7 @@ namespace Telnenor.FormKDAddCustom
             SetColumnDataSource(seqIdColumn, GetSequences(GetConfig()));
             SetDataSourceSelector(seqIdColumn, CreateSelector(GetSequenceId3(sequence), subSequences));
             SetColumnVisible(GetColumn(GetColumns(dataGrid), "startTimeDisplay"), IsStartTimeEnabled2(sequence));
-            SetOffsetColumnVisible(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
+            SetEndTimeColumnVisible(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
             SetVisible(GetLabel(this), IsStartTimeEnabled4(sequence));
             RunFormAction2(this);
             RunFormAction3(this);
