@@ -23,15 +23,15 @@ namespace Telnenor.FormKDAddCustom
     {
         private partial class UnboundRowCellRenderer : GridUnboundRowCellRenderer
         {
-            private static int GetColumnIndex(ref RowColumnIndex c)
+            private static int GetColumnIndex(ref RowColumnIndex cellIndex)
             {
                 // Static accessor so its address can be stored in a function-pointer table. The
                 // ref parameter avoids copying the RowColumnIndex struct.
-                return c.ColumnIndex;
+                return cellIndex.ColumnIndex;
             }
-            private static void SetHorizontalAlignment(CellStyleInfo c, System.Windows.Forms.HorizontalAlignment e)
+            private static void SetHorizontalAlignment(CellStyleInfo style, System.Windows.Forms.HorizontalAlignment alignment)
             {
-                c.HorizontalAlignment = e;
+                style.HorizontalAlignment = alignment;
             }
             private static System.Drawing.Color GetBackColor()
             {
@@ -39,31 +39,31 @@ namespace Telnenor.FormKDAddCustom
                 // it gives light text on a grey row.
                 return System.Drawing.Color.DimGray;
             }
-            private static void SetTextColor(CellStyleInfo c, System.Drawing.Color e)
+            private static void SetTextColor(CellStyleInfo style, System.Drawing.Color color)
             {
-                c.TextColor = e;
+                style.TextColor = color;
             }
-            private static int GetRowIndex(ref RowColumnIndex c)
+            private static int GetRowIndex(ref RowColumnIndex cellIndex)
             {
-                return c.RowIndex;
+                return cellIndex.RowIndex;
             }
             private static System.Drawing.Color GetTextColor()
             {
                 return System.Drawing.Color.GhostWhite;
             }
-            private static void SetBackColor(CellStyleInfo c, System.Drawing.Color e)
+            private static void SetBackColor(CellStyleInfo style, System.Drawing.Color color)
             {
-                c.BackColor = e;
+                style.BackColor = color;
             }
-            private static object CreateRowColumnIndex(int c, int e)
+            private static object CreateRowColumnIndex(int rowIndex, int columnIndex)
             {
-                return new RowColumnIndex(c, e);
+                return new RowColumnIndex(rowIndex, columnIndex);
             }
-            private static bool AreEqual(RowColumnIndex c, RowColumnIndex e)
+            private static bool AreEqual(RowColumnIndex left, RowColumnIndex right)
             {
                 // This is RowColumnIndex equality, so both the row index and the column index must
                 // match.
-                return c == e;
+                return left == right;
             }
             /// <summary>
             /// The summary row: light text on grey, the offset centred like its column.
@@ -81,7 +81,7 @@ namespace Telnenor.FormKDAddCustom
                 // constructor finishes before first use. Reading renderTable earlier would find it
                 // null.
                 InitRenderTable();
-                RestrictedCodeSidBinaryAssemblyInfo();
+                InitCellTable();
             }
             private unsafe static void InitRenderTable()
             {
@@ -90,13 +90,13 @@ namespace Telnenor.FormKDAddCustom
                 // same signature, here one GridUnboundRowCellRenderer argument and no return
                 // value. A mismatched cast compiles but has undefined behaviour at run time.
                 renderTable = new nint[1];
-                renderTable[0] = (nint)(delegate*<GridUnboundRowCellRenderer, void>)(&HOSTEDsetActivityOptions);
+                renderTable[0] = (nint)(delegate*<GridUnboundRowCellRenderer, void>)(&BaseConstructorStep);
             }
-            private static void HOSTEDsetActivityOptions(GridUnboundRowCellRenderer c)
+            private static void BaseConstructorStep(GridUnboundRowCellRenderer instance)
             {
                 // The base step of the constructor: the base constructor has already run.
             }
-            private unsafe static void RestrictedCodeSidBinaryAssemblyInfo()
+            private unsafe static void InitCellTable()
             {
                 cellTable = new nint[9];
                 cellTable[0] = (nint)(delegate*<ref RowColumnIndex, int>)(&GetColumnIndex);
@@ -120,30 +120,30 @@ namespace Telnenor.FormKDAddCustom
                 // All three initialisers run once per type, in this order, before the first use of
                 // ValidatingClosure. validationTable and miscTable stay null until this
                 // finishes.
-                ControlPolicyGetCustomProperty();
+                InitCompareTable();
                 InitValidationTable();
                 InitMiscTable();
             }
             private unsafe static void InitMiscTable()
             {
                 miscTable = new nint[1];
-                miscTable[0] = (nint)(delegate*<object, void>)(&ForkJoinOperationTypegetUnicode);
+                miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
-            private static void ForkJoinOperationTypegetUnicode(object c)
+            private static void BaseConstructorStep(object instance)
             {
                 // The base step of the constructor: the base constructor has already run.
             }
-            private static int GetSequenceId(Sequences.Sequence c)
+            private static int GetSequenceId(Sequences.Sequence seq)
             {
-                return c.id;
+                return seq.id;
             }
-            private static CurrentCellValidatingEventArgs GetArgs(ValidatingClosure c)
+            private static CurrentCellValidatingEventArgs GetArgs(ValidatingClosure closure)
             {
-                return c.validatingArgs;
+                return closure.validatingArgs;
             }
-            private static object GetNewValue(CurrentCellValidatingEventArgs c)
+            private static object GetNewValue(CurrentCellValidatingEventArgs args)
             {
-                return c.NewValue;
+                return args.NewValue;
             }
             private unsafe static void InitValidationTable()
             {
@@ -155,15 +155,15 @@ namespace Telnenor.FormKDAddCustom
                 validationTable[1] = (nint)(delegate*<ValidatingClosure, CurrentCellValidatingEventArgs>)(&GetArgs);
                 validationTable[2] = (nint)(delegate*<CurrentCellValidatingEventArgs, object>)(&GetNewValue);
             }
-            private static int GetCompareSequenceId(Sequences.Sequence c)
+            private static int GetCompareSequenceId(Sequences.Sequence seq)
             {
-                return c.id;
+                return seq.id;
             }
-            private static CurrentCellValidatingEventArgs GetCompareArgs(ValidatingClosure c)
+            private static CurrentCellValidatingEventArgs GetCompareArgs(ValidatingClosure closure)
             {
-                return c.validatingArgs;
+                return closure.validatingArgs;
             }
-            private unsafe static void ControlPolicyGetCustomProperty()
+            private unsafe static void InitCompareTable()
             {
                 compareTable = new nint[2];
                 compareTable[0] = (nint)(delegate*<Sequences.Sequence, int>)(&GetCompareSequenceId);
@@ -182,9 +182,9 @@ namespace Telnenor.FormKDAddCustom
 
         private partial class SequenceDataSourceSelector : IDataSourceSelector
         {
-            private static int GetSelectedId(SequenceDataSourceSelector c)
+            private static int GetSelectedId(SequenceDataSourceSelector selector)
             {
-                return c.selectedId;
+                return selector.selectedId;
             }
 
             /// <summary>
@@ -192,7 +192,7 @@ namespace Telnenor.FormKDAddCustom
             /// </summary>
             public SequenceDataSourceSelector(int id, System.ComponentModel.BindingList<CustomSequences.SubSequence> subSequences)
             {
-                AssemblyConfigurationAttributeIsNormalized(this);
+                BaseConstructorStep(this);
                 SetThisSeqId(this, id);
                 this.subSequences = subSequences;
             }
@@ -215,9 +215,9 @@ namespace Telnenor.FormKDAddCustom
                 // sequence set at the moment it is read.
                 return Globals.Current.config;
             }
-            private static System.ComponentModel.BindingList<Sequences.Sequence> GetSequences(Config c)
+            private static System.ComponentModel.BindingList<Sequences.Sequence> GetSequences(Config config)
             {
-                return c.sequences;
+                return config.sequences;
             }
             private static Func<Sequences.Sequence, Sequences.Sequence> GetSequenceProjection()
             {
@@ -227,34 +227,34 @@ namespace Telnenor.FormKDAddCustom
             {
                 return SelectorLambdas.Instance;
             }
-            private unsafe static Func<Sequences.Sequence, Sequences.Sequence> UseLeapYearMonthMulOvf(object c, nint e)
+            private unsafe static Func<Sequences.Sequence, Sequences.Sequence> WrapSequenceProjection(object target, nint functionPointer)
             {
-                return c == null
-                    ? s => ((delegate*<Sequences.Sequence, Sequences.Sequence>)e)(s)
-                    : s => ((delegate*<object, Sequences.Sequence, Sequences.Sequence>)e)(c, s);
+                return target == null
+                    ? s => ((delegate*<Sequences.Sequence, Sequences.Sequence>)functionPointer)(s)
+                    : s => ((delegate*<object, Sequences.Sequence, Sequences.Sequence>)functionPointer)(target, s);
             }
-            private static IEnumerable<Sequences.Sequence> SelectSequences(IEnumerable<Sequences.Sequence> c, Func<Sequences.Sequence, Sequences.Sequence> e)
+            private static IEnumerable<Sequences.Sequence> SelectSequences(IEnumerable<Sequences.Sequence> sequences, Func<Sequences.Sequence, Sequences.Sequence> projection)
             {
                 // This is deferred LINQ. Nothing is enumerated until ToSequenceList or another
                 // consumer iterates, so later changes to the source are still seen up to that
                 // point.
-                return c.Select(e);
+                return sequences.Select(projection);
             }
-            private unsafe static Func<Sequences.Sequence, bool> IsFamilyOrAssemblyMoveDirectory(object c, nint e)
+            private unsafe static Func<Sequences.Sequence, bool> WrapSequencePredicate(object target, nint functionPointer)
             {
-                return c == null
-                    ? s => ((delegate*<Sequences.Sequence, bool>)e)(s)
-                    : s => ((delegate*<object, Sequences.Sequence, bool>)e)(c, s);
+                return target == null
+                    ? s => ((delegate*<Sequences.Sequence, bool>)functionPointer)(s)
+                    : s => ((delegate*<object, Sequences.Sequence, bool>)functionPointer)(target, s);
             }
-            private static IEnumerable<Sequences.Sequence> WhereSequences(IEnumerable<Sequences.Sequence> c, Func<Sequences.Sequence, bool> e)
+            private static IEnumerable<Sequences.Sequence> WhereSequences(IEnumerable<Sequences.Sequence> sequences, Func<Sequences.Sequence, bool> predicate)
             {
-                return c.Where(e);
+                return sequences.Where(predicate);
             }
-            private static List<Sequences.Sequence> ToSequenceList(IEnumerable<Sequences.Sequence> c)
+            private static List<Sequences.Sequence> ToSequenceList(IEnumerable<Sequences.Sequence> sequences)
             {
                 // ToList copies the current matches into a new list. An empty source yields an
                 // empty list, not null.
-                return c.ToList();
+                return sequences.ToList();
             }
 
             private unsafe static void InitSequenceTable()
@@ -268,31 +268,31 @@ namespace Telnenor.FormKDAddCustom
                 sequenceTable[1] = (nint)(delegate*<Config, System.ComponentModel.BindingList<Sequences.Sequence>>)(&GetSequences);
                 sequenceTable[2] = (nint)(delegate*<Func<Sequences.Sequence, Sequences.Sequence>>)(&GetSequenceProjection);
                 sequenceTable[3] = (nint)(delegate*<SelectorLambdas>)(&GetLambdasInstance);
-                sequenceTable[4] = (nint)(delegate*<object, nint, Func<Sequences.Sequence, Sequences.Sequence>>)(&UseLeapYearMonthMulOvf);
+                sequenceTable[4] = (nint)(delegate*<object, nint, Func<Sequences.Sequence, Sequences.Sequence>>)(&WrapSequenceProjection);
                 sequenceTable[5] = (nint)(delegate*<IEnumerable<Sequences.Sequence>, Func<Sequences.Sequence, Sequences.Sequence>, IEnumerable<Sequences.Sequence>>)(&SelectSequences);
-                sequenceTable[6] = (nint)(delegate*<object, nint, Func<Sequences.Sequence, bool>>)(&IsFamilyOrAssemblyMoveDirectory);
+                sequenceTable[6] = (nint)(delegate*<object, nint, Func<Sequences.Sequence, bool>>)(&WrapSequencePredicate);
                 sequenceTable[7] = (nint)(delegate*<IEnumerable<Sequences.Sequence>, Func<Sequences.Sequence, bool>, IEnumerable<Sequences.Sequence>>)(&WhereSequences);
                 sequenceTable[8] = (nint)(delegate*<IEnumerable<Sequences.Sequence>, List<Sequences.Sequence>>)(&ToSequenceList);
             }
-            private static void AssemblyConfigurationAttributeIsNormalized(object c)
+            private static void BaseConstructorStep(object instance)
             {
                 // The base step of the constructor: the base constructor has already run.
             }
-            private static void SetThisSeqId(SequenceDataSourceSelector c, int e)
+            private static void SetThisSeqId(SequenceDataSourceSelector selector, int id)
             {
-                c.thisSeqId = e;
+                selector.thisSeqId = id;
             }
             private unsafe static void InitConstructorTable()
             {
                 // Slot 0 takes an object and slot 1 sets thisSeqId. Both must be read with the
                 // same pointer types as declared here.
                 constructorTable = new nint[2];
-                constructorTable[0] = (nint)(delegate*<object, void>)(&AssemblyConfigurationAttributeIsNormalized);
+                constructorTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
                 constructorTable[1] = (nint)(delegate*<SequenceDataSourceSelector, int, void>)(&SetThisSeqId);
             }
-            private static System.ComponentModel.BindingList<CustomSequences.SubSequence> GetSubSequences(SequenceDataSourceSelector c)
+            private static System.ComponentModel.BindingList<CustomSequences.SubSequence> GetSubSequences(SequenceDataSourceSelector selector)
             {
-                return c.subSequences;
+                return selector.subSequences;
             }
             private static Func<CustomSequences.SubSequence, int?> GetSeqIdSelector()
             {
@@ -302,43 +302,43 @@ namespace Telnenor.FormKDAddCustom
             {
                 return SelectorLambdas.Instance;
             }
-            private unsafe static Func<CustomSequences.SubSequence, int?> GetTypeFromCLSIDIDynamicMessageSink(object c, System.IntPtr e)
+            private unsafe static Func<CustomSequences.SubSequence, int?> WrapSeqIdSelector(object target, System.IntPtr functionPointer)
             {
-                return c == null
-                    ? s => ((delegate*<CustomSequences.SubSequence, int?>)e)(s)
-                    : s => ((delegate*<object, CustomSequences.SubSequence, int?>)e)(c, s);
+                return target == null
+                    ? s => ((delegate*<CustomSequences.SubSequence, int?>)functionPointer)(s)
+                    : s => ((delegate*<object, CustomSequences.SubSequence, int?>)functionPointer)(target, s);
             }
-            private static IEnumerable<int?> SelectSeqIds(IEnumerable<CustomSequences.SubSequence> c, Func<CustomSequences.SubSequence, int?> e)
+            private static IEnumerable<int?> SelectSeqIds(IEnumerable<CustomSequences.SubSequence> rows, Func<CustomSequences.SubSequence, int?> seqIdSelector)
             {
-                return c.Select(e);
+                return rows.Select(seqIdSelector);
             }
-            private static int GetSequenceId(Sequences.Sequence c)
+            private static int GetSequenceId(Sequences.Sequence seq)
             {
-                return c.id;
+                return seq.id;
             }
-            private static object CreateIdArray(int c)
+            private static object CreateIdArray(int id)
             {
                 // The id is wrapped as a one-element int? array so it can be compared with the
                 // nullable seqId values. For example, 5 becomes { 5 }. A null seqId never equals
                 // any id produced here.
                 return new int?[1]
                 {
-                    c
+                    id
                 };
             }
-            private static bool ContainsId(IEnumerable<int?> c, int? e)
+            private static bool ContainsId(IEnumerable<int?> ids, int? id)
             {
                 // This is a LINQ Contains on int?, so a null element matches only a null argument.
                 // A duplicate seqId does not change the result.
-                return c.Contains(e);
+                return ids.Contains(id);
             }
-            private static int GetOtherSequenceId(Sequences.Sequence c)
+            private static int GetOtherSequenceId(Sequences.Sequence seq)
             {
-                return c.id;
+                return seq.id;
             }
-            private static int GetThisSeqId(SequenceDataSourceSelector c)
+            private static int GetThisSeqId(SequenceDataSourceSelector selector)
             {
-                return c.thisSeqId;
+                return selector.thisSeqId;
             }
             private unsafe static void InitFilterTable()
             {
@@ -349,7 +349,7 @@ namespace Telnenor.FormKDAddCustom
                 filterTable[0] = (nint)(delegate*<SequenceDataSourceSelector, System.ComponentModel.BindingList<CustomSequences.SubSequence>>)(&GetSubSequences);
                 filterTable[1] = (nint)(delegate*<Func<CustomSequences.SubSequence, int?>>)(&GetSeqIdSelector);
                 filterTable[2] = (nint)(delegate*<SelectorLambdas>)(&GetFilterLambdasInstance);
-                filterTable[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&GetTypeFromCLSIDIDynamicMessageSink);
+                filterTable[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&WrapSeqIdSelector);
                 filterTable[4] = (nint)(delegate*<IEnumerable<CustomSequences.SubSequence>, Func<CustomSequences.SubSequence, int?>, IEnumerable<int?>>)(&SelectSeqIds);
                 filterTable[5] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceId);
                 filterTable[6] = (nint)(delegate*<int, object>)(&CreateIdArray);
@@ -384,15 +384,15 @@ namespace Telnenor.FormKDAddCustom
                 private unsafe static void InitMiscTable()
                 {
                     miscTable = new nint[1];
-                    miscTable[0] = (nint)(delegate*<object, void>)(&getUrlValueISODecoder);
+                    miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
                 }
-                private static void getUrlValueISODecoder(object c)
+                private static void BaseConstructorStep(object instance)
                 {
                     // The base step of the constructor: the base constructor has already run.
                 }
-                private static int? GetSeqId(CustomSequences.SubSequence c)
+                private static int? GetSeqId(CustomSequences.SubSequence row)
                 {
-                    return c.seqId;
+                    return row.seqId;
                 }
                 private unsafe static void InitSeqIdTable()
                 {
@@ -448,9 +448,9 @@ namespace Telnenor.FormKDAddCustom
         private class ComboBoxCellRenderer : GridComboBoxCellRenderer
         {
         }
-        private static System.ComponentModel.BindingList<CustomSequences.SubSequence> GetSubSequences(CustomSequenceForm c)
+        private static System.ComponentModel.BindingList<CustomSequences.SubSequence> GetSubSequences(CustomSequenceForm form)
         {
-            return c.subSequences;
+            return form.subSequences;
         }
 
         [System.Serializable]
@@ -488,24 +488,24 @@ namespace Telnenor.FormKDAddCustom
             private unsafe static void InitMiscTable()
             {
                 miscTable = new nint[1];
-                miscTable[0] = (nint)(delegate*<object, void>)(&SoapNmtokenISTOREENUMFILESFLAGS);
+                miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
-            private static void SoapNmtokenISTOREENUMFILESFLAGS(object c)
+            private static void BaseConstructorStep(object instance)
             {
                 // The base step of the constructor: the base constructor has already run.
             }
-            private static int GetSequenceId(Sequences.Sequence c)
+            private static int GetSequenceId(Sequences.Sequence seq)
             {
-                return c.id;
+                return seq.id;
             }
             private unsafe static void InitSequenceIdTable()
             {
                 sequenceIdTable = new nint[1];
                 sequenceIdTable[0] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceId);
             }
-            private static int? GetSeqId(CustomSequences.SubSequence c)
+            private static int? GetSeqId(CustomSequences.SubSequence row)
             {
-                return c.seqId;
+                return row.seqId;
             }
             private unsafe static void InitSeqIdTable()
             {
@@ -536,7 +536,7 @@ namespace Telnenor.FormKDAddCustom
             RefanytypeCreateComInstanceFrom[0] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<CustomSequences.SubSequence>>)(&GetSubSequences);
             RefanytypeCreateComInstanceFrom[1] = (nint)(delegate*<Func<CustomSequences.SubSequence, int?>>)(&GetSeqIdSelector);
             RefanytypeCreateComInstanceFrom[2] = (nint)(delegate*<Lambdas>)(&GetLambdasInstance);
-            RefanytypeCreateComInstanceFrom[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&ArgumentImplementIComparableOpenRead);
+            RefanytypeCreateComInstanceFrom[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&WrapSeqIdSelector);
             RefanytypeCreateComInstanceFrom[4] = (nint)(delegate*<IEnumerable<CustomSequences.SubSequence>, Func<CustomSequences.SubSequence, int?>, IEnumerable<int?>>)(&SelectSeqIds);
             RefanytypeCreateComInstanceFrom[5] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceId);
             RefanytypeCreateComInstanceFrom[6] = (nint)(delegate*<int, object>)(&CreateIdArray);
@@ -547,51 +547,51 @@ namespace Telnenor.FormKDAddCustom
             RefanytypeCreateComInstanceFrom[9] = (nint)(delegate*<CustomSequenceForm, Sequences.Sequence>)(&GetCurrentSequence);
             RefanytypeCreateComInstanceFrom[10] = (nint)(delegate*<Sequences.Sequence, int>)(&GetCurrentSequenceId);
         }
-        private unsafe static Func<CustomSequences.SubSequence, int?> ArgumentImplementIComparableOpenRead(object c, System.IntPtr e)
+        private unsafe static Func<CustomSequences.SubSequence, int?> WrapSeqIdSelector(object target, System.IntPtr functionPointer)
         {
-            return c == null
-                ? s => ((delegate*<CustomSequences.SubSequence, int?>)e)(s)
-                : s => ((delegate*<object, CustomSequences.SubSequence, int?>)e)(c, s);
+            return target == null
+                ? s => ((delegate*<CustomSequences.SubSequence, int?>)functionPointer)(s)
+                : s => ((delegate*<object, CustomSequences.SubSequence, int?>)functionPointer)(target, s);
         }
-        private static IEnumerable<int?> SelectSeqIds(IEnumerable<CustomSequences.SubSequence> c, Func<CustomSequences.SubSequence, int?> e)
+        private static IEnumerable<int?> SelectSeqIds(IEnumerable<CustomSequences.SubSequence> rows, Func<CustomSequences.SubSequence, int?> seqIdSelector)
         {
-            return c.Select(e);
+            return rows.Select(seqIdSelector);
         }
-        private static int GetSequenceId(Sequences.Sequence c)
+        private static int GetSequenceId(Sequences.Sequence seq)
         {
-            return c.id;
+            return seq.id;
         }
-        private static object CreateIdArray(int c)
+        private static object CreateIdArray(int id)
         {
             return new int?[1]
             {
-                c
+                id
             };
         }
-        private static bool ContainsId(IEnumerable<int?> c, int? e)
+        private static bool ContainsId(IEnumerable<int?> ids, int? id)
         {
-            return c.Contains(e);
+            return ids.Contains(id);
         }
-        private static int GetFilterSequenceId(Sequences.Sequence c)
+        private static int GetFilterSequenceId(Sequences.Sequence seq)
         {
-            return c.id;
+            return seq.id;
         }
 
-        private static int GetCurrentSequenceId(Sequences.Sequence c)
+        private static int GetCurrentSequenceId(Sequences.Sequence seq)
         {
-            return c.id;
+            return seq.id;
         }
-        private static int GetSequenceIdForSave(Sequences.Sequence c)
+        private static int GetSequenceIdForSave(Sequences.Sequence seq)
         {
-            return c.id;
+            return seq.id;
         }
-        private static Sequences.Sequence GetCurrentSequenceForSave(CustomSequenceForm c)
+        private static Sequences.Sequence GetCurrentSequenceForSave(CustomSequenceForm form)
         {
-            return c.sequence;
+            return form.sequence;
         }
-        private static int GetSavedSequenceId(Sequences.Sequence c)
+        private static int GetSavedSequenceId(Sequences.Sequence seq)
         {
-            return c.id;
+            return seq.id;
         }
         private unsafe static void InitSaveTable()
         {

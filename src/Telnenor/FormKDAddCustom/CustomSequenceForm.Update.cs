@@ -21,11 +21,11 @@ namespace Telnenor.FormKDAddCustom
 		/// moves every later index. The cast on each entry must match the helper's signature
 		/// exactly, or the compiler rejects the address-of.
 		/// </summary>
-		private unsafe static void InitFunctionTableA()
+		private unsafe static void InitCellValidatingTable()
 		{
 			// The size of 30 must equal the number of entries. A mismatch is a compile error, not
 			// a runtime one.
-			IntPtr[] obj = new IntPtr[30]
+			IntPtr[] table = new IntPtr[30]
 			{
 				(IntPtr)(delegate*<ValidatingClosure>)&ComEventsSinkIHashElementEntry,
 				(IntPtr)(delegate*<List<string>>)&IAssemblyNameSerialNumber,
@@ -60,10 +60,10 @@ namespace Telnenor.FormKDAddCustom
 			};
 			// The field is replaced as a whole, so calling this again swaps in a new array rather
 			// than editing the old one.
-			getSourceLengthActivityFilter = obj;
+			getSourceLengthActivityFilter = table;
 		}
 
-		private static List<string> GetEndActionsA()
+		private static List<string> GetUpdateWordList()
 		{
 			return Globals.Current.strings;
 		}
@@ -71,96 +71,96 @@ namespace Telnenor.FormKDAddCustom
 		/// <summary>
 		/// Throws NullReferenceException when c is null.
 		/// </summary>
-		private static int CountA(List<string> c)
+		private static int CountUpdateWords(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
 		/// <summary>
 		/// Throws ArgumentOutOfRangeException when e is negative or not less than the list count.
-		/// GetItemA2 behaves the same.
+		/// ReadUpdateWord behaves the same.
 		/// </summary>
-		private static string GetItemA(List<string> c, int e)
+		private static string GetUpdateWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
 		/// <summary>
 		/// The match is ordinal and case-sensitive. An empty e always matches.
 		/// </summary>
-		private static bool ContainsA(string c, string e)
+		private static bool UpdateTextContains(string text, string part)
 		{
-			return c.Contains(e);
+			return text.Contains(part);
 		}
 
-		private static string GetItemA2(List<string> c, int e)
+		private static string ReadUpdateWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static string ConcatA(string c, string e)
+		private static string JoinUpdateText(string first, string second)
 		{
 			// A null operand is treated as empty, so the result is never null.
-			return c + e;
+			return first + second;
 		}
 
-		private static void SetItemA(List<string> c, int e, string g)
+		private static void SetUpdateWord(List<string> list, int index, string value)
 		{
-			c[e] = g;
+			list[index] = value;
 		}
 
-		private static void InsertItemA(List<string> c, int e, string g)
+		private static void InsertUpdateWord(List<string> list, int index, string value)
 		{
 			// e may equal Count, which appends. A larger index throws.
-			c.Insert(e, g);
+			list.Insert(index, value);
 		}
 
-		private static int CountA2(List<string> c)
+		private static int GetUpdateWordTotal(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static void RemoveItemA(List<string> c, int e)
+		private static void RemoveUpdateWord(List<string> list, int index)
 		{
 			// Later items shift down by one, so a loop that removes items while moving forward
 			// skips the next element.
-			c.RemoveAt(e);
+			list.RemoveAt(index);
 		}
 
-		private static void WriteLineA(string c)
+		private static void WriteUpdateLog(string message)
 		{
 			// Writes to standard output, which a Windows Forms process usually has no console for.
-			Console.WriteLine(c);
+			Console.WriteLine(message);
 		}
 
-		private static BindingList<SubSequence> GetSubSequencesA(CustomSequenceForm c)
+		private static BindingList<SubSequence> GetUpdateSubSequences(CustomSequenceForm form)
 		{
-			return c.subSequences;
+			return form.subSequences;
 		}
 
-		private static IEnumerator<SubSequence> GetSubSequenceEnumerator(Collection<SubSequence> c)
+		private static IEnumerator<SubSequence> GetSubSequenceEnumerator(Collection<SubSequence> rows)
 		{
-			return c.GetEnumerator();
+			return rows.GetEnumerator();
 		}
 
-		private static SubSequence GetCurrentSubSequence(IEnumerator<SubSequence> c)
+		private static SubSequence GetCurrentSubSequence(IEnumerator<SubSequence> enumerator)
 		{
-			return c.Current;
+			return enumerator.Current;
 		}
 
-		private static Sequence GetCurrentSequence(CustomSequenceForm c)
+		private static Sequence GetCurrentSequence(CustomSequenceForm form)
 		{
-			return c.sequence;
+			return form.sequence;
 		}
 
-		private static bool IsStartTimeEnabled(Sequence c)
+		private static bool IsStartTimeEnabled(Sequence seq)
 		{
-			return c.startTimeEnabled;
+			return seq.startTimeEnabled;
 		}
 
-		private static DateTime GetStartTime(Sequence c)
+		private static DateTime GetStartTime(Sequence seq)
 		{
-			return c.startTime;
+			return seq.startTime;
 		}
 
 		/// <summary>
@@ -168,17 +168,17 @@ namespace Telnenor.FormKDAddCustom
 		/// the Sequence. The cast throws InvalidCastException when c is not a Sequence. The pointer
 		/// and the two arrays are never read.
 		/// </summary>
-		private unsafe static ref Sequence.Stats GetStatsRef(object c, IntPtr e, object[] g, sbyte[] o)
+		private unsafe static ref Sequence.Stats GetStatsRef(object seq, IntPtr unusedPointer, object[] unusedObjects, sbyte[] unusedBytes)
 		{
-			return ref ((Sequence)c).stats;
+			return ref ((Sequence)seq).stats;
 		}
 
 		/// <summary>
 		/// Reads through the reference without copying the Stats struct.
 		/// </summary>
-		private static int GetTotalSeconds(ref Sequence.Stats c)
+		private static int GetTotalSeconds(ref Sequence.Stats stats)
 		{
-			return c.totalSecs;
+			return stats.totalSecs;
 		}
 
 		/// <summary>
@@ -186,57 +186,57 @@ namespace Telnenor.FormKDAddCustom
 		/// example, (0, 0, 5400) gives 1:30:00. The result is boxed, so callers must unbox it as
 		/// TimeSpan.
 		/// </summary>
-		private static object CreateTimeSpan(int c, int e, int g)
+		private static object CreateTimeSpan(int hours, int minutes, int seconds)
 		{
-			return new TimeSpan(c, e, g);
+			return new TimeSpan(hours, minutes, seconds);
 		}
 
 		/// <summary>
 		/// Throws ArgumentOutOfRangeException if the sum falls outside DateTime's range.
 		/// </summary>
-		private static DateTime AddTimeSpan(DateTime c, TimeSpan e)
+		private static DateTime AddTimeSpan(DateTime dateTime, TimeSpan duration)
 		{
-			return c + e;
+			return dateTime + duration;
 		}
 
 		/// <summary>
 		/// Boxes the date into a one-element nullable array rather than a bare DateTime?. Callers
 		/// must index element 0 to read it back.
 		/// </summary>
-		private static object WrapNullableDate(DateTime c)
+		private static object WrapNullableDate(DateTime date)
 		{
-			return new DateTime?[1] { c };
+			return new DateTime?[1] { date };
 		}
 
 		/// <summary>
 		/// Stores the value as given, including null, with no check against the current end time.
 		/// </summary>
-		private static void SetEndTimePrev(SubSequence c, DateTime? e)
+		private static void SetEndTimePrev(SubSequence row, DateTime? endTimePrev)
 		{
-			c.endTimePrev = e;
+			row.endTimePrev = endTimePrev;
 		}
 
-		private static DateTime? GetEndTime(SubSequence c)
+		private static DateTime? GetEndTime(SubSequence row)
 		{
-			return c.endTime;
+			return row.endTime;
 		}
 
 		/// <summary>
 		/// Takes the non-generic interface, so the same helper also serves the
 		/// IEnumerator&lt;SubSequence&gt; from GetSubSequenceEnumerator.
 		/// </summary>
-		private static bool MoveNext(IEnumerator c)
+		private static bool MoveNext(IEnumerator enumerator)
 		{
-			return c.MoveNext();
+			return enumerator.MoveNext();
 		}
 
 		/// <summary>
 		/// Enumerators from Collection&lt;T&gt; should be disposed once iteration ends, including
 		/// when it ends early.
 		/// </summary>
-		private static void DisposeObject(IDisposable c)
+		private static void DisposeObject(IDisposable disposable)
 		{
-			c.Dispose();
+			disposable.Dispose();
 		}
 
 		private static Config GetConfig()
@@ -244,9 +244,9 @@ namespace Telnenor.FormKDAddCustom
 			return Globals.Current.config;
 		}
 
-		private static BindingList<Sequence> GetSequences(Config c)
+		private static BindingList<Sequence> GetSequences(Config config)
 		{
-			return c.sequences;
+			return config.sequences;
 		}
 
 		private static Func<Sequence, Sequence> GetCachedSequenceSelector()
@@ -263,86 +263,86 @@ namespace Telnenor.FormKDAddCustom
 		/// Select and Where are deferred. Nothing runs until the result is enumerated, for example
 		/// by ToSequenceList, and it runs again on each further enumeration.
 		/// </summary>
-		private static IEnumerable<Sequence> SelectSequences(IEnumerable<Sequence> c, Func<Sequence, Sequence> e)
+		private static IEnumerable<Sequence> SelectSequences(IEnumerable<Sequence> sequences, Func<Sequence, Sequence> projection)
 		{
-			return c.Select(e);
+			return sequences.Select(projection);
 		}
 
-		private static IEnumerable<Sequence> WhereSequences(IEnumerable<Sequence> c, Func<Sequence, bool> e)
+		private static IEnumerable<Sequence> WhereSequences(IEnumerable<Sequence> sequences, Func<Sequence, bool> predicate)
 		{
-			return c.Where(e);
+			return sequences.Where(predicate);
 		}
 
 		/// <summary>
 		/// Materialises the query into a new list, so later changes to the source collection do not
 		/// show in it.
 		/// </summary>
-		private static List<Sequence> ToSequenceList(IEnumerable<Sequence> c)
+		private static List<Sequence> ToSequenceList(IEnumerable<Sequence> sequences)
 		{
-			return c.ToList();
+			return sequences.ToList();
 		}
 
-		private static BindingSource GetBindingSourceA(CustomSequenceForm c)
+		private static BindingSource GetUpdateBindingSource(CustomSequenceForm form)
 		{
-			return c.comboBindingSource;
+			return form.comboBindingSource;
 		}
 
 		/// <summary>
 		/// Assigning a new data source resets the binding and its current position.
 		/// </summary>
-		private static void SetDataSource(BindingSource c, object e)
+		private static void SetDataSource(BindingSource bindingSource, object dataSource)
 		{
-			c.DataSource = e;
+			bindingSource.DataSource = dataSource;
 		}
 
-		private static MultiColumnComboBox GetComboBoxA(CustomSequenceForm c)
+		private static MultiColumnComboBox GetUpdateComboBox(CustomSequenceForm form)
 		{
-			return c.multiColumnComboBox;
+			return form.multiColumnComboBox;
 		}
 
 		/// <summary>
 		/// The item must be one already in the combo box's list for it to become selected.
 		/// </summary>
-		private static void SetSelectedItemA(ComboBoxBaseDataBound c, object e)
+		private static void SetUpdateComboSelectedItem(ComboBoxBaseDataBound comboBox, object item)
 		{
-			c.SelectedItem = e;
+			comboBox.SelectedItem = item;
 		}
 
-		private static SfDataGrid GetGridA(CustomSequenceForm c)
+		private static SfDataGrid GetUpdateGrid(CustomSequenceForm form)
 		{
-			return c.dataGrid;
+			return form.dataGrid;
 		}
 
-		private static Syncfusion.Data.ICollectionViewAdv GetViewA(SfDataGrid c)
+		private static Syncfusion.Data.ICollectionViewAdv GetUpdateGridView(SfDataGrid grid)
 		{
-			return c.View;
+			return grid.View;
 		}
 
 		/// <summary>
 		/// Rebuilds the grid view from its source, which shows items changed in code rather than
 		/// through the grid.
 		/// </summary>
-		private static void RefreshView(Syncfusion.Data.ICollectionViewAdv c)
+		private static void RefreshView(Syncfusion.Data.ICollectionViewAdv view)
 		{
-			c.Refresh();
+			view.Refresh();
 		}
 
-		private unsafe static void NeversetCapacity()
+		private unsafe static void InitUpdateViewTable()
 		{
-			IntPtr[] obj = new IntPtr[37]
+			IntPtr[] table = new IntPtr[37]
 			{
-				(IntPtr)(delegate*<List<string>>)&GetEndActionsA,
-				(IntPtr)(delegate*<List<string>, int>)&CountA,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemA,
-				(IntPtr)(delegate*<string, string, bool>)&ContainsA,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemA2,
-				(IntPtr)(delegate*<string, string, string>)&ConcatA,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&SetItemA,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertItemA,
-				(IntPtr)(delegate*<List<string>, int>)&CountA2,
-				(IntPtr)(delegate*<List<string>, int, void>)&RemoveItemA,
-				(IntPtr)(delegate*<string, void>)&WriteLineA,
-				(IntPtr)(delegate*<CustomSequenceForm, BindingList<SubSequence>>)&GetSubSequencesA,
+				(IntPtr)(delegate*<List<string>>)&GetUpdateWordList,
+				(IntPtr)(delegate*<List<string>, int>)&CountUpdateWords,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetUpdateWord,
+				(IntPtr)(delegate*<string, string, bool>)&UpdateTextContains,
+				(IntPtr)(delegate*<List<string>, int, string>)&ReadUpdateWord,
+				(IntPtr)(delegate*<string, string, string>)&JoinUpdateText,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&SetUpdateWord,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertUpdateWord,
+				(IntPtr)(delegate*<List<string>, int>)&GetUpdateWordTotal,
+				(IntPtr)(delegate*<List<string>, int, void>)&RemoveUpdateWord,
+				(IntPtr)(delegate*<string, void>)&WriteUpdateLog,
+				(IntPtr)(delegate*<CustomSequenceForm, BindingList<SubSequence>>)&GetUpdateSubSequences,
 				(IntPtr)(delegate*<Collection<SubSequence>, IEnumerator<SubSequence>>)&GetSubSequenceEnumerator,
 				(IntPtr)(delegate*<IEnumerator<SubSequence>, SubSequence>)&GetCurrentSubSequence,
 				(IntPtr)(delegate*<Sequence, bool>)&IsStartTimeEnabled,
@@ -361,367 +361,367 @@ namespace Telnenor.FormKDAddCustom
 				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, Sequence>, IEnumerable<Sequence>>)&SelectSequences,
 				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&WhereSequences,
 				(IntPtr)(delegate*<IEnumerable<Sequence>, List<Sequence>>)&ToSequenceList,
-				(IntPtr)(delegate*<CustomSequenceForm, BindingSource>)&GetBindingSourceA,
+				(IntPtr)(delegate*<CustomSequenceForm, BindingSource>)&GetUpdateBindingSource,
 				(IntPtr)(delegate*<BindingSource, object, void>)&SetDataSource,
-				(IntPtr)(delegate*<CustomSequenceForm, MultiColumnComboBox>)&GetComboBoxA,
-				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetSelectedItemA,
-				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&GetGridA,
-				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetViewA,
+				(IntPtr)(delegate*<CustomSequenceForm, MultiColumnComboBox>)&GetUpdateComboBox,
+				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetUpdateComboSelectedItem,
+				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&GetUpdateGrid,
+				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetUpdateGridView,
 				(IntPtr)(delegate*<Syncfusion.Data.ICollectionViewAdv, void>)&RefreshView
 			};
-			functionTable5 = obj;
+			functionTable5 = table;
 		}
 
-		private static List<string> GetEndActionsB()
+		private static List<string> GetListChangeWordList()
 		{
 			return Globals.Current.strings;
 		}
 
-		private static int CountB(List<string> c)
+		private static int CountListChangeWords(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static string GetItemB(List<string> c, int e)
+		private static string GetListChangeWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static bool ContainsB(string c, string e)
+		private static bool ListChangeTextContains(string text, string part)
 		{
-			return c.Contains(e);
+			return text.Contains(part);
 		}
 
-		private static string GetItemB2(List<string> c, int e)
+		private static string ReadListChangeWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static string ConcatB(string c, string e)
+		private static string JoinListChangeText(string first, string second)
 		{
-			return c + e;
+			return first + second;
 		}
 
-		private static void SetItemB(List<string> c, int e, string g)
+		private static void SetListChangeWord(List<string> list, int index, string value)
 		{
-			c[e] = g;
+			list[index] = value;
 		}
 
-		private static void InsertItemB(List<string> c, int e, string g)
+		private static void InsertListChangeWord(List<string> list, int index, string value)
 		{
-			c.Insert(e, g);
+			list.Insert(index, value);
 		}
 
-		private static int CountB2(List<string> c)
+		private static int GetListChangeWordTotal(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static void RemoveItemB(List<string> c, int e)
+		private static void RemoveListChangeWord(List<string> list, int index)
 		{
-			c.RemoveAt(e);
+			list.RemoveAt(index);
 		}
 
-		private static void WriteLineB(string c)
+		private static void WriteListChangeLog(string message)
 		{
-			Console.WriteLine(c);
+			Console.WriteLine(message);
 		}
 
-		private static bool GetFlagB(CustomSequenceForm c)
+		private static bool GetStateFlag(CustomSequenceForm form)
 		{
-			return c.stateFlag;
+			return form.stateFlag;
 		}
 
-		private static void CallUpdateB(CustomSequenceForm c)
+		private static void UpdateViewOnListChange(CustomSequenceForm form)
 		{
-			c.UpdateView();
+			form.UpdateView();
 		}
 
-		private unsafe static void InitFunctionTableB()
+		private unsafe static void InitListChangedTable()
 		{
 			// The same layout rules as the first table apply. The size of 13 must equal the entry
 			// count, and each index is its list position.
-			IntPtr[] obj = new IntPtr[13]
+			IntPtr[] table = new IntPtr[13]
 			{
-				(IntPtr)(delegate*<List<string>>)&GetEndActionsB,
-				(IntPtr)(delegate*<List<string>, int>)&CountB,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemB,
-				(IntPtr)(delegate*<string, string, bool>)&ContainsB,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemB2,
-				(IntPtr)(delegate*<string, string, string>)&ConcatB,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&SetItemB,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertItemB,
-				(IntPtr)(delegate*<List<string>, int>)&CountB2,
-				(IntPtr)(delegate*<List<string>, int, void>)&RemoveItemB,
-				(IntPtr)(delegate*<string, void>)&WriteLineB,
-				(IntPtr)(delegate*<CustomSequenceForm, bool>)&GetFlagB,
-				(IntPtr)(delegate*<CustomSequenceForm, void>)&CallUpdateB
+				(IntPtr)(delegate*<List<string>>)&GetListChangeWordList,
+				(IntPtr)(delegate*<List<string>, int>)&CountListChangeWords,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetListChangeWord,
+				(IntPtr)(delegate*<string, string, bool>)&ListChangeTextContains,
+				(IntPtr)(delegate*<List<string>, int, string>)&ReadListChangeWord,
+				(IntPtr)(delegate*<string, string, string>)&JoinListChangeText,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&SetListChangeWord,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertListChangeWord,
+				(IntPtr)(delegate*<List<string>, int>)&GetListChangeWordTotal,
+				(IntPtr)(delegate*<List<string>, int, void>)&RemoveListChangeWord,
+				(IntPtr)(delegate*<string, void>)&WriteListChangeLog,
+				(IntPtr)(delegate*<CustomSequenceForm, bool>)&GetStateFlag,
+				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnListChange
 			};
 			// This table is kept in its own field, separate from the other three.
-			EncryptedSystemThreadingThreadLocalDebugView = obj;
+			EncryptedSystemThreadingThreadLocalDebugView = table;
 		}
 
-		private static List<string> GetEndActionsC()
+		private static List<string> GetCommitWordList()
 		{
 			return Globals.Current.strings;
 		}
 
-		private static int CountC(List<string> c)
+		private static int CountCommitWords(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static string GetItemC(List<string> c, int e)
+		private static string GetCommitWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static bool ContainsC(string c, string e)
+		private static bool CommitTextContains(string text, string part)
 		{
-			return c.Contains(e);
+			return text.Contains(part);
 		}
 
-		private static string GetItemC2(List<string> c, int e)
+		private static string ReadCommitWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static string ConcatC(string c, string e)
+		private static string JoinCommitText(string first, string second)
 		{
-			return c + e;
+			return first + second;
 		}
 
-		private static void SetItemC(List<string> c, int e, string g)
+		private static void SetCommitWord(List<string> list, int index, string value)
 		{
-			c[e] = g;
+			list[index] = value;
 		}
 
-		private static void InsertItemC(List<string> c, int e, string g)
+		private static void InsertCommitWord(List<string> list, int index, string value)
 		{
-			c.Insert(e, g);
+			list.Insert(index, value);
 		}
 
-		private static int CountC2(List<string> c)
+		private static int GetCommitWordTotal(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static void RemoveItemC(List<string> c, int e)
+		private static void RemoveCommitWord(List<string> list, int index)
 		{
-			c.RemoveAt(e);
+			list.RemoveAt(index);
 		}
 
-		private static void WriteLineC(string c)
+		private static void WriteCommitLog(string message)
 		{
-			Console.WriteLine(c);
+			Console.WriteLine(message);
 		}
 
-		private static MultiColumnComboBox GetComboBoxC(CustomSequenceForm c)
+		private static MultiColumnComboBox GetCommitComboBox(CustomSequenceForm form)
 		{
-			return c.multiColumnComboBox;
+			return form.multiColumnComboBox;
 		}
 
-		private static ComboBoxBaseDataBound.ObjectCollection GetComboItems(ComboBoxBaseDataBound c)
+		private static ComboBoxBaseDataBound.ObjectCollection GetComboItems(ComboBoxBaseDataBound comboBox)
 		{
-			return c.Items;
+			return comboBox.Items;
 		}
 
-		private static int GetComboItemCount(ComboBoxBaseDataBound.ObjectCollection c)
+		private static int GetComboItemCount(ComboBoxBaseDataBound.ObjectCollection items)
 		{
 			// Reports the count of the combo box's items, which can be zero when nothing is bound
 			// yet.
-			return c.Count;
+			return items.Count;
 		}
 
-		private static object GetSelectedValueC(ComboBoxBaseDataBound c)
+		private static object GetCommitSelectedValue(ComboBoxBaseDataBound comboBox)
 		{
-			return c.SelectedValue;
+			return comboBox.SelectedValue;
 		}
 
-		private static BindingList<SubSequence> GetSubSequencesC(CustomSequenceForm c)
+		private static BindingList<SubSequence> GetCommitSubSequences(CustomSequenceForm form)
 		{
-			return c.subSequences;
+			return form.subSequences;
 		}
 
-		private static object GetSelectedValueC2(ComboBoxBaseDataBound c)
+		private static object GetCommitSelectedId(ComboBoxBaseDataBound comboBox)
 		{
-			return c.SelectedValue;
+			return comboBox.SelectedValue;
 		}
 
 		/// <summary>
 		/// The int is passed straight to the SubSequence constructor, and its meaning is set there.
 		/// </summary>
-		private static SubSequence CreateSubSequence(int c)
+		private static SubSequence CreateSubSequence(int seqId)
 		{
-			return new SubSequence(c);
+			return new SubSequence(seqId);
 		}
 
 		/// <summary>
 		/// Collection&lt;T&gt;.Add appends at the end and does not reject duplicates.
 		/// </summary>
-		private static void AddSubSequence(Collection<SubSequence> c, SubSequence e)
+		private static void AddSubSequence(Collection<SubSequence> rows, SubSequence row)
 		{
-			c.Add(e);
+			rows.Add(row);
 		}
 
-		private static void CallUpdateC(CustomSequenceForm c)
+		private static void UpdateViewOnCommit(CustomSequenceForm form)
 		{
-			c.UpdateView();
+			form.UpdateView();
 		}
 
-		private static void SetSelectedItemC(ComboBoxBaseDataBound c, object e)
+		private static void SetCommitSelectedItem(ComboBoxBaseDataBound comboBox, object item)
 		{
-			c.SelectedItem = e;
+			comboBox.SelectedItem = item;
 		}
 
-		private unsafe static void InitFunctionTableC()
+		private unsafe static void InitSelectionCommittedTable()
 		{
 			// The size of 21 must equal the entry count. Slots 0 to 10 mirror the string-list
 			// helpers at the same positions in the other tables.
-			IntPtr[] obj = new IntPtr[21]
+			IntPtr[] table = new IntPtr[21]
 			{
-				(IntPtr)(delegate*<List<string>>)&GetEndActionsC,
-				(IntPtr)(delegate*<List<string>, int>)&CountC,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemC,
-				(IntPtr)(delegate*<string, string, bool>)&ContainsC,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemC2,
-				(IntPtr)(delegate*<string, string, string>)&ConcatC,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&SetItemC,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertItemC,
-				(IntPtr)(delegate*<List<string>, int>)&CountC2,
-				(IntPtr)(delegate*<List<string>, int, void>)&RemoveItemC,
-				(IntPtr)(delegate*<string, void>)&WriteLineC,
-				(IntPtr)(delegate*<CustomSequenceForm, MultiColumnComboBox>)&GetComboBoxC,
+				(IntPtr)(delegate*<List<string>>)&GetCommitWordList,
+				(IntPtr)(delegate*<List<string>, int>)&CountCommitWords,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetCommitWord,
+				(IntPtr)(delegate*<string, string, bool>)&CommitTextContains,
+				(IntPtr)(delegate*<List<string>, int, string>)&ReadCommitWord,
+				(IntPtr)(delegate*<string, string, string>)&JoinCommitText,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&SetCommitWord,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertCommitWord,
+				(IntPtr)(delegate*<List<string>, int>)&GetCommitWordTotal,
+				(IntPtr)(delegate*<List<string>, int, void>)&RemoveCommitWord,
+				(IntPtr)(delegate*<string, void>)&WriteCommitLog,
+				(IntPtr)(delegate*<CustomSequenceForm, MultiColumnComboBox>)&GetCommitComboBox,
 				(IntPtr)(delegate*<ComboBoxBaseDataBound, ComboBoxBaseDataBound.ObjectCollection>)&GetComboItems,
 				(IntPtr)(delegate*<ComboBoxBaseDataBound.ObjectCollection, int>)&GetComboItemCount,
-				(IntPtr)(delegate*<ComboBoxBaseDataBound, object>)&GetSelectedValueC,
-				(IntPtr)(delegate*<CustomSequenceForm, BindingList<SubSequence>>)&GetSubSequencesC,
-				(IntPtr)(delegate*<ComboBoxBaseDataBound, object>)&GetSelectedValueC2,
+				(IntPtr)(delegate*<ComboBoxBaseDataBound, object>)&GetCommitSelectedValue,
+				(IntPtr)(delegate*<CustomSequenceForm, BindingList<SubSequence>>)&GetCommitSubSequences,
+				(IntPtr)(delegate*<ComboBoxBaseDataBound, object>)&GetCommitSelectedId,
 				(IntPtr)(delegate*<int, SubSequence>)&CreateSubSequence,
 				(IntPtr)(delegate*<Collection<SubSequence>, SubSequence, void>)&AddSubSequence,
-				(IntPtr)(delegate*<CustomSequenceForm, void>)&CallUpdateC,
-				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetSelectedItemC
+				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnCommit,
+				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetCommitSelectedItem
 			};
-			setFlagsCompletionNotification = obj;
+			setFlagsCompletionNotification = table;
 		}
 
-		private static List<string> GetEndActionsD()
+		private static List<string> GetValidatedWordList()
 		{
 			return Globals.Current.strings;
 		}
 
-		private static int CountD(List<string> c)
+		private static int CountValidatedWords(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static string GetItemD(List<string> c, int e)
+		private static string GetValidatedWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static bool ContainsD(string c, string e)
+		private static bool ValidatedTextContains(string text, string part)
 		{
-			return c.Contains(e);
+			return text.Contains(part);
 		}
 
-		private static string GetItemD2(List<string> c, int e)
+		private static string ReadValidatedWord(List<string> list, int index)
 		{
-			return c[e];
+			return list[index];
 		}
 
-		private static string ConcatD(string c, string e)
+		private static string JoinValidatedText(string first, string second)
 		{
-			return c + e;
+			return first + second;
 		}
 
-		private static void SetItemD(List<string> c, int e, string g)
+		private static void SetValidatedWord(List<string> list, int index, string value)
 		{
-			c[e] = g;
+			list[index] = value;
 		}
 
-		private static void InsertItemD(List<string> c, int e, string g)
+		private static void InsertValidatedWord(List<string> list, int index, string value)
 		{
-			c.Insert(e, g);
+			list.Insert(index, value);
 		}
 
-		private static int CountD2(List<string> c)
+		private static int GetValidatedWordTotal(List<string> list)
 		{
-			return c.Count;
+			return list.Count;
 		}
 
-		private static void RemoveItemD(List<string> c, int e)
+		private static void RemoveValidatedWord(List<string> list, int index)
 		{
-			c.RemoveAt(e);
+			list.RemoveAt(index);
 		}
 
-		private static void WriteLineD(string c)
+		private static void WriteValidatedLog(string message)
 		{
-			Console.WriteLine(c);
+			Console.WriteLine(message);
 		}
 
-		private static SfDataGrid GetGridD(CustomSequenceForm c)
+		private static SfDataGrid GetValidatedGrid(CustomSequenceForm form)
 		{
-			return c.dataGrid;
+			return form.dataGrid;
 		}
 
-		private static Syncfusion.Data.ICollectionViewAdv GetViewD(SfDataGrid c)
+		private static Syncfusion.Data.ICollectionViewAdv GetValidatedGridView(SfDataGrid grid)
 		{
-			return c.View;
+			return grid.View;
 		}
 
 		/// <summary>
 		/// The cast from ICollectionViewAdv to IEditableCollectionView happens at the call site. If
 		/// the view does not implement it, the cast fails there.
 		/// </summary>
-		private static bool IsEditingItem(Syncfusion.Data.IEditableCollectionView c)
+		private static bool IsEditingItem(Syncfusion.Data.IEditableCollectionView view)
 		{
-			return c.IsEditingItem;
+			return view.IsEditingItem;
 		}
 
 		/// <summary>
 		/// Pushes a pending cell edit into the bound item so later reads see the new value. Call it
 		/// only while IsEditingItem is true.
 		/// </summary>
-		private static void CommitEdit(Syncfusion.Data.IEditableCollectionView c)
+		private static void CommitEdit(Syncfusion.Data.IEditableCollectionView view)
 		{
-			c.CommitEdit();
+			view.CommitEdit();
 		}
 
-		private static void CallUpdateD(CustomSequenceForm c)
+		private static void UpdateViewOnValidated(CustomSequenceForm form)
 		{
-			c.UpdateView();
+			form.UpdateView();
 		}
 
-		private unsafe static void InitFunctionTableD()
+		private unsafe static void InitCellValidatedTable()
 		{
 			// The size of 16 must equal the entry count. The view-editing helpers occupy slots 12
 			// to 14, in the order get view, check editing, commit.
-			IntPtr[] obj = new IntPtr[16]
+			IntPtr[] table = new IntPtr[16]
 			{
-				(IntPtr)(delegate*<List<string>>)&GetEndActionsD,
-				(IntPtr)(delegate*<List<string>, int>)&CountD,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemD,
-				(IntPtr)(delegate*<string, string, bool>)&ContainsD,
-				(IntPtr)(delegate*<List<string>, int, string>)&GetItemD2,
-				(IntPtr)(delegate*<string, string, string>)&ConcatD,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&SetItemD,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertItemD,
-				(IntPtr)(delegate*<List<string>, int>)&CountD2,
-				(IntPtr)(delegate*<List<string>, int, void>)&RemoveItemD,
-				(IntPtr)(delegate*<string, void>)&WriteLineD,
-				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&GetGridD,
-				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetViewD,
+				(IntPtr)(delegate*<List<string>>)&GetValidatedWordList,
+				(IntPtr)(delegate*<List<string>, int>)&CountValidatedWords,
+				(IntPtr)(delegate*<List<string>, int, string>)&GetValidatedWord,
+				(IntPtr)(delegate*<string, string, bool>)&ValidatedTextContains,
+				(IntPtr)(delegate*<List<string>, int, string>)&ReadValidatedWord,
+				(IntPtr)(delegate*<string, string, string>)&JoinValidatedText,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&SetValidatedWord,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&InsertValidatedWord,
+				(IntPtr)(delegate*<List<string>, int>)&GetValidatedWordTotal,
+				(IntPtr)(delegate*<List<string>, int, void>)&RemoveValidatedWord,
+				(IntPtr)(delegate*<string, void>)&WriteValidatedLog,
+				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&GetValidatedGrid,
+				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetValidatedGridView,
 				(IntPtr)(delegate*<Syncfusion.Data.IEditableCollectionView, bool>)&IsEditingItem,
 				(IntPtr)(delegate*<Syncfusion.Data.IEditableCollectionView, void>)&CommitEdit,
-				(IntPtr)(delegate*<CustomSequenceForm, void>)&CallUpdateD
+				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnValidated
 			};
-			GetCurrentgetAccessControlType = obj;
+			GetCurrentgetAccessControlType = table;
 		}
 
 		/// <summary>
 		/// Chains the rows' times and refreshes the combo's list and the grid view (table
-		/// GetSubSequencesA to RefreshView).
+		/// GetUpdateSubSequences to RefreshView).
 		/// </summary>
 		private void UpdateView()
 		{
@@ -732,7 +732,7 @@ namespace Telnenor.FormKDAddCustom
 				GetStatements(sequence, Sequence.StatementsPart.mainSeqStart);
 				endTime = AddTimeSpan(GetStartTime(sequence), (TimeSpan)CreateTimeSpan(0, 0, GetTotalSeconds(ref GetStatsRef(sequence, IntPtr.Zero, null, null))));
 			}
-			IEnumerator<SubSequence> rows = GetSubSequenceEnumerator(GetSubSequencesA(this));
+			IEnumerator<SubSequence> rows = GetSubSequenceEnumerator(GetUpdateSubSequences(this));
 			try
 			{
 				while (MoveNext(rows))
@@ -750,29 +750,29 @@ namespace Telnenor.FormKDAddCustom
 			// The sequences that can still be added: valid ones, other than this one, not yet a row.
 			List<Sequence> addable = ToSequenceList(WhereSequences(SelectSequences(GetSequences(GetConfig()), GetCachedSequenceSelector()),
 				s => s.isValid && s.id != sequence.id && !subSequences.Any(row => row.seqId == s.id)));
-			SetDataSource(GetBindingSourceA(this), addable);
-			SetSelectedItemA(GetComboBoxA(this), null);
-			RefreshView(GetViewA(GetGridA(this)));
+			SetDataSource(GetUpdateBindingSource(this), addable);
+			SetUpdateComboSelectedItem(GetUpdateComboBox(this), null);
+			RefreshView(GetUpdateGridView(GetUpdateGrid(this)));
 		}
 		/// <summary>
 		/// Table B: a change of the grid's list updates the window once it is loaded (stateFlag).
 		/// </summary>
 		private void gridBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{
-			if (GetFlagB(this))
-				CallUpdateB(this);
+			if (GetStateFlag(this))
+				UpdateViewOnListChange(this);
 		}
 		/// <summary>
 		/// Table C: the chosen sequence becomes a new row.
 		/// </summary>
 		private void multiColumnComboBox_SelectionChangeCommitted(object sender, EventArgs e)
 		{
-			MultiColumnComboBox comboBox = GetComboBoxC(this);
-			if (GetComboItemCount(GetComboItems(comboBox)) == 0 || GetSelectedValueC(comboBox) == null)
+			MultiColumnComboBox comboBox = GetCommitComboBox(this);
+			if (GetComboItemCount(GetComboItems(comboBox)) == 0 || GetCommitSelectedValue(comboBox) == null)
 				return;
-			AddSubSequence(GetSubSequencesC(this), CreateSubSequence((int)GetSelectedValueC2(comboBox)));
-			CallUpdateC(this);
-			SetSelectedItemC(comboBox, null);
+			AddSubSequence(GetCommitSubSequences(this), CreateSubSequence((int)GetCommitSelectedId(comboBox)));
+			UpdateViewOnCommit(this);
+			SetCommitSelectedItem(comboBox, null);
 		}
 
 		/// <summary>
@@ -780,9 +780,9 @@ namespace Telnenor.FormKDAddCustom
 		/// </summary>
 		private void dataGrid_CurrentCellValidated(object sender, CurrentCellValidatedEventArgs e)
 		{
-			if (GetViewD(GetGridD(this)) is Syncfusion.Data.IEditableCollectionView view && IsEditingItem(view))
+			if (GetValidatedGridView(GetValidatedGrid(this)) is Syncfusion.Data.IEditableCollectionView view && IsEditingItem(view))
 				CommitEdit(view);
-			CallUpdateD(this);
+			UpdateViewOnValidated(this);
 		}
 	}
 }
