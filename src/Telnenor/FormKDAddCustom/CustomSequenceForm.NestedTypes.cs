@@ -78,19 +78,19 @@ namespace Telnenor.FormKDAddCustom
             static UnboundRowCellRenderer()
             {
                 // The table is filled before anything else in the type runs, because the static
-                // constructor finishes before first use. Reading renderTable earlier would find it
+                // constructor finishes before first use. Reading baseStepTable earlier would find it
                 // null.
-                InitRenderTable();
+                InitBaseStepTable();
                 InitCellTable();
             }
-            private unsafe static void InitRenderTable()
+            private unsafe static void InitBaseStepTable()
             {
                 // Each slot holds the raw address of a static method taken as an unmanaged
                 // function pointer and stored as nint. A caller must cast it back to exactly the
                 // same signature, here one GridUnboundRowCellRenderer argument and no return
                 // value. A mismatched cast compiles but has undefined behaviour at run time.
-                renderTable = new nint[1];
-                renderTable[0] = (nint)(delegate*<GridUnboundRowCellRenderer, void>)(&BaseConstructorStep);
+                baseStepTable = new nint[1];
+                baseStepTable[0] = (nint)(delegate*<GridUnboundRowCellRenderer, void>)(&BaseConstructorStep);
             }
             private static void BaseConstructorStep(GridUnboundRowCellRenderer instance)
             {
@@ -111,23 +111,23 @@ namespace Telnenor.FormKDAddCustom
             }
 
             private static nint[] cellTable;
-            private static nint[] renderTable;
+            private static nint[] baseStepTable;
         }
         internal sealed partial class ValidatingClosure
         {
             static ValidatingClosure()
             {
                 // All three initialisers run once per type, in this order, before the first use of
-                // ValidatingClosure. validationTable and miscTable stay null until this
+                // ValidatingClosure. validationTable and baseStepTable stay null until this
                 // finishes.
                 InitCompareTable();
                 InitValidationTable();
-                InitMiscTable();
+                InitBaseStepTable();
             }
-            private unsafe static void InitMiscTable()
+            private unsafe static void InitBaseStepTable()
             {
-                miscTable = new nint[1];
-                miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
+                baseStepTable = new nint[1];
+                baseStepTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
             private static void BaseConstructorStep(object instance)
             {
@@ -175,7 +175,7 @@ namespace Telnenor.FormKDAddCustom
             /// validation table, so it must be assigned before those slots are called.
             /// </summary>
             public CurrentCellValidatingEventArgs validatingArgs;
-            private static nint[] miscTable;
+            private static nint[] baseStepTable;
             private static nint[] validationTable;
             private static nint[] compareTable;
         }
@@ -370,7 +370,7 @@ namespace Telnenor.FormKDAddCustom
                 static SelectorLambdas()
                 {
                     InitConstructorTable();
-                    InitMiscTable();
+                    InitBaseStepTable();
                     InitSeqIdTable();
                     Instance = CreateInstance();
                     SequenceProjection = s => s;
@@ -381,10 +381,10 @@ namespace Telnenor.FormKDAddCustom
                     constructorTable = new nint[1];
                     constructorTable[0] = (nint)(delegate*<SelectorLambdas>)(&CreateInstance);
                 }
-                private unsafe static void InitMiscTable()
+                private unsafe static void InitBaseStepTable()
                 {
-                    miscTable = new nint[1];
-                    miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
+                    baseStepTable = new nint[1];
+                    baseStepTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
                 }
                 private static void BaseConstructorStep(object instance)
                 {
@@ -406,7 +406,7 @@ namespace Telnenor.FormKDAddCustom
                 }
 
                 private static nint[] constructorTable;
-                private static nint[] miscTable;
+                private static nint[] baseStepTable;
                 private static nint[] seqIdTable;
             }
             private static nint[] idTable;
@@ -468,7 +468,7 @@ namespace Telnenor.FormKDAddCustom
             static Lambdas()
             {
                 InitConstructorTable();
-                InitMiscTable();
+                InitBaseStepTable();
                 InitSequenceIdTable();
                 InitSeqIdTable();
                 Instance = CreateInstance();
@@ -485,10 +485,10 @@ namespace Telnenor.FormKDAddCustom
                 constructorTable = new nint[1];
                 constructorTable[0] = (nint)(delegate*<Lambdas>)(&CreateInstance);
             }
-            private unsafe static void InitMiscTable()
+            private unsafe static void InitBaseStepTable()
             {
-                miscTable = new nint[1];
-                miscTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
+                baseStepTable = new nint[1];
+                baseStepTable[0] = (nint)(delegate*<object, void>)(&BaseConstructorStep);
             }
             private static void BaseConstructorStep(object instance)
             {
@@ -514,7 +514,7 @@ namespace Telnenor.FormKDAddCustom
             }
 
             private static nint[] constructorTable;
-            private static nint[] miscTable;
+            private static nint[] baseStepTable;
             private static nint[] sequenceIdTable;
             private static nint[] seqIdTable;
         }

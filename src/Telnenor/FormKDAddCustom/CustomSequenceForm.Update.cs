@@ -69,7 +69,7 @@ namespace Telnenor.FormKDAddCustom
 		}
 
 		/// <summary>
-		/// Throws NullReferenceException when c is null.
+		/// Throws NullReferenceException when list is null.
 		/// </summary>
 		private static int CountUpdateWords(List<string> list)
 		{
@@ -77,7 +77,7 @@ namespace Telnenor.FormKDAddCustom
 		}
 
 		/// <summary>
-		/// Throws ArgumentOutOfRangeException when e is negative or not less than the list count.
+		/// Throws ArgumentOutOfRangeException when index is negative or not less than the list count.
 		/// ReadUpdateWord behaves the same.
 		/// </summary>
 		private static string GetUpdateWord(List<string> list, int index)
@@ -86,7 +86,7 @@ namespace Telnenor.FormKDAddCustom
 		}
 
 		/// <summary>
-		/// The match is ordinal and case-sensitive. An empty e always matches.
+		/// The match is ordinal and case-sensitive. An empty part always matches.
 		/// </summary>
 		private static bool UpdateTextContains(string text, string part)
 		{
@@ -111,7 +111,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static void InsertUpdateWord(List<string> list, int index, string value)
 		{
-			// e may equal Count, which appends. A larger index throws.
+			// index may equal Count, which appends. A larger index throws.
 			list.Insert(index, value);
 		}
 
@@ -165,7 +165,7 @@ namespace Telnenor.FormKDAddCustom
 
 		/// <summary>
 		/// Returns a reference to the stats field itself, not a copy, so writes through it change
-		/// the Sequence. The cast throws InvalidCastException when c is not a Sequence. The pointer
+		/// the Sequence. The cast throws InvalidCastException when seq is not a Sequence. The pointer
 		/// and the two arrays are never read.
 		/// </summary>
 		private unsafe static ref Sequence.Stats GetStatsRef(object seq, IntPtr unusedPointer, object[] unusedObjects, sbyte[] unusedBytes)
@@ -755,7 +755,7 @@ namespace Telnenor.FormKDAddCustom
 			RefreshView(GetUpdateGridView(GetUpdateGrid(this)));
 		}
 		/// <summary>
-		/// Table B: a change of the grid's list updates the window once it is loaded (stateFlag).
+		/// A change of the grid's list updates the window once it is loaded (stateFlag).
 		/// </summary>
 		private void gridBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{
@@ -763,7 +763,7 @@ namespace Telnenor.FormKDAddCustom
 				UpdateViewOnListChange(this);
 		}
 		/// <summary>
-		/// Table C: the chosen sequence becomes a new row.
+		/// The chosen sequence becomes a new row.
 		/// </summary>
 		private void multiColumnComboBox_SelectionChangeCommitted(object sender, EventArgs e)
 		{
@@ -776,7 +776,7 @@ namespace Telnenor.FormKDAddCustom
 		}
 
 		/// <summary>
-		/// Table D: commits the edited value to the row and updates.
+		/// Commits the edited value to the row and updates.
 		/// </summary>
 		private void dataGrid_CurrentCellValidated(object sender, CurrentCellValidatedEventArgs e)
 		{
