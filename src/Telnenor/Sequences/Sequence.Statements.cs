@@ -100,28 +100,28 @@ partial class Sequence
         CMSSCHEMAVERSIONVCpblk(this, "");
     }
 
-    static object GetTypeKindCalli(DateTime c) => new DateTime?[] { c };
+    static object GetTypeKindCalli(DateTime date) => new DateTime?[] { date };
     static BindingList<Pane> SetSetMethodIsTypeSpec() => new();
     static BindingList<Capture> getDomainIdentityTypeSpec() => new();
     static BindingList<Switch> getDirectoryNameIClientChannelSinkStack() => new();
     static BindingList<SubSequence> MonthSpaceCheckAssertion() => new();
-    static void ctimegetEnvoySinks(object c) { }
-    static void ReorderArgumentArraypfnDeferredFillIn(Sequence c, string e) => c.name = e;
-    static void IsVerifiedSearchData(Sequence c, string e) => c.targetName = e;
-    static void RangeManagerDefaultInvariant(Sequence c, string e) => c.autoFocusOn = e;
-    static void CMSSCHEMAVERSIONVCpblk(Sequence c, string e) => c.ditherFrame = e;
+    static void ctimegetEnvoySinks(object instance) { }
+    static void ReorderArgumentArraypfnDeferredFillIn(Sequence sequence, string value) => sequence.name = value;
+    static void IsVerifiedSearchData(Sequence sequence, string value) => sequence.targetName = value;
+    static void RangeManagerDefaultInvariant(Sequence sequence, string value) => sequence.autoFocusOn = value;
+    static void CMSSCHEMAVERSIONVCpblk(Sequence sequence, string value) => sequence.ditherFrame = value;
 
-    static string getTicksFilter(Sequence c) => c.ce;
-    static bool BrowserForwardEmitCalli(Sequence c) => c.cn;
-    static string RedirectionProxyASMNAME(Sequence c) => c.cp;
-    static int DSASignatureDeformatterMissingManifestResourceException(Sequence c) => c.cj;
-    static bool guidInsertAce(Sequence c) => c.cx;
-    static bool BeginWritegetIsTypeDef(Sequence c) => c.bm;
-    static string SafeHandleMinusOneIsInvalidgetSourceName(Sequence c) => c.cu;
-    static string TwoLetterISORegionNameTraceOperationRelation(Sequence c) => c.name;
-    static string VTUIManifestEtw(Switch c) => c.name;
+    static string getTicksFilter(Sequence sequence) => sequence.ce;
+    static bool BrowserForwardEmitCalli(Sequence sequence) => sequence.cn;
+    static string RedirectionProxyASMNAME(Sequence sequence) => sequence.cp;
+    static int DSASignatureDeformatterMissingManifestResourceException(Sequence sequence) => sequence.cj;
+    static bool guidInsertAce(Sequence sequence) => sequence.cx;
+    static bool BeginWritegetIsTypeDef(Sequence sequence) => sequence.bm;
+    static string SafeHandleMinusOneIsInvalidgetSourceName(Sequence sequence) => sequence.cu;
+    static string TwoLetterISORegionNameTraceOperationRelation(Sequence sequence) => sequence.name;
+    static string VTUIManifestEtw(Switch sw) => sw.name;
     static string AddYearsParseRecord() => Environment.NewLine;
-    static bool ArgRegKeyStrLenBugGetFileNames(string c, string e) => c == e;
+    static bool ArgRegKeyStrLenBugGetFileNames(string first, string second) => first == second;
 
     static void GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL() => StreamingContextCrossContextDelegate();
     static void CopyNotEnoughMemory() => ReadAndExecuteCompressedStackSwitcher();
@@ -164,7 +164,7 @@ partial class Sequence
         if (time is not DateTime t)
             return "";
         int days = (t.Date - DateTime.Today).Days;
-        DayOffset day = dayOffsets.FirstOrDefault(o => o.offset == days);
+        DayOffset day = dayOffsets.FirstOrDefault(dayOffset => dayOffset.offset == days);
         return (day == null ? "" : EntryEmptyArray(day) + " ") + t.ToString("HH:mm");
     }
 
@@ -174,21 +174,21 @@ partial class Sequence
     /// <summary>
     /// Resolves the plate-solve profile of the sequence; false when there is none.
     /// </summary>
-    bool dd(ref d x)
+    bool dd(ref ResolvedProfiles profiles)
     {
         int psId = SerializeXmlIgnoreMemberAttribute(this);
-        x.configPs = Globals.Current.config.platesolves.FirstOrDefault(p => p.Id == psId);
-        return x.configPs != null;
+        profiles.configPs = Globals.Current.config.platesolves.FirstOrDefault(platesolve => platesolve.Id == psId);
+        return profiles.configPs != null;
     }
 
     /// <summary>
     /// Resolves the autofocus profile of the sequence; false when there is none.
     /// </summary>
-    bool da(ref d x)
+    bool da(ref ResolvedProfiles profiles)
     {
         int afId = getBytesUnknownCategoryMembershipSection(this);
-        x.configAf = Globals.Current.config.autofocuses.FirstOrDefault(a => SetupInformationCustomAttributeEncodedArgument(a) == afId);
-        return x.configAf != null;
+        profiles.configAf = Globals.Current.config.autofocuses.FirstOrDefault(autofocus => SetupInformationCustomAttributeEncodedArgument(autofocus) == afId);
+        return profiles.configAf != null;
     }
 
     /// <summary>
@@ -198,17 +198,17 @@ partial class Sequence
     internal string GetStatements(StatementsPart? part)
     {
         stats = new Stats();
-        List<string> s = [];
-        d x = new();
+        List<string> statements = [];
+        ResolvedProfiles profiles = new();
         if (part is null or StatementsPart.mainSeqStart)
-            StartStatements(s);
+            StartStatements(statements);
         // Alone, the panes are a row of a custom sequence, which waits for the row's start time.
         if (part == StatementsPart.subSeq)
-            WaitStatement(s);
+            WaitStatement(statements);
         if (part is null or StatementsPart.subSeq)
-            PaneStatements(s, ref x);
+            PaneStatements(statements, ref profiles);
         if (part is null or StatementsPart.mainSeqEnd)
-            EndStatements(s);
+            EndStatements(statements);
         stats.totalSecs += stats.plateSolveSecs + stats.autoFocusSecs + stats.frameSecs
             + stats.filterSettleSecs + stats.paneSettleSecs + stats.ditherSettleSecs;
         stats.plateSolvePercent = Percent(stats.plateSolveSecs);
@@ -217,103 +217,103 @@ partial class Sequence
         stats.filterSettlePercent = Percent(stats.filterSettleSecs);
         stats.paneSettlePercent = Percent(stats.paneSettleSecs);
         stats.ditherSettlePercent = Percent(stats.ditherSettleSecs);
-        return string.Concat(s.Select(line => line + Environment.NewLine));
+        return string.Concat(statements.Select(line => line + Environment.NewLine));
     }
 
     float Percent(int secs) => stats.totalSecs == 0 ? 0 : secs * 100f / stats.totalSecs;
 
-    void WaitStatement(List<string> s)
+    void WaitStatement(List<string> statements)
     {
         if (startTimeEnabled)
-            SettingAssemblyVersionCompatibility(s, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
+            SettingAssemblyVersionCompatibility(statements, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
     }
 
-    void StartStatements(List<string> s)
+    void StartStatements(List<string> statements)
     {
-        WaitStatement(s);
+        WaitStatement(statements);
         if (cameraTempAsNullInt is int temp)
-            SettingAssemblyVersionCompatibility(s, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
-        SwitchStatements(s, "begin");
+            SettingAssemblyVersionCompatibility(statements, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
+        SwitchStatements(statements, "begin");
     }
 
-    void EndStatements(List<string> s)
+    void EndStatements(List<string> statements)
     {
         // The switches flagged useExternalApplicationTrustList (all but the PC's shut-down) are
         // set first, so the shut-down comes last.
         if (switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault() != null)
-            SwitchStatements(s, "end", true);
-        SwitchStatements(s, "end", false);
+            SwitchStatements(statements, "end", true);
+        SwitchStatements(statements, "end", false);
         if (!string.IsNullOrEmpty(horizonStopBelow))
-            SettingAssemblyVersionCompatibility(s, $"StopBelowHorizon altitude={horizonStopBelow}");
+            SettingAssemblyVersionCompatibility(statements, $"StopBelowHorizon altitude={horizonStopBelow}");
         int? ignore = ignoreErrorsAsNullInt;
         if (ignore > 0)
-            SettingAssemblyVersionCompatibility(s, $"IgnoreErrors retries={ignore}");
+            SettingAssemblyVersionCompatibility(statements, $"IgnoreErrors retries={ignore}");
         else if (ignore == 0)
-            SettingAssemblyVersionCompatibility(s, "StopOnError");
+            SettingAssemblyVersionCompatibility(statements, "StopOnError");
     }
 
     /// <summary>
     /// The switches set at the beginning or at the end of the sequence; flagged picks them by
     /// useExternalApplicationTrustList when it has a value.
     /// </summary>
-    void SwitchStatements(List<string> s, string beginOrEnd, bool? flagged = null)
+    void SwitchStatements(List<string> statements, string beginOrEnd, bool? flagged = null)
     {
         foreach (Switch sw in switches)
             if (sw.beginOrEnd == beginOrEnd && (flagged == null || sw.useExternalApplicationTrustList == flagged))
-                SwitchStatement(s, sw);
+                SwitchStatement(statements, sw);
     }
 
-    void SwitchStatement(List<string> s, Switch sw)
+    void SwitchStatement(List<string> statements, Switch sw)
     {
-        SettingAssemblyVersionCompatibility(s, FormattableString.Invariant($"SetSwitch name=\"{VTUIManifestEtw(sw)}\" value={sw.stateValue} wait={sw.wait}"));
+        SettingAssemblyVersionCompatibility(statements, FormattableString.Invariant($"SetSwitch name=\"{VTUIManifestEtw(sw)}\" value={sw.stateValue} wait={sw.wait}"));
         stats.totalSecs += sw.wait;
     }
 
-    void PaneStatements(List<string> s, ref d x)
+    void PaneStatements(List<string> statements, ref ResolvedProfiles profiles)
     {
         Config config = Globals.Current.config;
         foreach (Pane pane in panes)
         {
-            SettingAssemblyVersionCompatibility(s, FormattableString.Invariant(
+            SettingAssemblyVersionCompatibility(statements, FormattableString.Invariant(
                 $"GotoPane name=\"{pane.name}\" ra=\"{Pane.raFromDeg(pane.raAsDeg, 1)}\" dec=\"{Pane.decFromDeg(pane.decAsDeg)}\" angle={pane.angle}"));
-            if (dd(ref x))
+            if (dd(ref profiles))
             {
-                SettingAssemblyVersionCompatibility(s, $"PlateSolve profile=\"{x.configPs.Name}\" exposure={x.configPs.Exposure} gain={x.configPs.Gain}");
+                SettingAssemblyVersionCompatibility(statements, $"PlateSolve profile=\"{profiles.configPs.Name}\" exposure={profiles.configPs.Exposure} gain={profiles.configPs.Gain}");
                 stats.plateSolveCount++;
-                stats.plateSolveSecs += x.configPs.Exposure;
+                stats.plateSolveSecs += profiles.configPs.Exposure;
             }
             if (paneSettleAsNullInt is int settle)
             {
-                SettingAssemblyVersionCompatibility(s, $"SettlePane secs={settle}");
+                SettingAssemblyVersionCompatibility(statements, $"SettlePane secs={settle}");
                 stats.paneSettleCount++;
                 stats.paneSettleSecs += settle;
             }
             foreach (Capture capture in captures)
             {
                 string filter = config.useFilterNameNotId ? $"name=\"{capture.filterName}\"" : $"id={capture.filterId}";
-                FilterOffset offset = config.filterOffsets.FirstOrDefault(o => o.id == capture.filterOffsetId);
-                SettingAssemblyVersionCompatibility(s, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
+                FilterOffset offset = config.filterOffsets.FirstOrDefault(filterOffset => filterOffset.id == capture.filterOffsetId);
+                SettingAssemblyVersionCompatibility(statements, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
                 stats.filterSettleCount++;
                 // The first capture's filter is the one the pane is focused with.
-                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && da(ref x))
+                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && da(ref profiles))
                 {
-                    SettingAssemblyVersionCompatibility(s, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{x.configAf.Name}\" exposure={x.configAf.Exposure} steps={x.configAf.Steps}");
+                    SettingAssemblyVersionCompatibility(statements, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{profiles.configAf.Name}\" exposure={profiles.configAf.Exposure} steps={profiles.configAf.Steps}");
                     stats.autoFocusCount++;
-                    stats.autoFocusSecs += x.configAf.Exposure.GetValueOrDefault() * x.configAf.Steps;
+                    stats.autoFocusSecs += profiles.configAf.Exposure.GetValueOrDefault() * profiles.configAf.Steps;
                 }
                 if (capture.pauseBefore)
-                    SettingAssemblyVersionCompatibility(s, "Pause");
+                    SettingAssemblyVersionCompatibility(statements, "Pause");
                 if (int.TryParse(ditherFrame, out int every) && every > 0)
                 {
-                    SettingAssemblyVersionCompatibility(s, $"Dither every={every}");
+                    SettingAssemblyVersionCompatibility(statements, $"Dither every={every}");
                     stats.ditherSettleCount += capture.frames / every;
                 }
                 string file = targetName + (paneIdInFname ? "_" + pane.name : "") + (filterIdInFname ? "_" + capture.filterId : "");
-                SettingAssemblyVersionCompatibility(s, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
+                SettingAssemblyVersionCompatibility(statements, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
                 stats.frameCount += capture.frames;
                 stats.frameSecs += capture.frames * capture.exposure.GetValueOrDefault();
                 if (capture.pauseAfter)
-                    SettingAssemblyVersionCompatibility(s, "Pause");
+                    SettingAssemblyVersionCompatibility(statements, "Pause");
             }
         }
     }

@@ -12,104 +12,104 @@ partial class Sequence
     /// Step helpers like this one all return null and report through the ref arguments. c is the
     /// next step number and e is the exit step. This one only leaves the switch loop.
     /// </summary>
-    static string MaxCharCountRunningContinuationList(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string MaxCharCountRunningContinuationList(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
         // Disposes the switch enumerator before jumping out, so gw must not be advanced again
         // after this step.
-        gw.Dispose();
+        switchEnumerator.Dispose();
 
         // Step 217 is where every early exit in this group lands.
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        string result = default;
+        return result;
     }
 
     /// <summary>
     /// Wraps the span in a one-element nullable array and returns it as object.
     /// </summary>
-    static object setEndInvokeCalledFileSecurity(TimeSpan c) => new TimeSpan?[] { c };
+    static object setEndInvokeCalledFileSecurity(TimeSpan span) => new TimeSpan?[] { span };
 
-    static string setCryptoKeySecurityWriteExtendedAttributes(Sequence c) => c.cb;
+    static string setCryptoKeySecurityWriteExtendedAttributes(Sequence sequence) => sequence.cb;
 
     /// <summary>
     /// Advances the switch enumerator and picks the next step from the result.
     /// </summary>
-    static string InteropDecrement(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string InteropDecrement(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
         // If MoveNext returns true the next step is 63 - 4 = 59 (loop body). If it returns false
         // it is 63 (after the loop).
-        int hu = (gw.MoveNext() ? 1 : 0) * -4 + 63;
+        int chosenStep = (switchEnumerator.MoveNext() ? 1 : 0) * -4 + 63;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
-    static int MapTypemsystemTimeZones(Sequence c) => c.startTimeHour;
+    static int MapTypemsystemTimeZones(Sequence sequence) => sequence.startTimeHour;
 
     static void getAssemblyRequestSectionAuthorizationDecision() => InvariantCultureNestedFamily();
 
     static void PCDataNeg() => IAforkJoinContextID();
 
-    static int? IAPPIDAUTHORITYAREDEFINITIONSEQUALFLAGIGNOREVERSIONEmail(Sequence c) => c.bq;
+    static int? IAPPIDAUTHORITYAREDEFINITIONSEQUALFLAGIGNOREVERSIONEmail(Sequence sequence) => sequence.bq;
 
-    static DayOffset PersistKeyInCspgetBytesUnknown(int c, string e) => new DayOffset(c, e);
+    static DayOffset PersistKeyInCspgetBytesUnknown(int offset, string offsetName) => new DayOffset(offset, offsetName);
 
     /// <summary>
     /// Reads the ignore-errors setting into s, compares it with zero in t, and picks step 248 or
     /// 249.
     /// </summary>
-    static string GetSymWriterInvalidOperationCannotRemoveFromStackOrQueue(ref int c, ref int e, ref int g,
-        ref object o, ref string r, ref int? s, ref int t, Sequence x, bool af, ref d @as)
+    static string GetSymWriterInvalidOperationCannotRemoveFromStackOrQueue(ref int nextStep, ref int exitStep, ref int resumeStep,
+        ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref ResolvedProfiles profiles)
     {
-        int? by = x.ignoreErrorsAsNullInt;
+        int? value = sequence.ignoreErrorsAsNullInt;
 
-        s = by;
+        ignoreErrorsValue = value;
 
-        int cg = 0;
+        int zero = 0;
 
-        t = cg;
+        comparand = zero;
 
-        int gv;
+        int branch;
 
         // A lifted comparison with a null value yields false, so an unset value takes the same
         // branch as zero or a negative number.
-        if (s > t)
-            gv = 0;
+        if (ignoreErrorsValue > comparand)
+            branch = 0;
         else
         {
-            gv = 1;
+            branch = 1;
         }
 
         // The next step is 248 for a positive value and 249 for zero, negative or null.
-        int @do = gv * 1 + 248;
+        int chosenStep = branch * 1 + 248;
 
-        c = @do;
+        nextStep = chosenStep;
 
-        string ex = default;
-        return ex;
+        string result = default;
+        return result;
     }
 
-    static bool IndexRangegetSchedulerPair(Sequence c) => c.cx;
+    static bool IndexRangegetSchedulerPair(Sequence sequence) => sequence.cx;
 
     /// <summary>
     /// The output follows the current culture's short date pattern.
     /// </summary>
-    static string PolicyLevelTypeAsyncWaitHandle(ref DateTime c) => c.ToShortDateString();
+    static string PolicyLevelTypeAsyncWaitHandle(ref DateTime date) => date.ToShortDateString();
 
     static void GetILGeneratorcNamedArgs() => GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL();
 
@@ -128,36 +128,36 @@ partial class Sequence
         HostProtectionPermissionReferenceCountValue[0] = (IntPtr)(delegate*<Sequence, string>)(&getTicksFilter);
     }
 
-    static int SerializeXmlIgnoreMemberAttribute(Sequence c) => c.bu;
+    static int SerializeXmlIgnoreMemberAttribute(Sequence sequence) => sequence.bu;
 
     /// <summary>
     /// Branches on hs.dd, which may also update x through its ref argument before the result picks
     /// the step.
     /// </summary>
-    static string getEncoderFallbackPreferredBit(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string getEncoderFallbackPreferredBit(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.dd(ref x))
-            hw = 0;
+        if (sequence.dd(ref profiles))
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 150 when dd returns true and 153 otherwise.
-        int hu = hw * 3 + 150;
+        int chosenStep = branch * 3 + 150;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
     static unsafe void PopulateDefaultValuesaction()
@@ -167,46 +167,46 @@ partial class Sequence
         RootScopeInterrupt[0] = (IntPtr)(delegate*<Sequence, string>)(&EnumeratorApplicationId);
     }
 
-    static string CUSTOMConcurrentSetItem(Sequence c) => c.horizonStopBelow;
+    static string CUSTOMConcurrentSetItem(Sequence sequence) => sequence.horizonStopBelow;
 
     /// <summary>
     /// Ordinal comparison. Two nulls count as equal, and a null and an empty string do not.
     /// </summary>
-    static bool SkipVerificationgetVolumeLabel(string c, string e) => c == e;
+    static bool SkipVerificationgetVolumeLabel(string first, string second) => first == second;
 
-    static bool ThrowIfCancellationRequestedIWindowClassEntry(ref int? c) => c.HasValue;
+    static bool ThrowIfCancellationRequestedIWindowClassEntry(ref int? value) => value.HasValue;
 
-    static string AssemblyReferenceDependentAssemblyCanTransformMultipleBlocks(ref int c, ref int e, ref int g,
-        Exception o, ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by,
-        ref int cg, ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv,
-        ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc,
-        ref IEnumerator<Capture> hd, ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi,
-        ref string hj, ref Switch hk, ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq,
-        ref string hr, Sequence hs, ref StatementsPart? ht)
+    static string AssemblyReferenceDependentAssemblyCanTransformMultipleBlocks(ref int nextStep, ref int exitStep, ref int resumeStep,
+        Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane,
+        ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
+        ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
+        ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step,
+        ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size,
+        ref string path, Sequence sequence, ref StatementsPart? nextPart)
     {
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        string result = default;
+        return result;
     }
 
-    static void TokenSandBoxInertIContributeObjectSink(List<string> c, string e) => c.Add(e);
+    static void TokenSandBoxInertIContributeObjectSink(List<string> list, string item) => list.Add(item);
 
-    static string IsUdtReturnRenewal(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string IsUdtReturnRenewal(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        string result = default;
+        return result;
     }
 
-    static void ComponentGuaranteesAttributeCspKeyContainerInfo(List<string> c, string e) => c.Add(e);
+    static void ComponentGuaranteesAttributeCspKeyContainerInfo(List<string> list, string item) => list.Add(item);
 
     static unsafe void getASCIIgetApplicationName()
     {
@@ -215,14 +215,14 @@ partial class Sequence
         TraceOperationEndInvalid[0] = (IntPtr)(delegate*<Sequence, bool>)(&BrowserForwardEmitCalli);
     }
 
-    static bool getLocalCMSSECTIONIDDIRECTORYSECTION(Sequence c) => c.bm;
+    static bool getLocalCMSSECTIONIDDIRECTORYSECTION(Sequence sequence) => sequence.bm;
 
-    static bool IgnorableSymbolFormKDDisallowUnassigned(string c, string e) => c == e;
+    static bool IgnorableSymbolFormKDDisallowUnassigned(string first, string second) => first == second;
 
     /// <summary>
     /// A null value gives an empty string rather than throwing.
     /// </summary>
-    static string RoleSymDocumentType(ref int? c) => c.ToString();
+    static string RoleSymDocumentType(ref int? value) => value.ToString();
 
     static unsafe void LooseBleUn()
     {
@@ -234,30 +234,30 @@ partial class Sequence
     /// <summary>
     /// Picks the start-time branch.
     /// </summary>
-    static string NextActivatorCancellationPending(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string NextActivatorCancellationPending(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.startTimeEnabled)
-            hw = 0;
+        if (sequence.startTimeEnabled)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 87 when a start time is enabled and 88 when it is not.
-        int hu = hw * 1 + 87;
+        int chosenStep = branch * 1 + 87;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
     static unsafe void TypeLibTypeAttributeGetAssemblies()
@@ -267,7 +267,7 @@ partial class Sequence
         AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract[0] = (IntPtr)(delegate*<Sequence, string>)(&RedirectionProxyASMNAME);
     }
 
-    static void EmptyHandleDescriptionMetadataEntry(Sequence c, int e) => c.id = e;
+    static void EmptyHandleDescriptionMetadataEntry(Sequence sequence, int value) => sequence.id = value;
 
     static unsafe void ImporterCallbackObjectType()
     {
@@ -279,117 +279,117 @@ partial class Sequence
     /// <summary>
     /// Treats the first capture in the list differently from all the others.
     /// </summary>
-    static string ImpersonationLevelgetIsOut(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string ImpersonationLevelgetIsOut(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
         // IndexOf returns -1 when he is not in the list, and that counts as "not first" here.
-        if (hs.captures.IndexOf(he) != 0)
-            hw = 0;
+        if (sequence.captures.IndexOf(capture) != 0)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 132 for any capture that is not first (including one not found) and 135
         // for the first.
-        int hu = hw * 3 + 132;
+        int chosenStep = branch * 3 + 132;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
     static void FindSystemTimeZoneByIdCursorSize() => RemoveAuditRuleBindDefinitions();
 
-    static int SetupInformationCustomAttributeEncodedArgument(Autofocus c) => c.Id;
+    static int SetupInformationCustomAttributeEncodedArgument(Autofocus autofocus) => autofocus.Id;
 
     /// <summary>
     /// A null value gives DateTime's default (MinValue).
     /// </summary>
-    static DateTime HMACGetToken(ref DateTime? c) => c.GetValueOrDefault();
+    static DateTime HMACGetToken(ref DateTime? date) => date.GetValueOrDefault();
 
     static DateTime XdrStringCCSTDCALL() => DateTime.Now;
 
-    static int promiseGetStringComparer(List<string> c) => c.Count;
+    static int promiseGetStringComparer(List<string> list) => list.Count;
 
-    static int CryptoAPITransformSignatureToken(List<string> c) => c.Count;
+    static int CryptoAPITransformSignatureToken(List<string> list) => list.Count;
 
     /// <summary>
     /// Copies the pane angle into gz before the settle check, so later steps have it whichever
     /// branch is taken.
     /// </summary>
-    static string AppContextSwitchesSupportsDynamicPartitions(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string AppContextSwitchesSupportsDynamicPartitions(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        float hu = hb.angle;
+        float paneAngle = currentPane.angle;
 
-        gz = hu;
+        angle = paneAngle;
 
-        int? hv = hs.paneSettleAsNullInt;
+        int? settle = sequence.paneSettleAsNullInt;
 
-        gy = hv;
+        optionalValue = settle;
 
-        int hy;
+        int branch;
 
-        if (gy.HasValue)
-            hy = 0;
+        if (optionalValue.HasValue)
+            branch = 0;
         else
         {
-            hy = 1;
+            branch = 1;
         }
 
         // The next step is 108 when a pane settle value is set and 109 when it is null.
-        int hw = hy * 1 + 108;
+        int chosenStep = branch * 1 + 108;
 
-        c = hw;
+        nextStep = chosenStep;
 
-        string hx = default;
-        return hx;
+        string result = default;
+        return result;
     }
 
-    static string OverflowExceptionInheritedObjectType(Sequence c) => c.ce;
+    static string OverflowExceptionInheritedObjectType(Sequence sequence) => sequence.ce;
 
-    static int? getEndInvokeCalledGetToken(Sequence c) => c.cameraTempAsNullInt;
+    static int? getEndInvokeCalledGetToken(Sequence sequence) => sequence.cameraTempAsNullInt;
 
     /// <summary>
     /// Counts one more list entry in cg before choosing the step, so the count includes the current
     /// entry.
     /// </summary>
-    static string GetDocumentStindI(ref int c, ref int e, ref int g,
-        Exception o, ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as,
-        ref Pane by, ref int cg, ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv,
-        ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc,
-        ref IEnumerator<Capture> hd, ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi,
-        ref string hj, ref Switch hk, ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq,
-        ref string hr, Sequence hs, ref StatementsPart? ht)
+    static string GetDocumentStindI(ref int nextStep, ref int exitStep, ref int resumeStep,
+        Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator,
+        ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
+        ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
+        ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step,
+        ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size,
+        ref string path, Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hu = cg + 1;
+        int newCount = entryCount + 1;
 
-        cg = hu;
+        entryCount = newCount;
 
         // The next step is 37 when the entry's third item has a value and 36 when it is null.
-        int hv = (ex.Item3.HasValue ? 1 : 0) * 1 + 36;
+        int chosenStep = (entry.Item3.HasValue ? 1 : 0) * 1 + 36;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        string result = default;
+        return result;
     }
 
-    static string getConditionStringPostconditionOnException(Sequence c) => c.bw;
+    static string getConditionStringPostconditionOnException(Sequence sequence) => sequence.bw;
 
     static unsafe void UIPermissiongetArgs()
     {
@@ -401,115 +401,115 @@ partial class Sequence
     /// <summary>
     /// Same settle check as the step that also copies the angle, but without touching gz.
     /// </summary>
-    static string lastResourceSetBaseConfigHandler(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string lastResourceSetBaseConfigHandler(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int? hu = hs.paneSettleAsNullInt;
+        int? settle = sequence.paneSettleAsNullInt;
 
-        gy = hu;
+        optionalValue = settle;
 
-        int hx;
+        int branch;
 
-        if (gy.HasValue)
-            hx = 0;
+        if (optionalValue.HasValue)
+            branch = 0;
         else
         {
-            hx = 1;
+            branch = 1;
         }
 
         // The next step is 108 when the settle value is set and 109 when it is null.
-        int hv = hx * 1 + 108;
+        int chosenStep = branch * 1 + 108;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        string result = default;
+        return result;
     }
 
     /// <summary>
     /// Includes the fractional part, so 36 hours gives 1.5.
     /// </summary>
-    static double GetUrlsForObjectConcurrentStack(ref TimeSpan c) => c.TotalDays;
+    static double GetUrlsForObjectConcurrentStack(ref TimeSpan span) => span.TotalDays;
 
     static void DaylightTimegetAbbreviatedMonthNames() => getOSVersionCLSCompliantAttribute();
 
-    static string Exportinvkind(string c, string e) => c + e;
+    static string Exportinvkind(string first, string second) => first + second;
 
-    static bool DNMWindowsCodePage(string c, string e) => c == e;
+    static bool DNMWindowsCodePage(string first, string second) => first == second;
 
     /// <summary>
     /// Compares the autofocus setting with an empty string built from a zero-length array. The
     /// array is also left in r.
     /// </summary>
-    static string RootScopeIIdentity(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string RootScopeIIdentity(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        string hx = hs.autoFocusOn;
+        string autoFocusOnValue = sequence.autoFocusOn;
 
-        char[] hy = new char[0];
+        char[] emptyChars = new char[0];
 
-        object hu = hy;
+        object holder = emptyChars;
 
-        r = hu;
+        boxed = holder;
 
-        int hz;
+        int branch;
 
         // A null setting is not equal to the empty string, so null goes to the same step as any
         // non-empty text.
-        if (hx == new string(hy))
-            hz = 0;
+        if (autoFocusOnValue == new string(emptyChars))
+            branch = 0;
         else
         {
-            hz = 1;
+            branch = 1;
         }
 
         // The next step is 47 for an empty setting and 50 otherwise.
-        int hv = hz * 3 + 47;
+        int chosenStep = branch * 3 + 47;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        string result = default;
+        return result;
     }
 
     /// <summary>
     /// Mirror of the check above with a different step pair.
     /// </summary>
-    static string IsOSPlatformTrimExperiment(ref int c, ref int e, ref int g, Exception o,
-        ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string IsOSPlatformTrimExperiment(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception,
+        ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.captures.IndexOf(he) == 0)
-            hw = 0;
+        if (sequence.captures.IndexOf(capture) == 0)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 140 for the first capture and 142 otherwise, including when the capture
         // is not in the list.
-        int hu = hw * 2 + 140;
+        int chosenStep = branch * 2 + 140;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
     static void AllDirectoriesNumTimesuff() => MetadataSectionManifestFlagsOnDeserialization();
@@ -517,21 +517,21 @@ partial class Sequence
     /// <summary>
     /// Step choice depends only on whether the pane id goes into the file name.
     /// </summary>
-    static string getHoursXmlSegment(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref string t,
-        ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg, ref List<(string, string, int?)>.Enumerator @do,
-        ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz,
-        ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd, ref Capture he, ref int? hf,
-        ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk, ref Switch hl,
-        ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr, Sequence hs,
-        ref StatementsPart? ht)
+    static string getHoursXmlSegment(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text,
+        ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator,
+        ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle,
+        ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate,
+        ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch,
+        ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence,
+        ref StatementsPart? nextPart)
     {
         // The next step is 119 when paneIdInFname is set and 117 when it is not.
-        int hu = (hs.paneIdInFname ? 1 : 0) * 2 + 117;
+        int chosenStep = (sequence.paneIdInFname ? 1 : 0) * 2 + 117;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        string result = default;
+        return result;
     }
 
     static void SystemAlarmCallbackObjectgetSafeWaitHandle() => ComputeHashGetRootSectionEntry();
@@ -539,6 +539,6 @@ partial class Sequence
     /// <summary>
     /// A null value gives 0.
     /// </summary>
-    static int getFailedAssemblyInfoGetObject(ref int? c) => c.GetValueOrDefault();
+    static int getFailedAssemblyInfoGetObject(ref int? value) => value.GetValueOrDefault();
 
 }

@@ -64,17 +64,17 @@ internal partial class Sequence
     /// entry, then moves to state 12. Like the other steps, it returns null when it does not
     /// produce a final result.
     /// </summary>
-    static string TimeZoneInfoComparerOFB(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string TimeZoneInfoComparerOFB(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // This aliases the shared end-action list instead of copying it, so the change made here
         // is visible to everyone holding that list.
-        List<string> endActions = Globals.Current.strings;
-        items = endActions;
-        List<string> target = items;
+        List<string> sharedStrings = Globals.Current.strings;
+        strings = sharedStrings;
+        List<string> target = strings;
         int position = 2;
         // Throws ArgumentOutOfRangeException if the list has fewer than three entries. A null
         // entry concatenates as empty, so the result is then just the suffix.
-        string current = items[2];
+        string current = strings[2];
         char[] suffix = new char[1];
         // The buffer is published through boxed before the character is written. Anything reading
         // boxed later sees the filled array, not a snapshot.
@@ -84,27 +84,27 @@ internal partial class Sequence
         // The suffix is added again on every pass through this step, so reaching it twice appends
         // it twice.
         target[position] = current + new string(suffix);
-        state = 12;
+        nextStep = 12;
         return default;
     }
     /// <summary>
     /// Branches on whether ignoreErrorsAsNullInt equals zero. A null value compares unequal to 0,
     /// so null goes to 251 together with every non-zero value. Only an actual 0 goes to 250.
     /// </summary>
-    static string RequestRefusegetStringIds(ref int state, ref int nextState, ref int altState, ref object boxed, ref string text, ref int? optionalValue, ref int count, Sequence sequence, bool flag, ref Sequence.d settings)
+    static string RequestRefusegetStringIds(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
     {
-        optionalValue = sequence.ignoreErrorsAsNullInt;
-        count = 0;
-        state = (optionalValue == count ? 0 : 1) + 250;
+        ignoreErrorsValue = sequence.ignoreErrorsAsNullInt;
+        comparand = 0;
+        nextStep = (ignoreErrorsValue == comparand ? 0 : 1) + 250;
         return default;
     }
     static bool readLenRegistryValueKind(Sequence sequence) => sequence.cn;
     /// <summary>
     /// Picks the first switch that has useExternalApplicationTrustList set. If there is none,
-    /// foundSwitch becomes null and the machine goes to 196; otherwise it goes to 195. Throws if
+    /// flaggedSwitch becomes null and the machine goes to 196; otherwise it goes to 195. Throws if
     /// switches is null.
     /// </summary>
-    static string getBaseNameVTCARRAY(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string getBaseNameVTCARRAY(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.ResolvedProfiles settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         foundSwitch = sequence.switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault();
         state = (foundSwitch != null ? 0 : 1) + 195;
@@ -126,28 +126,28 @@ internal partial class Sequence
     /// Releases the entry enumerator before the jump to 217, so the enumerator must not be advanced
     /// after this step.
     /// </summary>
-    static string StrongNameGetFormat(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string StrongNameGetFormat(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         entryEnumerator.Dispose();
-        nextState = 217;
+        exitStep = 217;
         return default;
     }
     static string EntryEmptyArray(Sequence.DayOffset offset) => offset.offsetName;
-    static string MethodCallsetSurrogateSelector(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string MethodCallsetSurrogateSelector(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
-        // Setting nextState to 0 ends the run, and resultText becomes the value the machine
+        // Setting exitStep to 0 ends the run, and resultText becomes the value the machine
         // returns.
         string result = resultText;
-        nextState = 0;
+        exitStep = 0;
         return result;
     }
     static void HebrewNumberParsingStateCHARINFO() => TypeLibTypeAttributeGetAssemblies();
     /// <summary>
     /// Goes to 223 when configAf is null and to 224 otherwise.
     /// </summary>
-    static bool CMSHASHTRANSFORMMANIFESTINVARIANTPUBLICKEYTOKEN(ref int state, ref int nextState, ref int altState, ref object boxed, Sequence sequence, ref Sequence.d settings)
+    static bool CMSHASHTRANSFORMMANIFESTINVARIANTPUBLICKEYTOKEN(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, Sequence sequence, ref Sequence.ResolvedProfiles profiles)
     {
-        state = (settings.configAf == null ? 0 : 1) + 223;
+        nextStep = (profiles.configAf == null ? 0 : 1) + 223;
         return default;
     }
     static void ContextStaticAttributeCustomAttributeTypedArgument(List<Sequence.DayOffset> list, Sequence.DayOffset offset) => list.Add(offset);
@@ -169,32 +169,32 @@ internal partial class Sequence
     static DateTime StackEnumeratorRSAParameters(ref DateTime date, double days) => date.AddDays(days);
     static DateTime PlayCreatePermanent(ref DateTime date, double days) => date.AddDays(days);
     static string RequestingAssemblygetExceptionObject(List<string> list, int index) => list[index];
-    static string getPackingSizeINVOCATIONFLAGSISCTOR(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string getPackingSizeINVOCATIONFLAGSISCTOR(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 185 while switches remain and to 190 once the enumerator is exhausted. Every
         // path out of the loop has to pass through the dispose step.
-        state = switchEnumerator.MoveNext() ? 185 : 190;
+        nextStep = switchEnumerator.MoveNext() ? 185 : 190;
         return default;
     }
-    static string FormatSignatureOutTypeMask(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string FormatSignatureOutTypeMask(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 28 when the shared config names filters by name and to 29 when it uses the id.
-        state = (Globals.Current.config.useFilterNameNotId ? 0 : 1) + 28;
+        nextStep = (Globals.Current.config.useFilterNameNotId ? 0 : 1) + 28;
         return default;
     }
-    static string AssemblyHashAlgorithmIVectorView(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string AssemblyHashAlgorithmIVectorView(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
-        nextState = 220;
-        altState = 67;
+        exitStep = 220;
+        resumeStep = 67;
         return default;
     }
     static string setChangeAccessControlgetMinutes(Sequence sequence) => sequence.cameraTemp;
-    static string AsErrorgetLoadFrom(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string AsErrorgetLoadFrom(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         filterName = capture.filterName;
         // The filter name is captured before the da check, so both branches (129 and 132) see the
         // current capture's filter.
-        state = sequence.da(ref settings) ? 129 : 132;
+        nextStep = sequence.da(ref profiles) ? 129 : 132;
         return default;
     }
     /// <summary>
@@ -205,25 +205,25 @@ internal partial class Sequence
     static object StrongNameFreeBuffergetReason(DateTime date) => new DateTime?[] { date };
     static string GetSecurityDescriptorSddlFormUnmanagedMemoryStreamWrapper(Sequence sequence) => sequence.cu;
     static string ObjectReaderdefaultPermissionSetID(Sequence sequence) => sequence.cp;
-    static string FDefaultBindmtime(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string FDefaultBindmtime(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 115 when the filter id belongs in the file name and to 116 otherwise.
-        state = (sequence.filterIdInFname ? 0 : 1) + 115;
+        nextStep = (sequence.filterIdInFname ? 0 : 1) + 115;
         return default;
     }
-    static string GuidSchemeLSATRANSLATEDNAME(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string GuidSchemeLSATRANSLATEDNAME(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Disposes the switch enumerator and then joins the same 217 continuation used after the
         // entry loop.
         switchEnumerator.Dispose();
-        nextState = 217;
+        exitStep = 217;
         return default;
     }
     static object EnhancedKeyPositiveInfinitySymbol(int value) => new int?[] { value };
-    static string HasLocalValuesgetDigestValue(ref int state, ref int nextState, ref int altState, ref object boxed, ref string text, ref int? optionalValue, ref int count, Sequence sequence, bool flag, ref Sequence.d settings)
+    static string HasLocalValuesgetDigestValue(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
     {
         // Goes to 243 when flag is true and to 247 otherwise.
-        state = flag ? 243 : 247;
+        nextStep = flag ? 243 : 247;
         return default;
     }
     static int getBytesUnknownCategoryMembershipSection(Sequence sequence) => sequence.cj;
@@ -234,10 +234,10 @@ internal partial class Sequence
     static string SubcategoryMembershipCategoryMembershipDatagetSave(ref DayOfWeek day) => day.ToString();
     static string FUNCSTATICNotPublic(ref int? value) => value.ToString();
     static string InternalModuleBuilderBootstrapContext(ref int? value) => value.ToString();
-    static string TaskCanceledExceptionIgnoreSyncCtx(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.d settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string TaskCanceledExceptionIgnoreSyncCtx(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 45 when configPs is null and to 46 otherwise.
-        state = (settings.configPs == null ? 0 : 1) + 45;
+        nextStep = (profiles.configPs == null ? 0 : 1) + 45;
         return default;
     }
 }

@@ -6,7 +6,7 @@ namespace Telnenor.Sequences
 {
 	internal partial class Sequence
 	{
-		private sealed partial class b
+		private sealed partial class SwitchTables
 		{
 			private static unsafe void VTLPSTRRoleClaimType()
 			{
@@ -24,11 +24,11 @@ namespace Telnenor.Sequences
 		/// native code or read by fixed offset.
 		/// </summary>
 		[StructLayout(LayoutKind.Auto)]
-		private struct d
+		private struct ResolvedProfiles
 		{
 			public obnoRel.Platesolve configPs;
 			public Telnenor.Profiles.Autofocus configAf;
-			public int tb;
+			public int unusedValue;
 		}
 
 		internal enum StatementsPart
