@@ -68,68 +68,68 @@ partial class Sequence
 
     static int? AsNullInt(string text) => int.TryParse(text, out int value) ? value : null;
 
-    static nint[] ResourceManagerAuthoritySourceFlags;
-    static nint[] SearchForTextOfTagAssociates;
-    static nint[] PrivateBinPathProbesetSignedFile;
-    static nint[] ReadCharsgetIsSecurityCritical;
-    static nint[] IInternalMessageGetRegisteredActivatedClientTypes;
-    static nint[] HostProtectionPermissionReferenceCountValue;
-    static nint[] RootScopeInterrupt;
-    static nint[] TraceOperationEndInvalid;
-    static nint[] getLegalKeySizesISoapXsd;
-    static nint[] AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract;
-    static nint[] NextActivatorSelect;
-    static nint[] DefaultMemberAttributeRound;
-    static nint[] WriteEventErrorCodegetDeclaringType;
+    static nint[] constructorTable;
+    static nint[] bmTable;
+    static nint[] cbTable;
+    static nint[] cuTable;
+    static nint[] nameTable;
+    static nint[] ceTable;
+    static nint[] cdTable;
+    static nint[] cnTable;
+    static nint[] bwTable;
+    static nint[] cpTable;
+    static nint[] autofocusIdTable;
+    static nint[] cxTable;
+    static nint[] switchTable;
 
     /// <summary>
-    /// The steps of the constructor table (ResourceManagerAuthoritySourceFlags), in its order.
+    /// The steps of the constructor table (constructorTable), in its order.
     /// </summary>
     internal Sequence()
     {
-        ctimegetEnvoySinks(this);
-        startTime = XdrStringCCSTDCALL();
-        panes = SetSetMethodIsTypeSpec();
-        captures = getDomainIdentityTypeSpec();
-        switches = getDirectoryNameIClientChannelSinkStack();
-        subSequences = MonthSpaceCheckAssertion();
-        EmptyHandleDescriptionMetadataEntry(this, 0);
-        ReorderArgumentArraypfnDeferredFillIn(this, "");
-        IsVerifiedSearchData(this, "");
-        RangeManagerDefaultInvariant(this, "");
-        CMSSCHEMAVERSIONVCpblk(this, "");
+        DoNothing(this);
+        startTime = GetNow();
+        panes = NewPaneList();
+        captures = NewCaptureList();
+        switches = NewSwitchList();
+        subSequences = NewSubSequenceList();
+        SetId(this, 0);
+        SetName(this, "");
+        SetTargetName(this, "");
+        SetAutoFocusOn(this, "");
+        SetDitherFrame(this, "");
     }
 
-    static object GetTypeKindCalli(DateTime date) => new DateTime?[] { date };
-    static BindingList<Pane> SetSetMethodIsTypeSpec() => new();
-    static BindingList<Capture> getDomainIdentityTypeSpec() => new();
-    static BindingList<Switch> getDirectoryNameIClientChannelSinkStack() => new();
-    static BindingList<SubSequence> MonthSpaceCheckAssertion() => new();
-    static void ctimegetEnvoySinks(object instance) { }
-    static void ReorderArgumentArraypfnDeferredFillIn(Sequence sequence, string value) => sequence.name = value;
-    static void IsVerifiedSearchData(Sequence sequence, string value) => sequence.targetName = value;
-    static void RangeManagerDefaultInvariant(Sequence sequence, string value) => sequence.autoFocusOn = value;
-    static void CMSSCHEMAVERSIONVCpblk(Sequence sequence, string value) => sequence.ditherFrame = value;
+    static object BoxStartTime(DateTime date) => new DateTime?[] { date };
+    static BindingList<Pane> NewPaneList() => new();
+    static BindingList<Capture> NewCaptureList() => new();
+    static BindingList<Switch> NewSwitchList() => new();
+    static BindingList<SubSequence> NewSubSequenceList() => new();
+    static void DoNothing(object instance) { }
+    static void SetName(Sequence sequence, string value) => sequence.name = value;
+    static void SetTargetName(Sequence sequence, string value) => sequence.targetName = value;
+    static void SetAutoFocusOn(Sequence sequence, string value) => sequence.autoFocusOn = value;
+    static void SetDitherFrame(Sequence sequence, string value) => sequence.ditherFrame = value;
 
-    static string getTicksFilter(Sequence sequence) => sequence.ce;
-    static bool BrowserForwardEmitCalli(Sequence sequence) => sequence.cn;
-    static string RedirectionProxyASMNAME(Sequence sequence) => sequence.cp;
-    static int DSASignatureDeformatterMissingManifestResourceException(Sequence sequence) => sequence.cj;
-    static bool guidInsertAce(Sequence sequence) => sequence.cx;
-    static bool BeginWritegetIsTypeDef(Sequence sequence) => sequence.bm;
-    static string SafeHandleMinusOneIsInvalidgetSourceName(Sequence sequence) => sequence.cu;
-    static string TwoLetterISORegionNameTraceOperationRelation(Sequence sequence) => sequence.name;
-    static string VTUIManifestEtw(Switch sw) => sw.name;
-    static string AddYearsParseRecord() => Environment.NewLine;
-    static bool ArgRegKeyStrLenBugGetFileNames(string first, string second) => first == second;
+    static string GetCe(Sequence sequence) => sequence.ce;
+    static bool GetCn(Sequence sequence) => sequence.cn;
+    static string GetCp(Sequence sequence) => sequence.cp;
+    static int GetAutofocusId(Sequence sequence) => sequence.cj;
+    static bool GetCx(Sequence sequence) => sequence.cx;
+    static bool GetBm(Sequence sequence) => sequence.bm;
+    static string GetCu(Sequence sequence) => sequence.cu;
+    static string GetName(Sequence sequence) => sequence.name;
+    static string GetSwitchName(Switch sw) => sw.name;
+    static string GetNewLine() => Environment.NewLine;
+    static bool StringsEqual(string first, string second) => first == second;
 
-    static void GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL() => StreamingContextCrossContextDelegate();
-    static void CopyNotEnoughMemory() => ReadAndExecuteCompressedStackSwitcher();
-    static void InvariantCultureNestedFamily() => IServerFormatterSinkProvidergetTotalSize();
-    static void IAforkJoinContextID() => PopulateDefaultValuesaction();
-    static void getOSVersionCLSCompliantAttribute() => getASCIIgetApplicationName();
-    static void MetadataSectionManifestFlagsOnDeserialization() => ImporterCallbackObjectType();
-    static void ComputeHashGetRootSectionEntry() => UIPermissiongetArgs();
+    static void InitConstructorTable() => FillConstructorTable();
+    static void InitCuTable() => FillCuTable();
+    static void InitNameTable() => FillNameTable();
+    static void InitCdTable() => FillCdTable();
+    static void InitCnTable() => FillCnTable();
+    static void InitAutofocusIdTable() => FillAutofocusIdTable();
+    static void InitCxTable() => FillCxTable();
 
     /// <summary>
     /// A day counted from today, with the word that names it.
@@ -148,10 +148,10 @@ partial class Sequence
     static List<DayOffset> DayOffsets()
     {
         List<DayOffset> offsets = [];
-        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(0, "today"));
-        ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(1, "tomorrow"));
+        AddDayOffset(offsets, NewDayOffset(0, "today"));
+        AddDayOffset(offsets, NewDayOffset(1, "tomorrow"));
         for (int days = 2; days < 7; days++)
-            ContextStaticAttributeCustomAttributeTypedArgument(offsets, PersistKeyInCspgetBytesUnknown(days, $"in {days} days"));
+            AddDayOffset(offsets, NewDayOffset(days, $"in {days} days"));
         return offsets;
     }
 
@@ -165,7 +165,7 @@ partial class Sequence
             return "";
         int days = (t.Date - DateTime.Today).Days;
         DayOffset day = dayOffsets.FirstOrDefault(dayOffset => dayOffset.offset == days);
-        return (day == null ? "" : EntryEmptyArray(day) + " ") + t.ToString("HH:mm");
+        return (day == null ? "" : GetOffsetName(day) + " ") + t.ToString("HH:mm");
     }
 
     internal static string TimeStampStatements(string statements) =>
@@ -174,9 +174,9 @@ partial class Sequence
     /// <summary>
     /// Resolves the plate-solve profile of the sequence; false when there is none.
     /// </summary>
-    bool dd(ref ResolvedProfiles profiles)
+    bool ResolvePlateSolveProfile(ref ResolvedProfiles profiles)
     {
-        int psId = SerializeXmlIgnoreMemberAttribute(this);
+        int psId = GetPlateSolveId(this);
         profiles.configPs = Globals.Current.config.platesolves.FirstOrDefault(platesolve => platesolve.Id == psId);
         return profiles.configPs != null;
     }
@@ -184,10 +184,10 @@ partial class Sequence
     /// <summary>
     /// Resolves the autofocus profile of the sequence; false when there is none.
     /// </summary>
-    bool da(ref ResolvedProfiles profiles)
+    bool ResolveAutofocusProfile(ref ResolvedProfiles profiles)
     {
-        int afId = getBytesUnknownCategoryMembershipSection(this);
-        profiles.configAf = Globals.Current.config.autofocuses.FirstOrDefault(autofocus => SetupInformationCustomAttributeEncodedArgument(autofocus) == afId);
+        int afId = ReadAutofocusId(this);
+        profiles.configAf = Globals.Current.config.autofocuses.FirstOrDefault(autofocus => GetAutofocusProfileId(autofocus) == afId);
         return profiles.configAf != null;
     }
 
@@ -225,14 +225,14 @@ partial class Sequence
     void WaitStatement(List<string> statements)
     {
         if (startTimeEnabled)
-            SettingAssemblyVersionCompatibility(statements, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
+            AddStatement(statements, $"WaitUntil day={dayOffsetInt} time={startTimeHour:00}:{startTimeMin:00}");
     }
 
     void StartStatements(List<string> statements)
     {
         WaitStatement(statements);
         if (cameraTempAsNullInt is int temp)
-            SettingAssemblyVersionCompatibility(statements, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
+            AddStatement(statements, $"CoolCamera temperature={temp}" + (cameraRateAsNullInt is int rate ? $" rate={rate}" : ""));
         SwitchStatements(statements, "begin");
     }
 
@@ -244,12 +244,12 @@ partial class Sequence
             SwitchStatements(statements, "end", true);
         SwitchStatements(statements, "end", false);
         if (!string.IsNullOrEmpty(horizonStopBelow))
-            SettingAssemblyVersionCompatibility(statements, $"StopBelowHorizon altitude={horizonStopBelow}");
+            AddStatement(statements, $"StopBelowHorizon altitude={horizonStopBelow}");
         int? ignore = ignoreErrorsAsNullInt;
         if (ignore > 0)
-            SettingAssemblyVersionCompatibility(statements, $"IgnoreErrors retries={ignore}");
+            AddStatement(statements, $"IgnoreErrors retries={ignore}");
         else if (ignore == 0)
-            SettingAssemblyVersionCompatibility(statements, "StopOnError");
+            AddStatement(statements, "StopOnError");
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ partial class Sequence
 
     void SwitchStatement(List<string> statements, Switch sw)
     {
-        SettingAssemblyVersionCompatibility(statements, FormattableString.Invariant($"SetSwitch name=\"{VTUIManifestEtw(sw)}\" value={sw.stateValue} wait={sw.wait}"));
+        AddStatement(statements, FormattableString.Invariant($"SetSwitch name=\"{GetSwitchName(sw)}\" value={sw.stateValue} wait={sw.wait}"));
         stats.totalSecs += sw.wait;
     }
 
@@ -274,17 +274,17 @@ partial class Sequence
         Config config = Globals.Current.config;
         foreach (Pane pane in panes)
         {
-            SettingAssemblyVersionCompatibility(statements, FormattableString.Invariant(
+            AddStatement(statements, FormattableString.Invariant(
                 $"GotoPane name=\"{pane.name}\" ra=\"{Pane.raFromDeg(pane.raAsDeg, 1)}\" dec=\"{Pane.decFromDeg(pane.decAsDeg)}\" angle={pane.angle}"));
-            if (dd(ref profiles))
+            if (ResolvePlateSolveProfile(ref profiles))
             {
-                SettingAssemblyVersionCompatibility(statements, $"PlateSolve profile=\"{profiles.configPs.Name}\" exposure={profiles.configPs.Exposure} gain={profiles.configPs.Gain}");
+                AddStatement(statements, $"PlateSolve profile=\"{profiles.configPs.Name}\" exposure={profiles.configPs.Exposure} gain={profiles.configPs.Gain}");
                 stats.plateSolveCount++;
                 stats.plateSolveSecs += profiles.configPs.Exposure;
             }
             if (paneSettleAsNullInt is int settle)
             {
-                SettingAssemblyVersionCompatibility(statements, $"SettlePane secs={settle}");
+                AddStatement(statements, $"SettlePane secs={settle}");
                 stats.paneSettleCount++;
                 stats.paneSettleSecs += settle;
             }
@@ -292,28 +292,28 @@ partial class Sequence
             {
                 string filter = config.useFilterNameNotId ? $"name=\"{capture.filterName}\"" : $"id={capture.filterId}";
                 FilterOffset offset = config.filterOffsets.FirstOrDefault(filterOffset => filterOffset.id == capture.filterOffsetId);
-                SettingAssemblyVersionCompatibility(statements, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
+                AddStatement(statements, $"SetFilter {filter}" + (offset?.offset is int focus ? $" offset={focus}" : ""));
                 stats.filterSettleCount++;
                 // The first capture's filter is the one the pane is focused with.
-                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && da(ref profiles))
+                if (captures.IndexOf(capture) == 0 && autoFocusOn != "" && ResolveAutofocusProfile(ref profiles))
                 {
-                    SettingAssemblyVersionCompatibility(statements, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{profiles.configAf.Name}\" exposure={profiles.configAf.Exposure} steps={profiles.configAf.Steps}");
+                    AddStatement(statements, $"AutoFocus on=\"{autoFocusOn}\" profile=\"{profiles.configAf.Name}\" exposure={profiles.configAf.Exposure} steps={profiles.configAf.Steps}");
                     stats.autoFocusCount++;
                     stats.autoFocusSecs += profiles.configAf.Exposure.GetValueOrDefault() * profiles.configAf.Steps;
                 }
                 if (capture.pauseBefore)
-                    SettingAssemblyVersionCompatibility(statements, "Pause");
+                    AddStatement(statements, "Pause");
                 if (int.TryParse(ditherFrame, out int every) && every > 0)
                 {
-                    SettingAssemblyVersionCompatibility(statements, $"Dither every={every}");
+                    AddStatement(statements, $"Dither every={every}");
                     stats.ditherSettleCount += capture.frames / every;
                 }
                 string file = targetName + (paneIdInFname ? "_" + pane.name : "") + (filterIdInFname ? "_" + capture.filterId : "");
-                SettingAssemblyVersionCompatibility(statements, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
+                AddStatement(statements, $"Expose frames={capture.frames} exposure={capture.exposure} gain={capture.gain} file=\"{file}\"");
                 stats.frameCount += capture.frames;
                 stats.frameSecs += capture.frames * capture.exposure.GetValueOrDefault();
                 if (capture.pauseAfter)
-                    SettingAssemblyVersionCompatibility(statements, "Pause");
+                    AddStatement(statements, "Pause");
             }
         }
     }

@@ -12,7 +12,7 @@ partial class Sequence
     /// Step helpers like this one all return null and report through the ref arguments. c is the
     /// next step number and e is the exit step. This one only leaves the switch loop.
     /// </summary>
-    static string MaxCharCountRunningContinuationList(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string LeaveSwitchLoop(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -34,14 +34,14 @@ partial class Sequence
     /// <summary>
     /// Wraps the span in a one-element nullable array and returns it as object.
     /// </summary>
-    static object setEndInvokeCalledFileSecurity(TimeSpan span) => new TimeSpan?[] { span };
+    static object BoxTimeSpan(TimeSpan span) => new TimeSpan?[] { span };
 
-    static string setCryptoKeySecurityWriteExtendedAttributes(Sequence sequence) => sequence.cb;
+    static string GetCb(Sequence sequence) => sequence.cb;
 
     /// <summary>
     /// Advances the switch enumerator and picks the next step from the result.
     /// </summary>
-    static string InteropDecrement(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string AdvanceSwitchEnumerator(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -59,21 +59,21 @@ partial class Sequence
         return result;
     }
 
-    static int MapTypemsystemTimeZones(Sequence sequence) => sequence.startTimeHour;
+    static int GetStartTimeHour(Sequence sequence) => sequence.startTimeHour;
 
-    static void getAssemblyRequestSectionAuthorizationDecision() => InvariantCultureNestedFamily();
+    static void SetUpNameTable() => InitNameTable();
 
-    static void PCDataNeg() => IAforkJoinContextID();
+    static void SetUpCdTable() => InitCdTable();
 
-    static int? IAPPIDAUTHORITYAREDEFINITIONSEQUALFLAGIGNOREVERSIONEmail(Sequence sequence) => sequence.bq;
+    static int? GetBq(Sequence sequence) => sequence.bq;
 
-    static DayOffset PersistKeyInCspgetBytesUnknown(int offset, string offsetName) => new DayOffset(offset, offsetName);
+    static DayOffset NewDayOffset(int offset, string offsetName) => new DayOffset(offset, offsetName);
 
     /// <summary>
     /// Reads the ignore-errors setting into s, compares it with zero in t, and picks step 248 or
     /// 249.
     /// </summary>
-    static string GetSymWriterInvalidOperationCannotRemoveFromStackOrQueue(ref int nextStep, ref int exitStep, ref int resumeStep,
+    static string CheckIgnoreErrorsPositive(ref int nextStep, ref int exitStep, ref int resumeStep,
         ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref ResolvedProfiles profiles)
     {
         int? value = sequence.ignoreErrorsAsNullInt;
@@ -104,37 +104,37 @@ partial class Sequence
         return result;
     }
 
-    static bool IndexRangegetSchedulerPair(Sequence sequence) => sequence.cx;
+    static bool ReadCx(Sequence sequence) => sequence.cx;
 
     /// <summary>
     /// The output follows the current culture's short date pattern.
     /// </summary>
-    static string PolicyLevelTypeAsyncWaitHandle(ref DateTime date) => date.ToShortDateString();
+    static string ToShortDate(ref DateTime date) => date.ToShortDateString();
 
-    static void GetILGeneratorcNamedArgs() => GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL();
+    static void SetUpConstructorTable() => InitConstructorTable();
 
-    static void IIterablePARAMFLAG() => LooseBleUn();
+    static void InitBwTable() => FillBwTable();
 
-    static void CommandLineDSA() => CopyNotEnoughMemory();
+    static void SetUpCuTable() => InitCuTable();
 
     /// <summary>
     /// Stores the address of the static getter in a one-slot table so it can be called through the
     /// pointer. Each call replaces the table, so read it only after this has run.
     /// </summary>
-    static unsafe void InterfaceIsDualPathNotFound()
+    static unsafe void FillCeTable()
     {
-        HostProtectionPermissionReferenceCountValue = new nint[1];
+        ceTable = new nint[1];
 
-        HostProtectionPermissionReferenceCountValue[0] = (IntPtr)(delegate*<Sequence, string>)(&getTicksFilter);
+        ceTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCe);
     }
 
-    static int SerializeXmlIgnoreMemberAttribute(Sequence sequence) => sequence.bu;
+    static int GetPlateSolveId(Sequence sequence) => sequence.bu;
 
     /// <summary>
     /// Branches on hs.dd, which may also update x through its ref argument before the result picks
     /// the step.
     /// </summary>
-    static string getEncoderFallbackPreferredBit(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CheckPlateSolveProfile(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -144,7 +144,7 @@ partial class Sequence
     {
         int branch;
 
-        if (sequence.dd(ref profiles))
+        if (sequence.ResolvePlateSolveProfile(ref profiles))
             branch = 0;
         else
         {
@@ -160,23 +160,23 @@ partial class Sequence
         return result;
     }
 
-    static unsafe void PopulateDefaultValuesaction()
+    static unsafe void FillCdTable()
     {
-        RootScopeInterrupt = new nint[1];
+        cdTable = new nint[1];
 
-        RootScopeInterrupt[0] = (IntPtr)(delegate*<Sequence, string>)(&EnumeratorApplicationId);
+        cdTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCd);
     }
 
-    static string CUSTOMConcurrentSetItem(Sequence sequence) => sequence.horizonStopBelow;
+    static string GetHorizonStopBelow(Sequence sequence) => sequence.horizonStopBelow;
 
     /// <summary>
     /// Ordinal comparison. Two nulls count as equal, and a null and an empty string do not.
     /// </summary>
-    static bool SkipVerificationgetVolumeLabel(string first, string second) => first == second;
+    static bool AreEqual(string first, string second) => first == second;
 
-    static bool ThrowIfCancellationRequestedIWindowClassEntry(ref int? value) => value.HasValue;
+    static bool IsNotNull(ref int? value) => value.HasValue;
 
-    static string AssemblyReferenceDependentAssemblyCanTransformMultipleBlocks(ref int nextStep, ref int exitStep, ref int resumeStep,
+    static string SetExitStep(ref int nextStep, ref int exitStep, ref int resumeStep,
         Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane,
         ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
         ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
@@ -190,9 +190,9 @@ partial class Sequence
         return result;
     }
 
-    static void TokenSandBoxInertIContributeObjectSink(List<string> list, string item) => list.Add(item);
+    static void AddString(List<string> list, string item) => list.Add(item);
 
-    static string IsUdtReturnRenewal(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string GoToExitStep(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -206,35 +206,35 @@ partial class Sequence
         return result;
     }
 
-    static void ComponentGuaranteesAttributeCspKeyContainerInfo(List<string> list, string item) => list.Add(item);
+    static void AddItem(List<string> list, string item) => list.Add(item);
 
-    static unsafe void getASCIIgetApplicationName()
+    static unsafe void FillCnTable()
     {
-        TraceOperationEndInvalid = new nint[1];
+        cnTable = new nint[1];
 
-        TraceOperationEndInvalid[0] = (IntPtr)(delegate*<Sequence, bool>)(&BrowserForwardEmitCalli);
+        cnTable[0] = (IntPtr)(delegate*<Sequence, bool>)(&GetCn);
     }
 
-    static bool getLocalCMSSECTIONIDDIRECTORYSECTION(Sequence sequence) => sequence.bm;
+    static bool ReadBm(Sequence sequence) => sequence.bm;
 
-    static bool IgnorableSymbolFormKDDisallowUnassigned(string first, string second) => first == second;
+    static bool IsSameString(string first, string second) => first == second;
 
     /// <summary>
     /// A null value gives an empty string rather than throwing.
     /// </summary>
-    static string RoleSymDocumentType(ref int? value) => value.ToString();
+    static string IntOrEmpty(ref int? value) => value.ToString();
 
-    static unsafe void LooseBleUn()
+    static unsafe void FillBwTable()
     {
-        getLegalKeySizesISoapXsd = new nint[1];
+        bwTable = new nint[1];
 
-        getLegalKeySizesISoapXsd[0] = (IntPtr)(delegate*<Sequence, string>)(&getConditionStringPostconditionOnException);
+        bwTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetBw);
     }
 
     /// <summary>
     /// Picks the start-time branch.
     /// </summary>
-    static string NextActivatorCancellationPending(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CheckStartTimeEnabled(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -260,26 +260,26 @@ partial class Sequence
         return result;
     }
 
-    static unsafe void TypeLibTypeAttributeGetAssemblies()
+    static unsafe void FillCpTable()
     {
-        AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract = new nint[1];
+        cpTable = new nint[1];
 
-        AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract[0] = (IntPtr)(delegate*<Sequence, string>)(&RedirectionProxyASMNAME);
+        cpTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCp);
     }
 
-    static void EmptyHandleDescriptionMetadataEntry(Sequence sequence, int value) => sequence.id = value;
+    static void SetId(Sequence sequence, int value) => sequence.id = value;
 
-    static unsafe void ImporterCallbackObjectType()
+    static unsafe void FillAutofocusIdTable()
     {
-        NextActivatorSelect = new nint[1];
+        autofocusIdTable = new nint[1];
 
-        NextActivatorSelect[0] = (IntPtr)(delegate*<Sequence, int>)(&DSASignatureDeformatterMissingManifestResourceException);
+        autofocusIdTable[0] = (IntPtr)(delegate*<Sequence, int>)(&GetAutofocusId);
     }
 
     /// <summary>
     /// Treats the first capture in the list differently from all the others.
     /// </summary>
-    static string ImpersonationLevelgetIsOut(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CheckCaptureNotFirst(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -307,26 +307,26 @@ partial class Sequence
         return result;
     }
 
-    static void FindSystemTimeZoneByIdCursorSize() => RemoveAuditRuleBindDefinitions();
+    static void InitCbTable() => FillCbTable();
 
-    static int SetupInformationCustomAttributeEncodedArgument(Autofocus autofocus) => autofocus.Id;
+    static int GetAutofocusProfileId(Autofocus autofocus) => autofocus.Id;
 
     /// <summary>
     /// A null value gives DateTime's default (MinValue).
     /// </summary>
-    static DateTime HMACGetToken(ref DateTime? date) => date.GetValueOrDefault();
+    static DateTime DateOrDefault(ref DateTime? date) => date.GetValueOrDefault();
 
-    static DateTime XdrStringCCSTDCALL() => DateTime.Now;
+    static DateTime GetNow() => DateTime.Now;
 
-    static int promiseGetStringComparer(List<string> list) => list.Count;
+    static int CountOf(List<string> list) => list.Count;
 
-    static int CryptoAPITransformSignatureToken(List<string> list) => list.Count;
+    static int GetCount(List<string> list) => list.Count;
 
     /// <summary>
     /// Copies the pane angle into gz before the settle check, so later steps have it whichever
     /// branch is taken.
     /// </summary>
-    static string AppContextSwitchesSupportsDynamicPartitions(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CopyAngleAndCheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -360,15 +360,15 @@ partial class Sequence
         return result;
     }
 
-    static string OverflowExceptionInheritedObjectType(Sequence sequence) => sequence.ce;
+    static string ReadCe(Sequence sequence) => sequence.ce;
 
-    static int? getEndInvokeCalledGetToken(Sequence sequence) => sequence.cameraTempAsNullInt;
+    static int? GetCameraTempAsNullInt(Sequence sequence) => sequence.cameraTempAsNullInt;
 
     /// <summary>
     /// Counts one more list entry in cg before choosing the step, so the count includes the current
     /// entry.
     /// </summary>
-    static string GetDocumentStindI(ref int nextStep, ref int exitStep, ref int resumeStep,
+    static string CountEntryAndCheckValue(ref int nextStep, ref int exitStep, ref int resumeStep,
         Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator,
         ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
         ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
@@ -389,19 +389,19 @@ partial class Sequence
         return result;
     }
 
-    static string getConditionStringPostconditionOnException(Sequence sequence) => sequence.bw;
+    static string GetBw(Sequence sequence) => sequence.bw;
 
-    static unsafe void UIPermissiongetArgs()
+    static unsafe void FillCxTable()
     {
-        DefaultMemberAttributeRound = new nint[1];
+        cxTable = new nint[1];
 
-        DefaultMemberAttributeRound[0] = (IntPtr)(delegate*<Sequence, bool>)(&guidInsertAce);
+        cxTable[0] = (IntPtr)(delegate*<Sequence, bool>)(&GetCx);
     }
 
     /// <summary>
     /// Same settle check as the step that also copies the angle, but without touching gz.
     /// </summary>
-    static string lastResourceSetBaseConfigHandler(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -434,19 +434,19 @@ partial class Sequence
     /// <summary>
     /// Includes the fractional part, so 36 hours gives 1.5.
     /// </summary>
-    static double GetUrlsForObjectConcurrentStack(ref TimeSpan span) => span.TotalDays;
+    static double GetTotalDays(ref TimeSpan span) => span.TotalDays;
 
-    static void DaylightTimegetAbbreviatedMonthNames() => getOSVersionCLSCompliantAttribute();
+    static void SetUpCnTable() => InitCnTable();
 
-    static string Exportinvkind(string first, string second) => first + second;
+    static string ConcatStrings(string first, string second) => first + second;
 
-    static bool DNMWindowsCodePage(string first, string second) => first == second;
+    static bool TextEquals(string first, string second) => first == second;
 
     /// <summary>
     /// Compares the autofocus setting with an empty string built from a zero-length array. The
     /// array is also left in r.
     /// </summary>
-    static string RootScopeIIdentity(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+    static string CheckAutoFocusOnEmpty(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -485,7 +485,7 @@ partial class Sequence
     /// <summary>
     /// Mirror of the check above with a different step pair.
     /// </summary>
-    static string IsOSPlatformTrimExperiment(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception,
+    static string CheckCaptureFirst(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception,
         ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
         ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
         ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
@@ -512,12 +512,12 @@ partial class Sequence
         return result;
     }
 
-    static void AllDirectoriesNumTimesuff() => MetadataSectionManifestFlagsOnDeserialization();
+    static void SetUpAutofocusIdTable() => InitAutofocusIdTable();
 
     /// <summary>
     /// Step choice depends only on whether the pane id goes into the file name.
     /// </summary>
-    static string getHoursXmlSegment(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text,
+    static string CheckPaneIdInFname(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text,
         ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator,
         ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle,
         ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate,
@@ -534,11 +534,11 @@ partial class Sequence
         return result;
     }
 
-    static void SystemAlarmCallbackObjectgetSafeWaitHandle() => ComputeHashGetRootSectionEntry();
+    static void SetUpCxTable() => InitCxTable();
 
     /// <summary>
     /// A null value gives 0.
     /// </summary>
-    static int getFailedAssemblyInfoGetObject(ref int? value) => value.GetValueOrDefault();
+    static int NullAsZero(ref int? value) => value.GetValueOrDefault();
 
 }

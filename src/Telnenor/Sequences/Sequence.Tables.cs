@@ -16,55 +16,55 @@ internal partial class Sequence
     /// order is the lookup key, so inserting or reordering entries shifts every index that callers
     /// use.
     /// </summary>
-    static unsafe void StreamingContextCrossContextDelegate()
+    static unsafe void FillConstructorTable()
     {
         // Reassigning the array replaces the whole table, so any copy of the old array taken
         // earlier keeps pointing at the old entries.
-        ResourceManagerAuthoritySourceFlags = new nint[12];
-        ResourceManagerAuthoritySourceFlags[0] = (nint)(delegate*<DateTime>)(&XdrStringCCSTDCALL);
-        ResourceManagerAuthoritySourceFlags[1] = (nint)(delegate*<DateTime, object>)(&GetTypeKindCalli);
-        ResourceManagerAuthoritySourceFlags[2] = (nint)(delegate*<BindingList<Pane>>)(&SetSetMethodIsTypeSpec);
-        ResourceManagerAuthoritySourceFlags[3] = (nint)(delegate*<BindingList<Capture>>)(&getDomainIdentityTypeSpec);
-        ResourceManagerAuthoritySourceFlags[4] = (nint)(delegate*<BindingList<Switch>>)(&getDirectoryNameIClientChannelSinkStack);
-        ResourceManagerAuthoritySourceFlags[5] = (nint)(delegate*<BindingList<SubSequence>>)(&MonthSpaceCheckAssertion);
-        ResourceManagerAuthoritySourceFlags[6] = (nint)(delegate*<object, void>)(&ctimegetEnvoySinks);
-        ResourceManagerAuthoritySourceFlags[7] = (nint)(delegate*<Sequence, int, void>)(&EmptyHandleDescriptionMetadataEntry);
-        ResourceManagerAuthoritySourceFlags[8] = (nint)(delegate*<Sequence, string, void>)(&ReorderArgumentArraypfnDeferredFillIn);
-        ResourceManagerAuthoritySourceFlags[9] = (nint)(delegate*<Sequence, string, void>)(&IsVerifiedSearchData);
-        ResourceManagerAuthoritySourceFlags[10] = (nint)(delegate*<Sequence, string, void>)(&RangeManagerDefaultInvariant);
-        ResourceManagerAuthoritySourceFlags[11] = (nint)(delegate*<Sequence, string, void>)(&CMSSCHEMAVERSIONVCpblk);
+        constructorTable = new nint[12];
+        constructorTable[0] = (nint)(delegate*<DateTime>)(&GetNow);
+        constructorTable[1] = (nint)(delegate*<DateTime, object>)(&BoxStartTime);
+        constructorTable[2] = (nint)(delegate*<BindingList<Pane>>)(&NewPaneList);
+        constructorTable[3] = (nint)(delegate*<BindingList<Capture>>)(&NewCaptureList);
+        constructorTable[4] = (nint)(delegate*<BindingList<Switch>>)(&NewSwitchList);
+        constructorTable[5] = (nint)(delegate*<BindingList<SubSequence>>)(&NewSubSequenceList);
+        constructorTable[6] = (nint)(delegate*<object, void>)(&DoNothing);
+        constructorTable[7] = (nint)(delegate*<Sequence, int, void>)(&SetId);
+        constructorTable[8] = (nint)(delegate*<Sequence, string, void>)(&SetName);
+        constructorTable[9] = (nint)(delegate*<Sequence, string, void>)(&SetTargetName);
+        constructorTable[10] = (nint)(delegate*<Sequence, string, void>)(&SetAutoFocusOn);
+        constructorTable[11] = (nint)(delegate*<Sequence, string, void>)(&SetDitherFrame);
     }
     /// <summary>
     /// Each of these one-slot tables holds a single pointer and follows the same rule: the cast
     /// type must match the target method's signature.
     /// </summary>
-    static unsafe void getPrimitiveValueSecurityBindingRedirects()
+    static unsafe void FillBmTable()
     {
-        SearchForTextOfTagAssociates = new nint[1];
-        SearchForTextOfTagAssociates[0] = (nint)(delegate*<Sequence, bool>)(&BeginWritegetIsTypeDef);
+        bmTable = new nint[1];
+        bmTable[0] = (nint)(delegate*<Sequence, bool>)(&GetBm);
     }
-    static unsafe void RemoveAuditRuleBindDefinitions()
+    static unsafe void FillCbTable()
     {
-        PrivateBinPathProbesetSignedFile = new nint[1];
-        PrivateBinPathProbesetSignedFile[0] = (nint)(delegate*<Sequence, string>)(&setCryptoKeySecurityWriteExtendedAttributes);
+        cbTable = new nint[1];
+        cbTable[0] = (nint)(delegate*<Sequence, string>)(&GetCb);
     }
-    static unsafe void ReadAndExecuteCompressedStackSwitcher()
+    static unsafe void FillCuTable()
     {
-        ReadCharsgetIsSecurityCritical = new nint[1];
-        ReadCharsgetIsSecurityCritical[0] = (nint)(delegate*<Sequence, string>)(&SafeHandleMinusOneIsInvalidgetSourceName);
+        cuTable = new nint[1];
+        cuTable[0] = (nint)(delegate*<Sequence, string>)(&GetCu);
     }
-    static unsafe void IServerFormatterSinkProvidergetTotalSize()
+    static unsafe void FillNameTable()
     {
-        IInternalMessageGetRegisteredActivatedClientTypes = new nint[1];
-        IInternalMessageGetRegisteredActivatedClientTypes[0] = (nint)(delegate*<Sequence, string>)(&TwoLetterISORegionNameTraceOperationRelation);
+        nameTable = new nint[1];
+        nameTable[0] = (nint)(delegate*<Sequence, string>)(&GetName);
     }
-    static void getIntegerIdsResolveTypeHandle() => getPrimitiveValueSecurityBindingRedirects();
+    static void InitBmTable() => FillBmTable();
     /// <summary>
     /// One step of the state machine. It appends a one-character suffix to the third end-action
     /// entry, then moves to state 12. Like the other steps, it returns null when it does not
     /// produce a final result.
     /// </summary>
-    static string TimeZoneInfoComparerOFB(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string AppendCharToText(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // This aliases the shared end-action list instead of copying it, so the change made here
         // is visible to everyone holding that list.
@@ -91,20 +91,20 @@ internal partial class Sequence
     /// Branches on whether ignoreErrorsAsNullInt equals zero. A null value compares unequal to 0,
     /// so null goes to 251 together with every non-zero value. Only an actual 0 goes to 250.
     /// </summary>
-    static string RequestRefusegetStringIds(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
+    static string CheckIgnoreErrorsZero(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
     {
         ignoreErrorsValue = sequence.ignoreErrorsAsNullInt;
         comparand = 0;
         nextStep = (ignoreErrorsValue == comparand ? 0 : 1) + 250;
         return default;
     }
-    static bool readLenRegistryValueKind(Sequence sequence) => sequence.cn;
+    static bool ReadCn(Sequence sequence) => sequence.cn;
     /// <summary>
     /// Picks the first switch that has useExternalApplicationTrustList set. If there is none,
     /// flaggedSwitch becomes null and the machine goes to 196; otherwise it goes to 195. Throws if
     /// switches is null.
     /// </summary>
-    static string getBaseNameVTCARRAY(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.ResolvedProfiles settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string FindFlaggedSwitch(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.ResolvedProfiles settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         foundSwitch = sequence.switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault();
         state = (foundSwitch != null ? 0 : 1) + 195;
@@ -113,27 +113,27 @@ internal partial class Sequence
     /// <summary>
     /// A null value reads as 0, so "unset" and "zero" cannot be told apart after this call.
     /// </summary>
-    static int getCompletedSynchronouslygetExclusiveScheduler(ref int? value) => value.GetValueOrDefault();
-    static string EnumeratorApplicationId(Sequence sequence) => sequence.cd;
-    static void SpecificCulturesMD() => InterfaceIsDualPathNotFound();
-    static string InlineValuegetInherited(List<string> list, int index) => list[index];
+    static int ValueOrZero(ref int? value) => value.GetValueOrDefault();
+    static string GetCd(Sequence sequence) => sequence.cd;
+    static void InitCeTable() => FillCeTable();
+    static string GetItem(List<string> list, int index) => list[index];
     /// <summary>
     /// A null value gives an empty string rather than throwing.
     /// </summary>
-    static string IHashElementEntryKeyAlgorithm(ref int? value) => value.ToString();
-    static int? NotHandledcScodes(Sequence sequence) => sequence.cameraRateAsNullInt;
+    static string NullableIntToString(ref int? value) => value.ToString();
+    static int? GetCameraRateAsNullInt(Sequence sequence) => sequence.cameraRateAsNullInt;
     /// <summary>
     /// Releases the entry enumerator before the jump to 217, so the enumerator must not be advanced
     /// after this step.
     /// </summary>
-    static string StrongNameGetFormat(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string DisposeEntryEnumerator(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         entryEnumerator.Dispose();
         exitStep = 217;
         return default;
     }
-    static string EntryEmptyArray(Sequence.DayOffset offset) => offset.offsetName;
-    static string MethodCallsetSurrogateSelector(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string GetOffsetName(Sequence.DayOffset offset) => offset.offsetName;
+    static string ReturnResult(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Setting exitStep to 0 ends the run, and resultText becomes the value the machine
         // returns.
@@ -141,77 +141,77 @@ internal partial class Sequence
         exitStep = 0;
         return result;
     }
-    static void HebrewNumberParsingStateCHARINFO() => TypeLibTypeAttributeGetAssemblies();
+    static void InitCpTable() => FillCpTable();
     /// <summary>
     /// Goes to 223 when configAf is null and to 224 otherwise.
     /// </summary>
-    static bool CMSHASHTRANSFORMMANIFESTINVARIANTPUBLICKEYTOKEN(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, Sequence sequence, ref Sequence.ResolvedProfiles profiles)
+    static bool CheckAutofocusProfileNull(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, Sequence sequence, ref Sequence.ResolvedProfiles profiles)
     {
         nextStep = (profiles.configAf == null ? 0 : 1) + 223;
         return default;
     }
-    static void ContextStaticAttributeCustomAttributeTypedArgument(List<Sequence.DayOffset> list, Sequence.DayOffset offset) => list.Add(offset);
-    static void SettingAssemblyVersionCompatibility(List<string> list, string item) => list.Add(item);
-    static string ConcurrentStackFastPopFailedGetDateTimeArray(Sequence sequence) => sequence.ditherFrame;
-    static bool getXmlElementNameOffsetLow(ref int? value) => value.HasValue;
-    static bool UseUserOverrideApplicationTrust(ref int? value) => value.HasValue;
-    static bool IsSecuritySafeCriticalMemberInfoCache(ref int? value) => value.HasValue;
-    static int PtrToStringHStringgetCurrentState(ref int? value) => value.GetValueOrDefault();
+    static void AddDayOffset(List<Sequence.DayOffset> list, Sequence.DayOffset offset) => list.Add(offset);
+    static void AddStatement(List<string> list, string item) => list.Add(item);
+    static string GetDitherFrame(Sequence sequence) => sequence.ditherFrame;
+    static bool HasNumber(ref int? value) => value.HasValue;
+    static bool IsSet(ref int? value) => value.HasValue;
+    static bool HasIntValue(ref int? value) => value.HasValue;
+    static int GetValueOrZero(ref int? value) => value.GetValueOrDefault();
     /// <summary>
     /// These helpers box a single value into a one-element nullable array so it can travel through
     /// the object-typed slot.
     /// </summary>
-    static object StackDebugViewIsCanceled(long value) => new long?[] { value };
+    static object BoxLong(long value) => new long?[] { value };
     /// <summary>
     /// Fractional days are honoured, for example 1.5 adds 36 hours. Throws
     /// ArgumentOutOfRangeException if the result falls outside the DateTime range.
     /// </summary>
-    static DateTime StackEnumeratorRSAParameters(ref DateTime date, double days) => date.AddDays(days);
-    static DateTime PlayCreatePermanent(ref DateTime date, double days) => date.AddDays(days);
-    static string RequestingAssemblygetExceptionObject(List<string> list, int index) => list[index];
-    static string getPackingSizeINVOCATIONFLAGSISCTOR(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static DateTime AddDaysTo(ref DateTime date, double days) => date.AddDays(days);
+    static DateTime PlusDays(ref DateTime date, double days) => date.AddDays(days);
+    static string ItemAt(List<string> list, int index) => list[index];
+    static string MoveToNextSwitch(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 185 while switches remain and to 190 once the enumerator is exhausted. Every
         // path out of the loop has to pass through the dispose step.
         nextStep = switchEnumerator.MoveNext() ? 185 : 190;
         return default;
     }
-    static string FormatSignatureOutTypeMask(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string CheckUseFilterName(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 28 when the shared config names filters by name and to 29 when it uses the id.
         nextStep = (Globals.Current.config.useFilterNameNotId ? 0 : 1) + 28;
         return default;
     }
-    static string AssemblyHashAlgorithmIVectorView(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string SetExitAndResumeSteps(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         exitStep = 220;
         resumeStep = 67;
         return default;
     }
-    static string setChangeAccessControlgetMinutes(Sequence sequence) => sequence.cameraTemp;
-    static string AsErrorgetLoadFrom(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string GetCameraTemp(Sequence sequence) => sequence.cameraTemp;
+    static string TakeFilterNameAndCheckAutofocus(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         filterName = capture.filterName;
         // The filter name is captured before the da check, so both branches (129 and 132) see the
         // current capture's filter.
-        nextStep = sequence.da(ref profiles) ? 129 : 132;
+        nextStep = sequence.ResolveAutofocusProfile(ref profiles) ? 129 : 132;
         return default;
     }
     /// <summary>
     /// Throws FormatException for non-numeric text and OverflowException for values beyond the int
     /// range. Parsing follows the current culture.
     /// </summary>
-    static int setAccessAdvise(string text) => int.Parse(text);
-    static object StrongNameFreeBuffergetReason(DateTime date) => new DateTime?[] { date };
-    static string GetSecurityDescriptorSddlFormUnmanagedMemoryStreamWrapper(Sequence sequence) => sequence.cu;
-    static string ObjectReaderdefaultPermissionSetID(Sequence sequence) => sequence.cp;
-    static string FDefaultBindmtime(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static int ParseInt(string text) => int.Parse(text);
+    static object BoxDateTime(DateTime date) => new DateTime?[] { date };
+    static string ReadCu(Sequence sequence) => sequence.cu;
+    static string ReadCp(Sequence sequence) => sequence.cp;
+    static string CheckFilterIdInFname(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 115 when the filter id belongs in the file name and to 116 otherwise.
         nextStep = (sequence.filterIdInFname ? 0 : 1) + 115;
         return default;
     }
-    static string GuidSchemeLSATRANSLATEDNAME(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string DisposeSwitchesAndExit(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Disposes the switch enumerator and then joins the same 217 continuation used after the
         // entry loop.
@@ -219,22 +219,22 @@ internal partial class Sequence
         exitStep = 217;
         return default;
     }
-    static object EnhancedKeyPositiveInfinitySymbol(int value) => new int?[] { value };
-    static string HasLocalValuesgetDigestValue(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
+    static object BoxInt(int value) => new int?[] { value };
+    static string CheckFlag(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref Sequence.ResolvedProfiles profiles)
     {
         // Goes to 243 when flag is true and to 247 otherwise.
         nextStep = flag ? 243 : 247;
         return default;
     }
-    static int getBytesUnknownCategoryMembershipSection(Sequence sequence) => sequence.cj;
+    static int ReadAutofocusId(Sequence sequence) => sequence.cj;
     /// <summary>
     /// Uses the current culture, so the result can differ between machines for some letters.
     /// </summary>
-    static string TupleElementNamesAttributeIsAssembly(string text) => text.ToUpper();
-    static string SubcategoryMembershipCategoryMembershipDatagetSave(ref DayOfWeek day) => day.ToString();
-    static string FUNCSTATICNotPublic(ref int? value) => value.ToString();
-    static string InternalModuleBuilderBootstrapContext(ref int? value) => value.ToString();
-    static string TaskCanceledExceptionIgnoreSyncCtx(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
+    static string ToUpperCase(string text) => text.ToUpper();
+    static string DayOfWeekToString(ref DayOfWeek day) => day.ToString();
+    static string FormatNullableInt(ref int? value) => value.ToString();
+    static string NullableIntText(ref int? value) => value.ToString();
+    static string CheckPlateSolveProfileNull(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         // Goes to 45 when configPs is null and to 46 otherwise.
         nextStep = (profiles.configPs == null ? 0 : 1) + 45;

@@ -8,14 +8,14 @@ namespace Telnenor.Sequences
 	{
 		private sealed partial class SwitchTables
 		{
-			private static unsafe void VTLPSTRRoleClaimType()
+			private static unsafe void FillSwitchTable()
 			{
 				// Each slot holds a pointer taken through a different signature, so whoever reads
 				// a slot must cast it back to exactly that signature before calling it.
-				WriteEventErrorCodegetDeclaringType = new nint[3];
-				WriteEventErrorCodegetDeclaringType[0] = (nint)(delegate*<Switch, string>)&VTUIManifestEtw;
-				WriteEventErrorCodegetDeclaringType[1] = (nint)(delegate*<string>)&AddYearsParseRecord;
-				WriteEventErrorCodegetDeclaringType[2] = (nint)(delegate*<string, string, bool>)&ArgRegKeyStrLenBugGetFileNames;
+				switchTable = new nint[3];
+				switchTable[0] = (nint)(delegate*<Switch, string>)&GetSwitchName;
+				switchTable[1] = (nint)(delegate*<string>)&GetNewLine;
+				switchTable[2] = (nint)(delegate*<string, string, bool>)&StringsEqual;
 			}
 		}
 
