@@ -38,7 +38,7 @@ partial class Sequence
     bool bm;
     int? bq;
     /// <summary>
-    /// Id of the plate-solve profile (config.platesolves) that dd resolves.
+    /// Id of the plate-solve profile (config.platesolves) that ResolvePlateSolveProfile resolves.
     /// </summary>
     int bu;
     string bw;
@@ -46,7 +46,7 @@ partial class Sequence
     string cd;
     string ce;
     /// <summary>
-    /// Id of the autofocus profile (config.autofocuses) that da resolves.
+    /// Id of the autofocus profile (config.autofocuses) that ResolveAutofocusProfile resolves.
     /// </summary>
     int cj;
     bool cn;

@@ -9,8 +9,8 @@ namespace Telnenor.Sequences;
 partial class Sequence
 {
     /// <summary>
-    /// Step helpers like this one all return null and report through the ref arguments. c is the
-    /// next step number and e is the exit step. This one only leaves the switch loop.
+    /// Step helpers like this one all return null and report through the ref arguments. nextStep is
+    /// the next step number and exitStep is the exit step. This one only leaves the switch loop.
     /// </summary>
     static string LeaveSwitchLoop(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
@@ -20,8 +20,8 @@ partial class Sequence
         ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
         Sequence sequence, ref StatementsPart? nextPart)
     {
-        // Disposes the switch enumerator before jumping out, so gw must not be advanced again
-        // after this step.
+        // Disposes the switch enumerator before jumping out, so switchEnumerator must not be
+        // advanced again after this step.
         switchEnumerator.Dispose();
 
         // Step 217 is where every early exit in this group lands.
@@ -70,8 +70,8 @@ partial class Sequence
     static DayOffset NewDayOffset(int offset, string offsetName) => new DayOffset(offset, offsetName);
 
     /// <summary>
-    /// Reads the ignore-errors setting into s, compares it with zero in t, and picks step 248 or
-    /// 249.
+    /// Reads the ignore-errors setting into ignoreErrorsValue, compares it with zero in comparand,
+    /// and picks step 248 or 249.
     /// </summary>
     static string CheckIgnoreErrorsPositive(ref int nextStep, ref int exitStep, ref int resumeStep,
         ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref ResolvedProfiles profiles)
@@ -131,8 +131,8 @@ partial class Sequence
     static int GetPlateSolveId(Sequence sequence) => sequence.bu;
 
     /// <summary>
-    /// Branches on hs.dd, which may also update x through its ref argument before the result picks
-    /// the step.
+    /// Branches on sequence.ResolvePlateSolveProfile, which may also update profiles through its
+    /// ref argument before the result picks the step.
     /// </summary>
     static string CheckPlateSolveProfile(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
@@ -151,7 +151,7 @@ partial class Sequence
             branch = 1;
         }
 
-        // The next step is 150 when dd returns true and 153 otherwise.
+        // The next step is 150 when ResolvePlateSolveProfile returns true and 153 otherwise.
         int chosenStep = branch * 3 + 150;
 
         nextStep = chosenStep;
@@ -289,7 +289,7 @@ partial class Sequence
     {
         int branch;
 
-        // IndexOf returns -1 when he is not in the list, and that counts as "not first" here.
+        // IndexOf returns -1 when capture is not in the list, and that counts as "not first" here.
         if (sequence.captures.IndexOf(capture) != 0)
             branch = 0;
         else
@@ -323,7 +323,7 @@ partial class Sequence
     static int GetCount(List<string> list) => list.Count;
 
     /// <summary>
-    /// Copies the pane angle into gz before the settle check, so later steps have it whichever
+    /// Copies the pane angle into angle before the settle check, so later steps have it whichever
     /// branch is taken.
     /// </summary>
     static string CopyAngleAndCheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
@@ -365,8 +365,8 @@ partial class Sequence
     static int? GetCameraTempAsNullInt(Sequence sequence) => sequence.cameraTempAsNullInt;
 
     /// <summary>
-    /// Counts one more list entry in cg before choosing the step, so the count includes the current
-    /// entry.
+    /// Counts one more list entry in entryCount before choosing the step, so the count includes the
+    /// current entry.
     /// </summary>
     static string CountEntryAndCheckValue(ref int nextStep, ref int exitStep, ref int resumeStep,
         Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator,
@@ -399,7 +399,7 @@ partial class Sequence
     }
 
     /// <summary>
-    /// Same settle check as the step that also copies the angle, but without touching gz.
+    /// Same settle check as the step that also copies the angle, but without touching angle.
     /// </summary>
     static string CheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
@@ -444,7 +444,7 @@ partial class Sequence
 
     /// <summary>
     /// Compares the autofocus setting with an empty string built from a zero-length array. The
-    /// array is also left in r.
+    /// array is also left in boxed.
     /// </summary>
     static string CheckAutoFocusOnEmpty(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
         ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,

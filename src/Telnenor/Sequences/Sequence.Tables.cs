@@ -192,8 +192,8 @@ internal partial class Sequence
     static string TakeFilterNameAndCheckAutofocus(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text, ref Sequence.ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
         filterName = capture.filterName;
-        // The filter name is captured before the da check, so both branches (129 and 132) see the
-        // current capture's filter.
+        // The filter name is captured before the ResolveAutofocusProfile check, so both branches
+        // (129 and 132) see the current capture's filter.
         nextStep = sequence.ResolveAutofocusProfile(ref profiles) ? 129 : 132;
         return default;
     }
