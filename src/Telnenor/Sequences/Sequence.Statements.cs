@@ -161,11 +161,11 @@ partial class Sequence
     /// </summary>
     internal static string DayOffsetAndTime(DateTime? time)
     {
-        if (time is not DateTime t)
+        if (time is not DateTime dateTime)
             return "";
-        int days = (t.Date - DateTime.Today).Days;
+        int days = (dateTime.Date - DateTime.Today).Days;
         DayOffset day = dayOffsets.FirstOrDefault(dayOffset => dayOffset.offset == days);
-        return (day == null ? "" : GetOffsetName(day) + " ") + t.ToString("HH:mm");
+        return (day == null ? "" : GetOffsetName(day) + " ") + dateTime.ToString("HH:mm");
     }
 
     internal static string TimeStampStatements(string statements) =>

@@ -27,8 +27,7 @@ partial class Sequence
         // Step 217 is where every early exit in this group lands.
         exitStep = 217;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     /// <summary>
@@ -55,8 +54,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static int GetStartTimeHour(Sequence sequence) => sequence.startTimeHour;
@@ -80,9 +78,7 @@ partial class Sequence
 
         ignoreErrorsValue = value;
 
-        int zero = 0;
-
-        comparand = zero;
+        comparand = 0;
 
         int branch;
 
@@ -100,8 +96,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static bool ReadCx(Sequence sequence) => sequence.cx;
@@ -156,8 +151,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static unsafe void FillCdTable()
@@ -186,8 +180,7 @@ partial class Sequence
     {
         exitStep = 217;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static void AddString(List<string> list, string item) => list.Add(item);
@@ -202,8 +195,7 @@ partial class Sequence
     {
         exitStep = 217;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static void AddItem(List<string> list, string item) => list.Add(item);
@@ -256,8 +248,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static unsafe void FillCpTable()
@@ -303,8 +294,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static void InitCbTable() => FillCbTable();
@@ -356,8 +346,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static string ReadCe(Sequence sequence) => sequence.ce;
@@ -385,8 +374,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static string GetBw(Sequence sequence) => sequence.bw;
@@ -427,8 +415,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     /// <summary>
@@ -478,8 +465,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     /// <summary>
@@ -508,8 +494,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static void SetUpAutofocusIdTable() => InitAutofocusIdTable();
@@ -530,8 +515,7 @@ partial class Sequence
 
         nextStep = chosenStep;
 
-        string result = default;
-        return result;
+        return default;
     }
 
     static void SetUpCxTable() => InitCxTable();
