@@ -9,536 +9,520 @@ namespace Telnenor.Sequences;
 partial class Sequence
 {
     /// <summary>
-    /// Step helpers like this one all return null and report through the ref arguments. c is the
-    /// next step number and e is the exit step. This one only leaves the switch loop.
+    /// Step helpers like this one all return null and report through the ref arguments. nextStep is
+    /// the next step number and exitStep is the exit step. This one only leaves the switch loop.
     /// </summary>
-    static string MaxCharCountRunningContinuationList(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string LeaveSwitchLoop(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        // Disposes the switch enumerator before jumping out, so gw must not be advanced again
-        // after this step.
-        gw.Dispose();
+        // Disposes the switch enumerator before jumping out, so switchEnumerator must not be
+        // advanced again after this step.
+        switchEnumerator.Dispose();
 
         // Step 217 is where every early exit in this group lands.
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        return default;
     }
 
     /// <summary>
     /// Wraps the span in a one-element nullable array and returns it as object.
     /// </summary>
-    static object setEndInvokeCalledFileSecurity(TimeSpan c) => new TimeSpan?[] { c };
+    static object BoxTimeSpan(TimeSpan span) => new TimeSpan?[] { span };
 
-    static string setCryptoKeySecurityWriteExtendedAttributes(Sequence c) => c.cb;
+    static string GetCb(Sequence sequence) => sequence.cb;
 
     /// <summary>
     /// Advances the switch enumerator and picks the next step from the result.
     /// </summary>
-    static string InteropDecrement(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string AdvanceSwitchEnumerator(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
         // If MoveNext returns true the next step is 63 - 4 = 59 (loop body). If it returns false
         // it is 63 (after the loop).
-        int hu = (gw.MoveNext() ? 1 : 0) * -4 + 63;
+        int chosenStep = (switchEnumerator.MoveNext() ? 1 : 0) * -4 + 63;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static int MapTypemsystemTimeZones(Sequence c) => c.startTimeHour;
+    static int GetStartTimeHour(Sequence sequence) => sequence.startTimeHour;
 
-    static void getAssemblyRequestSectionAuthorizationDecision() => InvariantCultureNestedFamily();
+    static void SetUpNameTable() => InitNameTable();
 
-    static void PCDataNeg() => IAforkJoinContextID();
+    static void SetUpCdTable() => InitCdTable();
 
-    static int? IAPPIDAUTHORITYAREDEFINITIONSEQUALFLAGIGNOREVERSIONEmail(Sequence c) => c.bq;
+    static int? GetBq(Sequence sequence) => sequence.bq;
 
-    static DayOffset PersistKeyInCspgetBytesUnknown(int c, string e) => new DayOffset(c, e);
+    static DayOffset NewDayOffset(int offset, string offsetName) => new DayOffset(offset, offsetName);
 
     /// <summary>
-    /// Reads the ignore-errors setting into s, compares it with zero in t, and picks step 248 or
-    /// 249.
+    /// Reads the ignore-errors setting into ignoreErrorsValue, compares it with zero in comparand,
+    /// and picks step 248 or 249.
     /// </summary>
-    static string GetSymWriterInvalidOperationCannotRemoveFromStackOrQueue(ref int c, ref int e, ref int g,
-        ref object o, ref string r, ref int? s, ref int t, Sequence x, bool af, ref d @as)
+    static string CheckIgnoreErrorsPositive(ref int nextStep, ref int exitStep, ref int resumeStep,
+        ref object boxed, ref string text, ref int? ignoreErrorsValue, ref int comparand, Sequence sequence, bool flag, ref ResolvedProfiles profiles)
     {
-        int? by = x.ignoreErrorsAsNullInt;
+        int? value = sequence.ignoreErrorsAsNullInt;
 
-        s = by;
+        ignoreErrorsValue = value;
 
-        int cg = 0;
+        comparand = 0;
 
-        t = cg;
-
-        int gv;
+        int branch;
 
         // A lifted comparison with a null value yields false, so an unset value takes the same
         // branch as zero or a negative number.
-        if (s > t)
-            gv = 0;
+        if (ignoreErrorsValue > comparand)
+            branch = 0;
         else
         {
-            gv = 1;
+            branch = 1;
         }
 
         // The next step is 248 for a positive value and 249 for zero, negative or null.
-        int @do = gv * 1 + 248;
+        int chosenStep = branch * 1 + 248;
 
-        c = @do;
+        nextStep = chosenStep;
 
-        string ex = default;
-        return ex;
+        return default;
     }
 
-    static bool IndexRangegetSchedulerPair(Sequence c) => c.cx;
+    static bool ReadCx(Sequence sequence) => sequence.cx;
 
     /// <summary>
     /// The output follows the current culture's short date pattern.
     /// </summary>
-    static string PolicyLevelTypeAsyncWaitHandle(ref DateTime c) => c.ToShortDateString();
+    static string ToShortDate(ref DateTime date) => date.ToShortDateString();
 
-    static void GetILGeneratorcNamedArgs() => GetRuntimeEventsCMSASSEMBLYDEPLOYMENTFLAGRUNAFTERINSTALL();
+    static void SetUpConstructorTable() => InitConstructorTable();
 
-    static void IIterablePARAMFLAG() => LooseBleUn();
+    static void InitBwTable() => FillBwTable();
 
-    static void CommandLineDSA() => CopyNotEnoughMemory();
+    static void SetUpCuTable() => InitCuTable();
 
     /// <summary>
     /// Stores the address of the static getter in a one-slot table so it can be called through the
     /// pointer. Each call replaces the table, so read it only after this has run.
     /// </summary>
-    static unsafe void InterfaceIsDualPathNotFound()
+    static unsafe void FillCeTable()
     {
-        HostProtectionPermissionReferenceCountValue = new nint[1];
+        ceTable = new nint[1];
 
-        HostProtectionPermissionReferenceCountValue[0] = (IntPtr)(delegate*<Sequence, string>)(&getTicksFilter);
+        ceTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCe);
     }
 
-    static int SerializeXmlIgnoreMemberAttribute(Sequence c) => c.bu;
+    static int GetPlateSolveId(Sequence sequence) => sequence.bu;
 
     /// <summary>
-    /// Branches on hs.dd, which may also update x through its ref argument before the result picks
-    /// the step.
+    /// Branches on sequence.ResolvePlateSolveProfile, which may also update profiles through its
+    /// ref argument before the result picks the step.
     /// </summary>
-    static string getEncoderFallbackPreferredBit(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckPlateSolveProfile(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.dd(ref x))
-            hw = 0;
+        if (sequence.ResolvePlateSolveProfile(ref profiles))
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
-        // The next step is 150 when dd returns true and 153 otherwise.
-        int hu = hw * 3 + 150;
+        // The next step is 150 when ResolvePlateSolveProfile returns true and 153 otherwise.
+        int chosenStep = branch * 3 + 150;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static unsafe void PopulateDefaultValuesaction()
+    static unsafe void FillCdTable()
     {
-        RootScopeInterrupt = new nint[1];
+        cdTable = new nint[1];
 
-        RootScopeInterrupt[0] = (IntPtr)(delegate*<Sequence, string>)(&EnumeratorApplicationId);
+        cdTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCd);
     }
 
-    static string CUSTOMConcurrentSetItem(Sequence c) => c.horizonStopBelow;
+    static string GetHorizonStopBelow(Sequence sequence) => sequence.horizonStopBelow;
 
     /// <summary>
     /// Ordinal comparison. Two nulls count as equal, and a null and an empty string do not.
     /// </summary>
-    static bool SkipVerificationgetVolumeLabel(string c, string e) => c == e;
+    static bool AreEqual(string first, string second) => first == second;
 
-    static bool ThrowIfCancellationRequestedIWindowClassEntry(ref int? c) => c.HasValue;
+    static bool IsNotNull(ref int? value) => value.HasValue;
 
-    static string AssemblyReferenceDependentAssemblyCanTransformMultipleBlocks(ref int c, ref int e, ref int g,
-        Exception o, ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by,
-        ref int cg, ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv,
-        ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc,
-        ref IEnumerator<Capture> hd, ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi,
-        ref string hj, ref Switch hk, ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq,
-        ref string hr, Sequence hs, ref StatementsPart? ht)
+    static string SetExitStep(ref int nextStep, ref int exitStep, ref int resumeStep,
+        Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane,
+        ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
+        ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
+        ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step,
+        ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size,
+        ref string path, Sequence sequence, ref StatementsPart? nextPart)
     {
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        return default;
     }
 
-    static void TokenSandBoxInertIContributeObjectSink(List<string> c, string e) => c.Add(e);
+    static void AddString(List<string> list, string item) => list.Add(item);
 
-    static string IsUdtReturnRenewal(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string GoToExitStep(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        e = 217;
+        exitStep = 217;
 
-        string hu = default;
-        return hu;
+        return default;
     }
 
-    static void ComponentGuaranteesAttributeCspKeyContainerInfo(List<string> c, string e) => c.Add(e);
+    static void AddItem(List<string> list, string item) => list.Add(item);
 
-    static unsafe void getASCIIgetApplicationName()
+    static unsafe void FillCnTable()
     {
-        TraceOperationEndInvalid = new nint[1];
+        cnTable = new nint[1];
 
-        TraceOperationEndInvalid[0] = (IntPtr)(delegate*<Sequence, bool>)(&BrowserForwardEmitCalli);
+        cnTable[0] = (IntPtr)(delegate*<Sequence, bool>)(&GetCn);
     }
 
-    static bool getLocalCMSSECTIONIDDIRECTORYSECTION(Sequence c) => c.bm;
+    static bool ReadBm(Sequence sequence) => sequence.bm;
 
-    static bool IgnorableSymbolFormKDDisallowUnassigned(string c, string e) => c == e;
+    static bool IsSameString(string first, string second) => first == second;
 
     /// <summary>
     /// A null value gives an empty string rather than throwing.
     /// </summary>
-    static string RoleSymDocumentType(ref int? c) => c.ToString();
+    static string IntOrEmpty(ref int? value) => value.ToString();
 
-    static unsafe void LooseBleUn()
+    static unsafe void FillBwTable()
     {
-        getLegalKeySizesISoapXsd = new nint[1];
+        bwTable = new nint[1];
 
-        getLegalKeySizesISoapXsd[0] = (IntPtr)(delegate*<Sequence, string>)(&getConditionStringPostconditionOnException);
+        bwTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetBw);
     }
 
     /// <summary>
     /// Picks the start-time branch.
     /// </summary>
-    static string NextActivatorCancellationPending(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckStartTimeEnabled(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.startTimeEnabled)
-            hw = 0;
+        if (sequence.startTimeEnabled)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 87 when a start time is enabled and 88 when it is not.
-        int hu = hw * 1 + 87;
+        int chosenStep = branch * 1 + 87;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static unsafe void TypeLibTypeAttributeGetAssemblies()
+    static unsafe void FillCpTable()
     {
-        AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract = new nint[1];
+        cpTable = new nint[1];
 
-        AtCDataDynamicPartitionEnumeratorForIndexRangeAbstract[0] = (IntPtr)(delegate*<Sequence, string>)(&RedirectionProxyASMNAME);
+        cpTable[0] = (IntPtr)(delegate*<Sequence, string>)(&GetCp);
     }
 
-    static void EmptyHandleDescriptionMetadataEntry(Sequence c, int e) => c.id = e;
+    static void SetId(Sequence sequence, int value) => sequence.id = value;
 
-    static unsafe void ImporterCallbackObjectType()
+    static unsafe void FillAutofocusIdTable()
     {
-        NextActivatorSelect = new nint[1];
+        autofocusIdTable = new nint[1];
 
-        NextActivatorSelect[0] = (IntPtr)(delegate*<Sequence, int>)(&DSASignatureDeformatterMissingManifestResourceException);
+        autofocusIdTable[0] = (IntPtr)(delegate*<Sequence, int>)(&GetAutofocusId);
     }
 
     /// <summary>
     /// Treats the first capture in the list differently from all the others.
     /// </summary>
-    static string ImpersonationLevelgetIsOut(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckCaptureNotFirst(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        // IndexOf returns -1 when he is not in the list, and that counts as "not first" here.
-        if (hs.captures.IndexOf(he) != 0)
-            hw = 0;
+        // IndexOf returns -1 when capture is not in the list, and that counts as "not first" here.
+        if (sequence.captures.IndexOf(capture) != 0)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 132 for any capture that is not first (including one not found) and 135
         // for the first.
-        int hu = hw * 3 + 132;
+        int chosenStep = branch * 3 + 132;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static void FindSystemTimeZoneByIdCursorSize() => RemoveAuditRuleBindDefinitions();
+    static void InitCbTable() => FillCbTable();
 
-    static int SetupInformationCustomAttributeEncodedArgument(Autofocus c) => c.Id;
+    static int GetAutofocusProfileId(Autofocus autofocus) => autofocus.Id;
 
     /// <summary>
     /// A null value gives DateTime's default (MinValue).
     /// </summary>
-    static DateTime HMACGetToken(ref DateTime? c) => c.GetValueOrDefault();
+    static DateTime DateOrDefault(ref DateTime? date) => date.GetValueOrDefault();
 
-    static DateTime XdrStringCCSTDCALL() => DateTime.Now;
+    static DateTime GetNow() => DateTime.Now;
 
-    static int promiseGetStringComparer(List<string> c) => c.Count;
+    static int CountOf(List<string> list) => list.Count;
 
-    static int CryptoAPITransformSignatureToken(List<string> c) => c.Count;
+    static int GetCount(List<string> list) => list.Count;
 
     /// <summary>
-    /// Copies the pane angle into gz before the settle check, so later steps have it whichever
+    /// Copies the pane angle into angle before the settle check, so later steps have it whichever
     /// branch is taken.
     /// </summary>
-    static string AppContextSwitchesSupportsDynamicPartitions(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CopyAngleAndCheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        float hu = hb.angle;
+        float paneAngle = currentPane.angle;
 
-        gz = hu;
+        angle = paneAngle;
 
-        int? hv = hs.paneSettleAsNullInt;
+        int? settle = sequence.paneSettleAsNullInt;
 
-        gy = hv;
+        optionalValue = settle;
 
-        int hy;
+        int branch;
 
-        if (gy.HasValue)
-            hy = 0;
+        if (optionalValue.HasValue)
+            branch = 0;
         else
         {
-            hy = 1;
+            branch = 1;
         }
 
         // The next step is 108 when a pane settle value is set and 109 when it is null.
-        int hw = hy * 1 + 108;
+        int chosenStep = branch * 1 + 108;
 
-        c = hw;
+        nextStep = chosenStep;
 
-        string hx = default;
-        return hx;
+        return default;
     }
 
-    static string OverflowExceptionInheritedObjectType(Sequence c) => c.ce;
+    static string ReadCe(Sequence sequence) => sequence.ce;
 
-    static int? getEndInvokeCalledGetToken(Sequence c) => c.cameraTempAsNullInt;
+    static int? GetCameraTempAsNullInt(Sequence sequence) => sequence.cameraTempAsNullInt;
 
     /// <summary>
-    /// Counts one more list entry in cg before choosing the step, so the count includes the current
-    /// entry.
+    /// Counts one more list entry in entryCount before choosing the step, so the count includes the
+    /// current entry.
     /// </summary>
-    static string GetDocumentStindI(ref int c, ref int e, ref int g,
-        Exception o, ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as,
-        ref Pane by, ref int cg, ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv,
-        ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc,
-        ref IEnumerator<Capture> hd, ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi,
-        ref string hj, ref Switch hk, ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq,
-        ref string hr, Sequence hs, ref StatementsPart? ht)
+    static string CountEntryAndCheckValue(ref int nextStep, ref int exitStep, ref int resumeStep,
+        Exception exception, ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator,
+        ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText,
+        ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale,
+        ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step,
+        ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size,
+        ref string path, Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hu = cg + 1;
+        int newCount = entryCount + 1;
 
-        cg = hu;
+        entryCount = newCount;
 
         // The next step is 37 when the entry's third item has a value and 36 when it is null.
-        int hv = (ex.Item3.HasValue ? 1 : 0) * 1 + 36;
+        int chosenStep = (entry.Item3.HasValue ? 1 : 0) * 1 + 36;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        return default;
     }
 
-    static string getConditionStringPostconditionOnException(Sequence c) => c.bw;
+    static string GetBw(Sequence sequence) => sequence.bw;
 
-    static unsafe void UIPermissiongetArgs()
+    static unsafe void FillCxTable()
     {
-        DefaultMemberAttributeRound = new nint[1];
+        cxTable = new nint[1];
 
-        DefaultMemberAttributeRound[0] = (IntPtr)(delegate*<Sequence, bool>)(&guidInsertAce);
+        cxTable[0] = (IntPtr)(delegate*<Sequence, bool>)(&GetCx);
     }
 
     /// <summary>
-    /// Same settle check as the step that also copies the angle, but without touching gz.
+    /// Same settle check as the step that also copies the angle, but without touching angle.
     /// </summary>
-    static string lastResourceSetBaseConfigHandler(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckPaneSettle(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int? hu = hs.paneSettleAsNullInt;
+        int? settle = sequence.paneSettleAsNullInt;
 
-        gy = hu;
+        optionalValue = settle;
 
-        int hx;
+        int branch;
 
-        if (gy.HasValue)
-            hx = 0;
+        if (optionalValue.HasValue)
+            branch = 0;
         else
         {
-            hx = 1;
+            branch = 1;
         }
 
         // The next step is 108 when the settle value is set and 109 when it is null.
-        int hv = hx * 1 + 108;
+        int chosenStep = branch * 1 + 108;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        return default;
     }
 
     /// <summary>
     /// Includes the fractional part, so 36 hours gives 1.5.
     /// </summary>
-    static double GetUrlsForObjectConcurrentStack(ref TimeSpan c) => c.TotalDays;
+    static double GetTotalDays(ref TimeSpan span) => span.TotalDays;
 
-    static void DaylightTimegetAbbreviatedMonthNames() => getOSVersionCLSCompliantAttribute();
+    static void SetUpCnTable() => InitCnTable();
 
-    static string Exportinvkind(string c, string e) => c + e;
+    static string ConcatStrings(string first, string second) => first + second;
 
-    static bool DNMWindowsCodePage(string c, string e) => c == e;
+    static bool TextEquals(string first, string second) => first == second;
 
     /// <summary>
     /// Compares the autofocus setting with an empty string built from a zero-length array. The
-    /// array is also left in r.
+    /// array is also left in boxed.
     /// </summary>
-    static string RootScopeIIdentity(ref int c, ref int e, ref int g, Exception o, ref object r,
-        ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckAutoFocusOnEmpty(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed,
+        ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        string hx = hs.autoFocusOn;
+        string autoFocusOnValue = sequence.autoFocusOn;
 
-        char[] hy = new char[0];
+        char[] emptyChars = new char[0];
 
-        object hu = hy;
+        object holder = emptyChars;
 
-        r = hu;
+        boxed = holder;
 
-        int hz;
+        int branch;
 
         // A null setting is not equal to the empty string, so null goes to the same step as any
         // non-empty text.
-        if (hx == new string(hy))
-            hz = 0;
+        if (autoFocusOnValue == new string(emptyChars))
+            branch = 0;
         else
         {
-            hz = 1;
+            branch = 1;
         }
 
         // The next step is 47 for an empty setting and 50 otherwise.
-        int hv = hz * 3 + 47;
+        int chosenStep = branch * 3 + 47;
 
-        c = hv;
+        nextStep = chosenStep;
 
-        string hw = default;
-        return hw;
+        return default;
     }
 
     /// <summary>
     /// Mirror of the check above with a different step pair.
     /// </summary>
-    static string IsOSPlatformTrimExperiment(ref int c, ref int e, ref int g, Exception o,
-        ref object r, ref List<string> s, ref string t, ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg,
-        ref List<(string, string, int?)>.Enumerator @do, ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw,
-        ref Switch gx, ref int? gy, ref float gz, ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd,
-        ref Capture he, ref int? hf, ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk,
-        ref Switch hl, ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr,
-        Sequence hs, ref StatementsPart? ht)
+    static string CheckCaptureFirst(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception,
+        ref object boxed, ref List<string> strings, ref string text, ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount,
+        ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator,
+        ref Switch currentSwitch, ref int? optionalValue, ref float angle, ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator,
+        ref Capture capture, ref int? rate, ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch,
+        ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
+        Sequence sequence, ref StatementsPart? nextPart)
     {
-        int hw;
+        int branch;
 
-        if (hs.captures.IndexOf(he) == 0)
-            hw = 0;
+        if (sequence.captures.IndexOf(capture) == 0)
+            branch = 0;
         else
         {
-            hw = 1;
+            branch = 1;
         }
 
         // The next step is 140 for the first capture and 142 otherwise, including when the capture
         // is not in the list.
-        int hu = hw * 2 + 140;
+        int chosenStep = branch * 2 + 140;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static void AllDirectoriesNumTimesuff() => MetadataSectionManifestFlagsOnDeserialization();
+    static void SetUpAutofocusIdTable() => InitAutofocusIdTable();
 
     /// <summary>
     /// Step choice depends only on whether the pane id goes into the file name.
     /// </summary>
-    static string getHoursXmlSegment(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref string t,
-        ref d x, ref int af, ref IEnumerator<Pane> @as, ref Pane by, ref int cg, ref List<(string, string, int?)>.Enumerator @do,
-        ref (string, string, int?) ex, ref string gv, ref IEnumerator<Switch> gw, ref Switch gx, ref int? gy, ref float gz,
-        ref string ha, ref Pane hb, ref float hc, ref IEnumerator<Capture> hd, ref Capture he, ref int? hf,
-        ref StatementsPart? hg, ref StatementsPart hh, ref int hi, ref string hj, ref Switch hk, ref Switch hl,
-        ref TimeSpan hm, ref int hn, ref int ho, ref string hp, ref ByteSize hq, ref string hr, Sequence hs,
-        ref StatementsPart? ht)
+    static string CheckPaneIdInFname(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref string text,
+        ref ResolvedProfiles profiles, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int entryCount, ref List<(string, string, int?)>.Enumerator entryEnumerator,
+        ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float angle,
+        ref string filterName, ref Pane currentPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate,
+        ref StatementsPart? part, ref StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch,
+        ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path, Sequence sequence,
+        ref StatementsPart? nextPart)
     {
         // The next step is 119 when paneIdInFname is set and 117 when it is not.
-        int hu = (hs.paneIdInFname ? 1 : 0) * 2 + 117;
+        int chosenStep = (sequence.paneIdInFname ? 1 : 0) * 2 + 117;
 
-        c = hu;
+        nextStep = chosenStep;
 
-        string hv = default;
-        return hv;
+        return default;
     }
 
-    static void SystemAlarmCallbackObjectgetSafeWaitHandle() => ComputeHashGetRootSectionEntry();
+    static void SetUpCxTable() => InitCxTable();
 
     /// <summary>
     /// A null value gives 0.
     /// </summary>
-    static int getFailedAssemblyInfoGetObject(ref int? c) => c.GetValueOrDefault();
+    static int NullAsZero(ref int? value) => value.GetValueOrDefault();
 
 }

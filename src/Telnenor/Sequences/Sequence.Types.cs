@@ -6,16 +6,16 @@ namespace Telnenor.Sequences
 {
 	internal partial class Sequence
 	{
-		private sealed partial class b
+		private sealed partial class SwitchTables
 		{
-			private static unsafe void VTLPSTRRoleClaimType()
+			private static unsafe void FillSwitchTable()
 			{
 				// Each slot holds a pointer taken through a different signature, so whoever reads
 				// a slot must cast it back to exactly that signature before calling it.
-				WriteEventErrorCodegetDeclaringType = new nint[3];
-				WriteEventErrorCodegetDeclaringType[0] = (nint)(delegate*<Switch, string>)&VTUIManifestEtw;
-				WriteEventErrorCodegetDeclaringType[1] = (nint)(delegate*<string>)&AddYearsParseRecord;
-				WriteEventErrorCodegetDeclaringType[2] = (nint)(delegate*<string, string, bool>)&ArgRegKeyStrLenBugGetFileNames;
+				switchTable = new nint[3];
+				switchTable[0] = (nint)(delegate*<Switch, string>)&GetSwitchName;
+				switchTable[1] = (nint)(delegate*<string>)&GetNewLine;
+				switchTable[2] = (nint)(delegate*<string, string, bool>)&StringsEqual;
 			}
 		}
 
@@ -24,11 +24,11 @@ namespace Telnenor.Sequences
 		/// native code or read by fixed offset.
 		/// </summary>
 		[StructLayout(LayoutKind.Auto)]
-		private struct d
+		private struct ResolvedProfiles
 		{
 			public obnoRel.Platesolve configPs;
 			public Telnenor.Profiles.Autofocus configAf;
-			public int tb;
+			public int unusedValue;
 		}
 
 		internal enum StatementsPart
