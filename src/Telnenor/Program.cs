@@ -44,7 +44,7 @@ internal static class Program
         {
             ownerForm = owner,
             editControl = editor,
-            sequence = sequenceId is int id ? sequences.First(s => s.id == id) : sequences[0],
+            sequence = sequenceId is int id ? sequences.First(sequence => sequence.id == id) : sequences[0],
         };
     }
 }

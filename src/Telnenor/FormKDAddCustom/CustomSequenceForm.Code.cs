@@ -135,27 +135,27 @@ namespace Telnenor.FormKDAddCustom
         {
             // The table's slot order is its contract: callers reach each helper by position, so
             // reordering, inserting or removing an entry silently retargets every later index.
-            roottoExclusive = new nint[17];
+            gridHelperTable = new nint[17];
             // Each entry is cast to its exact function-pointer signature before being stored as
             // nint, so whoever reads a slot back must cast to that same signature before invoking
             // it.
-            roottoExclusive[0] = (nint)(delegate*<List<string>>)&GetGridWordList;
-            roottoExclusive[1] = (nint)(delegate*<List<string>, int>)&CountGridWords;
-            roottoExclusive[2] = (nint)(delegate*<List<string>, int, string>)&GetGridWord;
-            roottoExclusive[3] = (nint)(delegate*<string, string, bool>)&GridTextContains;
-            roottoExclusive[4] = (nint)(delegate*<List<string>, int, string>)&ReadGridWord;
-            roottoExclusive[5] = (nint)(delegate*<string, string, string>)&JoinGridText;
-            roottoExclusive[6] = (nint)(delegate*<List<string>, int, string, void>)&SetGridWord;
-            roottoExclusive[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertGridWord;
-            roottoExclusive[8] = (nint)(delegate*<List<string>, int>)&GetGridWordTotal;
-            roottoExclusive[9] = (nint)(delegate*<List<string>, int, void>)&RemoveGridWord;
-            roottoExclusive[10] = (nint)(delegate*<string, void>)&WriteGridLog;
-            roottoExclusive[11] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetBindingSource;
-            roottoExclusive[12] = (nint)(delegate*<BindingSource, bool, void>)&ResetBindingSource;
-            roottoExclusive[13] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetGridSubSequences;
-            roottoExclusive[14] = (nint)(delegate*<BindingSource, object, void>)&SetBindingSourceData;
-            roottoExclusive[15] = (nint)(delegate*<CustomSequenceForm, SfDataGrid>)&GetDataGrid;
-            roottoExclusive[16] = (nint)(delegate*<SfDataGrid, object, void>)&SetDataGridSource;
+            gridHelperTable[0] = (nint)(delegate*<List<string>>)&GetGridWordList;
+            gridHelperTable[1] = (nint)(delegate*<List<string>, int>)&CountGridWords;
+            gridHelperTable[2] = (nint)(delegate*<List<string>, int, string>)&GetGridWord;
+            gridHelperTable[3] = (nint)(delegate*<string, string, bool>)&GridTextContains;
+            gridHelperTable[4] = (nint)(delegate*<List<string>, int, string>)&ReadGridWord;
+            gridHelperTable[5] = (nint)(delegate*<string, string, string>)&JoinGridText;
+            gridHelperTable[6] = (nint)(delegate*<List<string>, int, string, void>)&SetGridWord;
+            gridHelperTable[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertGridWord;
+            gridHelperTable[8] = (nint)(delegate*<List<string>, int>)&GetGridWordTotal;
+            gridHelperTable[9] = (nint)(delegate*<List<string>, int, void>)&RemoveGridWord;
+            gridHelperTable[10] = (nint)(delegate*<string, void>)&WriteGridLog;
+            gridHelperTable[11] = (nint)(delegate*<CustomSequenceForm, BindingSource>)&GetBindingSource;
+            gridHelperTable[12] = (nint)(delegate*<BindingSource, bool, void>)&ResetBindingSource;
+            gridHelperTable[13] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetGridSubSequences;
+            gridHelperTable[14] = (nint)(delegate*<BindingSource, object, void>)&SetBindingSourceData;
+            gridHelperTable[15] = (nint)(delegate*<CustomSequenceForm, SfDataGrid>)&GetDataGrid;
+            gridHelperTable[16] = (nint)(delegate*<SfDataGrid, object, void>)&SetDataGridSource;
         }
 
         private static List<string> GetEditorWordList()
@@ -316,34 +316,34 @@ namespace Telnenor.FormKDAddCustom
         {
             // Positions here are matched to the signatures below, not to array order in general,
             // so a new helper must take a free index rather than shift existing ones.
-            CharSetUnicodeNamespaceName = new nint[28];
-            CharSetUnicodeNamespaceName[0] = (nint)(delegate*<List<string>>)&GetEditorWordList;
-            CharSetUnicodeNamespaceName[1] = (nint)(delegate*<List<string>, int>)&CountEditorWords;
-            CharSetUnicodeNamespaceName[2] = (nint)(delegate*<List<string>, int, string>)&GetEditorWord;
-            CharSetUnicodeNamespaceName[3] = (nint)(delegate*<string, string, bool>)&EditorTextContains;
-            CharSetUnicodeNamespaceName[4] = (nint)(delegate*<List<string>, int, string>)&ReadEditorWord;
-            CharSetUnicodeNamespaceName[5] = (nint)(delegate*<string, string, string>)&JoinEditorText;
-            CharSetUnicodeNamespaceName[6] = (nint)(delegate*<List<string>, int, string, void>)&SetEditorWord;
-            CharSetUnicodeNamespaceName[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertEditorWord;
-            CharSetUnicodeNamespaceName[8] = (nint)(delegate*<List<string>, int>)&GetEditorWordTotal;
-            CharSetUnicodeNamespaceName[9] = (nint)(delegate*<List<string>, int, void>)&RemoveEditorWord;
-            CharSetUnicodeNamespaceName[10] = (nint)(delegate*<string, void>)&WriteEditorLog;
-            CharSetUnicodeNamespaceName[11] = (nint)(delegate*<Config>)&GetConfig;
-            CharSetUnicodeNamespaceName[12] = (nint)(delegate*<Config, System.ComponentModel.BindingList<global::Telnenor.Sequences.Sequence>>)&GetConfigSequences;
-            CharSetUnicodeNamespaceName[14] = (nint)(delegate*<IEnumerable<global::Telnenor.Sequences.Sequence>, Func<global::Telnenor.Sequences.Sequence, bool>, IEnumerable<global::Telnenor.Sequences.Sequence>>)&FilterSequences;
-            CharSetUnicodeNamespaceName[15] = (nint)(delegate*<IEnumerable<global::Telnenor.Sequences.Sequence>, global::Telnenor.Sequences.Sequence>)&GetFirstSequence;
-            CharSetUnicodeNamespaceName[16] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetEditorSubSequences;
-            CharSetUnicodeNamespaceName[17] = (nint)(delegate*<object, string>)&SerializeSubSequences;
-            CharSetUnicodeNamespaceName[18] = (nint)(delegate*<string, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&DeserializeSubSequences;
-            CharSetUnicodeNamespaceName[19] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>, void>)&AssignSubSequences;
-            CharSetUnicodeNamespaceName[20] = (nint)(delegate*<object, global::Telnenor.Sequences.ConfigFile.SaveResult>)&SaveConfigFile;
-            CharSetUnicodeNamespaceName[21] = (nint)(delegate*<CustomSequenceForm, global::Telnenor.Sequences.Sequence>)&GetCurrentSequence;
-            CharSetUnicodeNamespaceName[22] = (nint)(delegate*<CustomSequenceForm, SfForm>)&GetOwnerForm;
-            CharSetUnicodeNamespaceName[23] = (nint)(delegate*<object, string>)&SerializeValue;
-            CharSetUnicodeNamespaceName[24] = (nint)(delegate*<CustomSequenceForm, EditControl>)&GetEditControl;
-            CharSetUnicodeNamespaceName[25] = (nint)(delegate*<CustomSequenceForm, string>)&GetSequenceCode;
-            CharSetUnicodeNamespaceName[26] = (nint)(delegate*<EditControl, string, void>)&SetEditorText;
-            CharSetUnicodeNamespaceName[27] = (nint)(delegate*<EditControl, int, void>)&GoToEditorPosition;
+            editorHelperTable = new nint[28];
+            editorHelperTable[0] = (nint)(delegate*<List<string>>)&GetEditorWordList;
+            editorHelperTable[1] = (nint)(delegate*<List<string>, int>)&CountEditorWords;
+            editorHelperTable[2] = (nint)(delegate*<List<string>, int, string>)&GetEditorWord;
+            editorHelperTable[3] = (nint)(delegate*<string, string, bool>)&EditorTextContains;
+            editorHelperTable[4] = (nint)(delegate*<List<string>, int, string>)&ReadEditorWord;
+            editorHelperTable[5] = (nint)(delegate*<string, string, string>)&JoinEditorText;
+            editorHelperTable[6] = (nint)(delegate*<List<string>, int, string, void>)&SetEditorWord;
+            editorHelperTable[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertEditorWord;
+            editorHelperTable[8] = (nint)(delegate*<List<string>, int>)&GetEditorWordTotal;
+            editorHelperTable[9] = (nint)(delegate*<List<string>, int, void>)&RemoveEditorWord;
+            editorHelperTable[10] = (nint)(delegate*<string, void>)&WriteEditorLog;
+            editorHelperTable[11] = (nint)(delegate*<Config>)&GetConfig;
+            editorHelperTable[12] = (nint)(delegate*<Config, System.ComponentModel.BindingList<global::Telnenor.Sequences.Sequence>>)&GetConfigSequences;
+            editorHelperTable[14] = (nint)(delegate*<IEnumerable<global::Telnenor.Sequences.Sequence>, Func<global::Telnenor.Sequences.Sequence, bool>, IEnumerable<global::Telnenor.Sequences.Sequence>>)&FilterSequences;
+            editorHelperTable[15] = (nint)(delegate*<IEnumerable<global::Telnenor.Sequences.Sequence>, global::Telnenor.Sequences.Sequence>)&GetFirstSequence;
+            editorHelperTable[16] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetEditorSubSequences;
+            editorHelperTable[17] = (nint)(delegate*<object, string>)&SerializeSubSequences;
+            editorHelperTable[18] = (nint)(delegate*<string, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&DeserializeSubSequences;
+            editorHelperTable[19] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>, void>)&AssignSubSequences;
+            editorHelperTable[20] = (nint)(delegate*<object, global::Telnenor.Sequences.ConfigFile.SaveResult>)&SaveConfigFile;
+            editorHelperTable[21] = (nint)(delegate*<CustomSequenceForm, global::Telnenor.Sequences.Sequence>)&GetCurrentSequence;
+            editorHelperTable[22] = (nint)(delegate*<CustomSequenceForm, SfForm>)&GetOwnerForm;
+            editorHelperTable[23] = (nint)(delegate*<object, string>)&SerializeValue;
+            editorHelperTable[24] = (nint)(delegate*<CustomSequenceForm, EditControl>)&GetEditControl;
+            editorHelperTable[25] = (nint)(delegate*<CustomSequenceForm, string>)&GetSequenceCode;
+            editorHelperTable[26] = (nint)(delegate*<EditControl, string, void>)&SetEditorText;
+            editorHelperTable[27] = (nint)(delegate*<EditControl, int, void>)&GoToEditorPosition;
         }
 
         private static List<string> GetRowWordList()
@@ -470,29 +470,29 @@ namespace Telnenor.FormKDAddCustom
 
         private static unsafe void InitializeUnboundRowHelpers()
         {
-            functionTable6 = new nint[22];
-            functionTable6[0] = (nint)(delegate*<List<string>>)&GetRowWordList;
-            functionTable6[1] = (nint)(delegate*<List<string>, int>)&CountRowWords;
-            functionTable6[2] = (nint)(delegate*<List<string>, int, string>)&GetRowWord;
-            functionTable6[3] = (nint)(delegate*<List<string>, int, string>)&ReadRowWord;
-            functionTable6[4] = (nint)(delegate*<string, string, string>)&JoinRowText;
-            functionTable6[5] = (nint)(delegate*<List<string>, int, string, void>)&SetRowWord;
-            functionTable6[6] = (nint)(delegate*<List<string>, int, string, void>)&InsertRowWord;
-            functionTable6[7] = (nint)(delegate*<List<string>, int>)&GetRowWordTotal;
-            functionTable6[8] = (nint)(delegate*<List<string>, int, void>)&RemoveRowWord;
-            functionTable6[9] = (nint)(delegate*<string, void>)&WriteRowLog;
-            functionTable6[10] = (nint)(delegate*<QueryUnboundRowInfoArgs, UnboundActions>)&GetUnboundAction;
-            functionTable6[11] = (nint)(delegate*<QueryUnboundRowInfoArgs, RowColumnIndex>)&GetRowColumnIndex;
-            functionTable6[12] = (nint)(delegate*<ref RowColumnIndex, int>)&GetColumnIndex;
-            functionTable6[13] = (nint)(delegate*<CustomSequenceForm, Telnenor.CustomSequences.SubSequence>)&GetSelectedSubSequence;
-            functionTable6[14] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSequenceName;
-            functionTable6[15] = (nint)(delegate*<QueryUnboundRowInfoArgs, object, void>)&SetUnboundValue;
-            functionTable6[16] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetOffset;
-            functionTable6[17] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetOffsetDisabled;
-            functionTable6[18] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetStartTimeDisplay;
-            functionTable6[19] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetDurationDisplay;
-            functionTable6[20] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetEndTimeDisplay;
-            functionTable6[21] = (nint)(delegate*<GridHandledEventArgs, bool, void>)&SetHandled;
+            unboundRowInfoTable = new nint[22];
+            unboundRowInfoTable[0] = (nint)(delegate*<List<string>>)&GetRowWordList;
+            unboundRowInfoTable[1] = (nint)(delegate*<List<string>, int>)&CountRowWords;
+            unboundRowInfoTable[2] = (nint)(delegate*<List<string>, int, string>)&GetRowWord;
+            unboundRowInfoTable[3] = (nint)(delegate*<List<string>, int, string>)&ReadRowWord;
+            unboundRowInfoTable[4] = (nint)(delegate*<string, string, string>)&JoinRowText;
+            unboundRowInfoTable[5] = (nint)(delegate*<List<string>, int, string, void>)&SetRowWord;
+            unboundRowInfoTable[6] = (nint)(delegate*<List<string>, int, string, void>)&InsertRowWord;
+            unboundRowInfoTable[7] = (nint)(delegate*<List<string>, int>)&GetRowWordTotal;
+            unboundRowInfoTable[8] = (nint)(delegate*<List<string>, int, void>)&RemoveRowWord;
+            unboundRowInfoTable[9] = (nint)(delegate*<string, void>)&WriteRowLog;
+            unboundRowInfoTable[10] = (nint)(delegate*<QueryUnboundRowInfoArgs, UnboundActions>)&GetUnboundAction;
+            unboundRowInfoTable[11] = (nint)(delegate*<QueryUnboundRowInfoArgs, RowColumnIndex>)&GetRowColumnIndex;
+            unboundRowInfoTable[12] = (nint)(delegate*<ref RowColumnIndex, int>)&GetColumnIndex;
+            unboundRowInfoTable[13] = (nint)(delegate*<CustomSequenceForm, Telnenor.CustomSequences.SubSequence>)&GetSelectedSubSequence;
+            unboundRowInfoTable[14] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSequenceName;
+            unboundRowInfoTable[15] = (nint)(delegate*<QueryUnboundRowInfoArgs, object, void>)&SetUnboundValue;
+            unboundRowInfoTable[16] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetOffset;
+            unboundRowInfoTable[17] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetOffsetDisabled;
+            unboundRowInfoTable[18] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetStartTimeDisplay;
+            unboundRowInfoTable[19] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetDurationDisplay;
+            unboundRowInfoTable[20] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetEndTimeDisplay;
+            unboundRowInfoTable[21] = (nint)(delegate*<GridHandledEventArgs, bool, void>)&SetHandled;
         }
 
         private static List<string> GetLoadWordList()
@@ -902,70 +902,70 @@ namespace Telnenor.FormKDAddCustom
 
         private static unsafe void InitializeCodeHelpers()
         {
-            functionTable7 = new nint[63];
-            functionTable7[0] = (nint)(delegate*<List<string>>)&GetLoadWordList;
-            functionTable7[1] = (nint)(delegate*<List<string>, int>)&CountLoadWords;
-            functionTable7[2] = (nint)(delegate*<List<string>, int, string>)&GetLoadWord;
-            functionTable7[3] = (nint)(delegate*<string, string, bool>)&LoadTextContains;
-            functionTable7[4] = (nint)(delegate*<List<string>, int, string>)&ReadLoadWord;
-            functionTable7[5] = (nint)(delegate*<string, string, string>)&JoinLoadText;
-            functionTable7[6] = (nint)(delegate*<List<string>, int, string, void>)&SetLoadWord;
-            functionTable7[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertLoadWord;
-            functionTable7[8] = (nint)(delegate*<List<string>, int>)&GetLoadWordTotal;
-            functionTable7[9] = (nint)(delegate*<List<string>, int, void>)&RemoveLoadWord;
-            functionTable7[10] = (nint)(delegate*<string, void>)&WriteLoadLog;
-            functionTable7[11] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetLoadedSubSequences;
-            functionTable7[12] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int>)&CountSubSequences;
-            functionTable7[13] = (nint)(delegate*<CustomSequenceForm, global::Telnenor.Sequences.Sequence>)&GetLoadedSequence;
-            functionTable7[14] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, string>)&GetSequenceTargetName;
-            functionTable7[15] = (nint)(delegate*<CustomSequenceForm, Telnenor.CustomSequences.SubSequence>)&GetLoadedSubSequence;
-            functionTable7[16] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetSubSequenceStartTime;
-            functionTable7[17] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTime;
-            functionTable7[18] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSubSequenceStartDisplay;
-            functionTable7[19] = (nint)(delegate*<string[], string>)&ConcatParts;
-            functionTable7[20] = (nint)(delegate*<IEnumerator<Telnenor.CustomSequences.SubSequence>, Telnenor.CustomSequences.SubSequence>)&GetCurrentSubSequenceItem;
-            functionTable7[21] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSubSequenceTargetName;
-            functionTable7[22] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int>)&GetSubSequenceCount;
-            functionTable7[23] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int, Telnenor.CustomSequences.SubSequence>)&GetSubSequenceAt;
-            functionTable7[24] = (nint)(delegate*<System.Collections.IEnumerator, bool>)&MoveNextItem;
-            functionTable7[25] = (nint)(delegate*<IDisposable, void>)&DisposeItem;
-            functionTable7[26] = (nint)(delegate*<global::Telnenor.Sequences.Sequence.StatementsPart, object>)&WrapStatementsPart;
-            functionTable7[27] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, global::Telnenor.Sequences.Sequence.StatementsPart?, string>)&GetSequenceStatements;
-            functionTable7[28] = (nint)(delegate*<string, string, string, string>)&JoinThree;
-            functionTable7[29] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, global::Telnenor.Sequences.Sequence>)&GetLinkedSequence;
-            functionTable7[30] = (nint)(delegate*<object, string>)&SerializeSequence;
-            functionTable7[31] = (nint)(delegate*<string, global::Telnenor.Sequences.Sequence>)&DeserializeSequence;
-            functionTable7[32] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForEnable;
-            functionTable7[33] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForEnable;
-            functionTable7[34] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, bool, void>)&SetStartTimeEnabled;
-            functionTable7[35] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForOffset;
-            functionTable7[36] = (nint)(delegate*<DateTime>)&GetMinimumDate;
-            functionTable7[37] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForOffset;
-            functionTable7[38] = (nint)(delegate*<ref DateTime?, DateTime>)&GetStartTimeOrDefault;
-            functionTable7[39] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&SubtractDates;
-            functionTable7[40] = (nint)(delegate*<TimeSpan, object>)&WrapTimeSpan;
-            functionTable7[41] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValue;
-            functionTable7[42] = (nint)(delegate*<ref TimeSpan, double>)&GetTotalDays;
-            functionTable7[43] = (nint)(delegate*<DateTime>)&GetNow;
-            functionTable7[44] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&GetElapsed;
-            functionTable7[45] = (nint)(delegate*<ref TimeSpan, double>)&GetElapsedDays;
-            functionTable7[46] = (nint)(delegate*<long, object>)&WrapDayOffset;
-            functionTable7[47] = (nint)(delegate*<ref long?, bool>)&HasDayOffset;
-            functionTable7[48] = (nint)(delegate*<ref long?, bool>)&HasDayOffsetValue;
-            functionTable7[49] = (nint)(delegate*<ref long?, long>)&GetDayOffsetOrDefault;
-            functionTable7[50] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValueOrDefault;
-            functionTable7[51] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValue;
-            functionTable7[52] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetDayOffset;
-            functionTable7[53] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForClock;
-            functionTable7[54] = (nint)(delegate*<ref DateTime?, DateTime>)&GetClockTimeOrDefault;
-            functionTable7[55] = (nint)(delegate*<ref DateTime, int>)&GetHour;
-            functionTable7[56] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetStartTimeHour;
-            functionTable7[57] = (nint)(delegate*<ref DateTime, int>)&GetMinute;
-            functionTable7[58] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetStartTimeMinute;
-            functionTable7[59] = (nint)(delegate*<global::Telnenor.Sequences.Sequence.StatementsPart, object>)&WrapStatementsPartForCode;
-            functionTable7[60] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, global::Telnenor.Sequences.Sequence.StatementsPart?, string>)&GetSequenceCodeStatements;
-            functionTable7[61] = (nint)(delegate*<string, string, string>)&JoinCode;
-            functionTable7[62] = (nint)(delegate*<string, string>)&StampStatements;
+            getCodeTable = new nint[63];
+            getCodeTable[0] = (nint)(delegate*<List<string>>)&GetLoadWordList;
+            getCodeTable[1] = (nint)(delegate*<List<string>, int>)&CountLoadWords;
+            getCodeTable[2] = (nint)(delegate*<List<string>, int, string>)&GetLoadWord;
+            getCodeTable[3] = (nint)(delegate*<string, string, bool>)&LoadTextContains;
+            getCodeTable[4] = (nint)(delegate*<List<string>, int, string>)&ReadLoadWord;
+            getCodeTable[5] = (nint)(delegate*<string, string, string>)&JoinLoadText;
+            getCodeTable[6] = (nint)(delegate*<List<string>, int, string, void>)&SetLoadWord;
+            getCodeTable[7] = (nint)(delegate*<List<string>, int, string, void>)&InsertLoadWord;
+            getCodeTable[8] = (nint)(delegate*<List<string>, int>)&GetLoadWordTotal;
+            getCodeTable[9] = (nint)(delegate*<List<string>, int, void>)&RemoveLoadWord;
+            getCodeTable[10] = (nint)(delegate*<string, void>)&WriteLoadLog;
+            getCodeTable[11] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<Telnenor.CustomSequences.SubSequence>>)&GetLoadedSubSequences;
+            getCodeTable[12] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int>)&CountSubSequences;
+            getCodeTable[13] = (nint)(delegate*<CustomSequenceForm, global::Telnenor.Sequences.Sequence>)&GetLoadedSequence;
+            getCodeTable[14] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, string>)&GetSequenceTargetName;
+            getCodeTable[15] = (nint)(delegate*<CustomSequenceForm, Telnenor.CustomSequences.SubSequence>)&GetLoadedSubSequence;
+            getCodeTable[16] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetSubSequenceStartTime;
+            getCodeTable[17] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTime;
+            getCodeTable[18] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSubSequenceStartDisplay;
+            getCodeTable[19] = (nint)(delegate*<string[], string>)&ConcatParts;
+            getCodeTable[20] = (nint)(delegate*<IEnumerator<Telnenor.CustomSequences.SubSequence>, Telnenor.CustomSequences.SubSequence>)&GetCurrentSubSequenceItem;
+            getCodeTable[21] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, string>)&GetSubSequenceTargetName;
+            getCodeTable[22] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int>)&GetSubSequenceCount;
+            getCodeTable[23] = (nint)(delegate*<Collection<Telnenor.CustomSequences.SubSequence>, int, Telnenor.CustomSequences.SubSequence>)&GetSubSequenceAt;
+            getCodeTable[24] = (nint)(delegate*<System.Collections.IEnumerator, bool>)&MoveNextItem;
+            getCodeTable[25] = (nint)(delegate*<IDisposable, void>)&DisposeItem;
+            getCodeTable[26] = (nint)(delegate*<global::Telnenor.Sequences.Sequence.StatementsPart, object>)&WrapStatementsPart;
+            getCodeTable[27] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, global::Telnenor.Sequences.Sequence.StatementsPart?, string>)&GetSequenceStatements;
+            getCodeTable[28] = (nint)(delegate*<string, string, string, string>)&JoinThree;
+            getCodeTable[29] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, global::Telnenor.Sequences.Sequence>)&GetLinkedSequence;
+            getCodeTable[30] = (nint)(delegate*<object, string>)&SerializeSequence;
+            getCodeTable[31] = (nint)(delegate*<string, global::Telnenor.Sequences.Sequence>)&DeserializeSequence;
+            getCodeTable[32] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForEnable;
+            getCodeTable[33] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForEnable;
+            getCodeTable[34] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, bool, void>)&SetStartTimeEnabled;
+            getCodeTable[35] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForOffset;
+            getCodeTable[36] = (nint)(delegate*<DateTime>)&GetMinimumDate;
+            getCodeTable[37] = (nint)(delegate*<ref DateTime?, bool>)&HasStartTimeForOffset;
+            getCodeTable[38] = (nint)(delegate*<ref DateTime?, DateTime>)&GetStartTimeOrDefault;
+            getCodeTable[39] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&SubtractDates;
+            getCodeTable[40] = (nint)(delegate*<TimeSpan, object>)&WrapTimeSpan;
+            getCodeTable[41] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValue;
+            getCodeTable[42] = (nint)(delegate*<ref TimeSpan, double>)&GetTotalDays;
+            getCodeTable[43] = (nint)(delegate*<DateTime>)&GetNow;
+            getCodeTable[44] = (nint)(delegate*<DateTime, DateTime, TimeSpan>)&GetElapsed;
+            getCodeTable[45] = (nint)(delegate*<ref TimeSpan, double>)&GetElapsedDays;
+            getCodeTable[46] = (nint)(delegate*<long, object>)&WrapDayOffset;
+            getCodeTable[47] = (nint)(delegate*<ref long?, bool>)&HasDayOffset;
+            getCodeTable[48] = (nint)(delegate*<ref long?, bool>)&HasDayOffsetValue;
+            getCodeTable[49] = (nint)(delegate*<ref long?, long>)&GetDayOffsetOrDefault;
+            getCodeTable[50] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValueOrDefault;
+            getCodeTable[51] = (nint)(delegate*<ref long?, long>)&GetDayOffsetValue;
+            getCodeTable[52] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetDayOffset;
+            getCodeTable[53] = (nint)(delegate*<Telnenor.CustomSequences.SubSequence, DateTime?>)&GetStartTimeForClock;
+            getCodeTable[54] = (nint)(delegate*<ref DateTime?, DateTime>)&GetClockTimeOrDefault;
+            getCodeTable[55] = (nint)(delegate*<ref DateTime, int>)&GetHour;
+            getCodeTable[56] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetStartTimeHour;
+            getCodeTable[57] = (nint)(delegate*<ref DateTime, int>)&GetMinute;
+            getCodeTable[58] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, int, void>)&SetStartTimeMinute;
+            getCodeTable[59] = (nint)(delegate*<global::Telnenor.Sequences.Sequence.StatementsPart, object>)&WrapStatementsPartForCode;
+            getCodeTable[60] = (nint)(delegate*<global::Telnenor.Sequences.Sequence, global::Telnenor.Sequences.Sequence.StatementsPart?, string>)&GetSequenceCodeStatements;
+            getCodeTable[61] = (nint)(delegate*<string, string, string>)&JoinCode;
+            getCodeTable[62] = (nint)(delegate*<string, string>)&StampStatements;
         }
 
         private static List<string> GetFinalWordList()
@@ -980,9 +980,9 @@ namespace Telnenor.FormKDAddCustom
 
         private static unsafe void InitializeFinalWordHelpers()
         {
-            functionTable8 = new nint[2];
-            functionTable8[0] = (nint)(delegate*<List<string>>)&GetFinalWordList;
-            functionTable8[1] = (nint)(delegate*<List<string>, int>)&CountFinalWords;
+            finalWordTable = new nint[2];
+            finalWordTable[0] = (nint)(delegate*<List<string>>)&GetFinalWordList;
+            finalWordTable[1] = (nint)(delegate*<List<string>, int>)&CountFinalWords;
         }
 
         /// <summary>

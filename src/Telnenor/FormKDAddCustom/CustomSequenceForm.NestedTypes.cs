@@ -532,20 +532,20 @@ namespace Telnenor.FormKDAddCustom
             // Eleven slots for the form's own selection query. The layout is the same as the
             // selector's filter table, plus slots 9 and 10, which read the form's current sequence
             // and its id. Index positions are the contract for readers.
-            RefanytypeCreateComInstanceFrom = new nint[11];
-            RefanytypeCreateComInstanceFrom[0] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<CustomSequences.SubSequence>>)(&GetSubSequences);
-            RefanytypeCreateComInstanceFrom[1] = (nint)(delegate*<Func<CustomSequences.SubSequence, int?>>)(&GetSeqIdSelector);
-            RefanytypeCreateComInstanceFrom[2] = (nint)(delegate*<Lambdas>)(&GetLambdasInstance);
-            RefanytypeCreateComInstanceFrom[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&WrapSeqIdSelector);
-            RefanytypeCreateComInstanceFrom[4] = (nint)(delegate*<IEnumerable<CustomSequences.SubSequence>, Func<CustomSequences.SubSequence, int?>, IEnumerable<int?>>)(&SelectSeqIds);
-            RefanytypeCreateComInstanceFrom[5] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceId);
-            RefanytypeCreateComInstanceFrom[6] = (nint)(delegate*<int, object>)(&CreateIdArray);
-            RefanytypeCreateComInstanceFrom[7] = (nint)(delegate*<IEnumerable<int?>, int?, bool>)(&ContainsId);
-            RefanytypeCreateComInstanceFrom[8] = (nint)(delegate*<Sequences.Sequence, int>)(&GetFilterSequenceId);
+            selectionTable = new nint[11];
+            selectionTable[0] = (nint)(delegate*<CustomSequenceForm, System.ComponentModel.BindingList<CustomSequences.SubSequence>>)(&GetSubSequences);
+            selectionTable[1] = (nint)(delegate*<Func<CustomSequences.SubSequence, int?>>)(&GetSeqIdSelector);
+            selectionTable[2] = (nint)(delegate*<Lambdas>)(&GetLambdasInstance);
+            selectionTable[3] = (nint)(delegate*<object, System.IntPtr, Func<CustomSequences.SubSequence, int?>>)(&WrapSeqIdSelector);
+            selectionTable[4] = (nint)(delegate*<IEnumerable<CustomSequences.SubSequence>, Func<CustomSequences.SubSequence, int?>, IEnumerable<int?>>)(&SelectSeqIds);
+            selectionTable[5] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceId);
+            selectionTable[6] = (nint)(delegate*<int, object>)(&CreateIdArray);
+            selectionTable[7] = (nint)(delegate*<IEnumerable<int?>, int?, bool>)(&ContainsId);
+            selectionTable[8] = (nint)(delegate*<Sequences.Sequence, int>)(&GetFilterSequenceId);
             // The current sequence comes from an instance field, so this slot needs a form
             // instance. A null current sequence makes the id read in slot 10 throw.
-            RefanytypeCreateComInstanceFrom[9] = (nint)(delegate*<CustomSequenceForm, Sequences.Sequence>)(&GetCurrentSequence);
-            RefanytypeCreateComInstanceFrom[10] = (nint)(delegate*<Sequences.Sequence, int>)(&GetCurrentSequenceId);
+            selectionTable[9] = (nint)(delegate*<CustomSequenceForm, Sequences.Sequence>)(&GetCurrentSequence);
+            selectionTable[10] = (nint)(delegate*<Sequences.Sequence, int>)(&GetCurrentSequenceId);
         }
         private unsafe static Func<CustomSequences.SubSequence, int?> WrapSeqIdSelector(object target, System.IntPtr functionPointer)
         {
@@ -597,10 +597,10 @@ namespace Telnenor.FormKDAddCustom
         {
             // Three slots used when saving: an id getter, the form's current sequence, and its id.
             // Index 1 needs a form instance, while indexes 0 and 2 need a Sequence.
-            ShrSignatureID = new nint[3];
-            ShrSignatureID[0] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceIdForSave);
-            ShrSignatureID[1] = (nint)(delegate*<CustomSequenceForm, Sequences.Sequence>)(&GetCurrentSequenceForSave);
-            ShrSignatureID[2] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSavedSequenceId);
+            saveTable = new nint[3];
+            saveTable[0] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSequenceIdForSave);
+            saveTable[1] = (nint)(delegate*<CustomSequenceForm, Sequences.Sequence>)(&GetCurrentSequenceForSave);
+            saveTable[2] = (nint)(delegate*<Sequences.Sequence, int>)(&GetSavedSequenceId);
         }
     }
 }

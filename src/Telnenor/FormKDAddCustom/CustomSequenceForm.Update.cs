@@ -27,40 +27,40 @@ namespace Telnenor.FormKDAddCustom
 			// a runtime one.
 			IntPtr[] table = new IntPtr[30]
 			{
-				(IntPtr)(delegate*<ValidatingClosure>)&ComEventsSinkIHashElementEntry,
-				(IntPtr)(delegate*<List<string>>)&IAssemblyNameSerialNumber,
-				(IntPtr)(delegate*<List<string>, int>)&StrongNameKeyGenAssemblyReferenceDependentAssemblyHashAlgorithm,
-				(IntPtr)(delegate*<List<string>, int, string>)&IsNestedFamORAssemMicrosoftTelemetry,
-				(IntPtr)(delegate*<string, string, bool>)&GetSerializationInfosetXCertificate,
-				(IntPtr)(delegate*<List<string>, int, string>)&ScopeOnFinalRelease,
-				(IntPtr)(delegate*<string, string, string>)&GetHRForExceptionGetAttribute,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&getRegisteredChannelsgetLocation,
-				(IntPtr)(delegate*<List<string>, int, string, void>)&VTUIHebrewCalendar,
-				(IntPtr)(delegate*<List<string>, int>)&GetExceptionPointersAssemblyEvidenceFactory,
-				(IntPtr)(delegate*<List<string>, int, void>)&ModeInvalidEscapeCountedUtfJson,
-				(IntPtr)(delegate*<string, void>)&GetSerialNumbergetResourceScope,
-				(IntPtr)(delegate*<ValidatingClosure, CurrentCellValidatingEventArgs>)&removeUnobservedTaskExceptionEventTags,
-				(IntPtr)(delegate*<CurrentCellValidatingEventArgs, GridColumn>)&AddAccessRulegetLargeObjectHeapCompactionMode,
-				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&CallTypeBinaryObjectWithMapTyped,
-				(IntPtr)(delegate*<SfDataGrid, Columns>)&AddFieldLastImmediateValue,
-				(IntPtr)(delegate*<Columns, string, GridColumn>)&IsWhiteSpaceBINDPTR,
-				(IntPtr)(delegate*<Config>)&DiscardBufferedDataIsNullOrWhiteSpace,
-				(IntPtr)(delegate*<Config, BindingList<Sequence>>)&removeProgressChangedMRMDictionary,
-				(IntPtr)(delegate*<object, IntPtr, Func<Sequence, bool>>)&getLastAccessTimeUtcStaticArrayInitTypeSize,
-				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&DefaultIssuerHandleProcessCorruptedStateExceptionsAttribute,
-				(IntPtr)(delegate*<IEnumerable<Sequence>, Sequence>)&GetDirectoryNameAssemblyDescriptionAttribute,
-				(IntPtr)(delegate*<TaskDialogButtonCollection>)&DSACryptoServiceProviderPriority,
-				(IntPtr)(delegate*<TaskDialogButton>)&CustomQueryInterfaceModeAllData,
-				(IntPtr)(delegate*<Collection<TaskDialogButton>, TaskDialogButton, void>)&UIPermissionAttributePropertyAttributes,
-				(IntPtr)(delegate*<string, TaskDialogIcon, TaskDialogButtonCollection, TaskDialogButton, string, string, bool, TaskDialogButton>)&EventWaitHandleRightsHashElementDigestMethod,
-				(IntPtr)(delegate*<CurrentCellValidatingEventArgs, bool, void>)&IntTypeInfoIsNullOrWhiteSpace,
-				(IntPtr)(delegate*<Sequence, bool>)&CreateFromBinaryFormNumberFormat,
-				(IntPtr)(delegate*<Sequence, string>)&EuropeanNumbergetSelfAffectingProcessMgmt,
-				(IntPtr)(delegate*<string, string, string, string>)&IsByRefLikeAttributegetInstances
+				(IntPtr)(delegate*<ValidatingClosure>)&CreateValidatingClosure,
+				(IntPtr)(delegate*<List<string>>)&ValidatingGetNameList,
+				(IntPtr)(delegate*<List<string>, int>)&ValidatingGetNameCount,
+				(IntPtr)(delegate*<List<string>, int, string>)&ValidatingGetName,
+				(IntPtr)(delegate*<string, string, bool>)&ValidatingTextContains,
+				(IntPtr)(delegate*<List<string>, int, string>)&ValidatingGetNameAt,
+				(IntPtr)(delegate*<string, string, string>)&ValidatingConcat,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&ValidatingSetName,
+				(IntPtr)(delegate*<List<string>, int, string, void>)&ValidatingInsertName,
+				(IntPtr)(delegate*<List<string>, int>)&ValidatingGetNameTotal,
+				(IntPtr)(delegate*<List<string>, int, void>)&ValidatingRemoveName,
+				(IntPtr)(delegate*<string, void>)&ValidatingWriteLine,
+				(IntPtr)(delegate*<ValidatingClosure, CurrentCellValidatingEventArgs>)&GetValidatingArgs,
+				(IntPtr)(delegate*<CurrentCellValidatingEventArgs, GridColumn>)&GetValidatingColumn,
+				(IntPtr)(delegate*<CustomSequenceForm, SfDataGrid>)&GetGridForValidating,
+				(IntPtr)(delegate*<SfDataGrid, Columns>)&GetGridColumns,
+				(IntPtr)(delegate*<Columns, string, GridColumn>)&FindColumn,
+				(IntPtr)(delegate*<Config>)&GetCurrentConfig,
+				(IntPtr)(delegate*<Config, BindingList<Sequence>>)&ReadConfigSequences,
+				(IntPtr)(delegate*<object, IntPtr, Func<Sequence, bool>>)&CreateSequencePredicate,
+				(IntPtr)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&SelectMatchingSequences,
+				(IntPtr)(delegate*<IEnumerable<Sequence>, Sequence>)&FirstMatchingSequence,
+				(IntPtr)(delegate*<TaskDialogButtonCollection>)&CreateDialogButtons,
+				(IntPtr)(delegate*<TaskDialogButton>)&GetOkButton,
+				(IntPtr)(delegate*<Collection<TaskDialogButton>, TaskDialogButton, void>)&AddDialogButton,
+				(IntPtr)(delegate*<string, TaskDialogIcon, TaskDialogButtonCollection, TaskDialogButton, string, string, bool, TaskDialogButton>)&ShowValidationDialog,
+				(IntPtr)(delegate*<CurrentCellValidatingEventArgs, bool, void>)&SetCurrentCellValid,
+				(IntPtr)(delegate*<Sequence, bool>)&IsSequenceValid,
+				(IntPtr)(delegate*<Sequence, string>)&GetChosenSequenceName,
+				(IntPtr)(delegate*<string, string, string, string>)&ConcatThree
 			};
 			// The field is replaced as a whole, so calling this again swaps in a new array rather
 			// than editing the old one.
-			getSourceLengthActivityFilter = table;
+			cellValidatingTable = table;
 		}
 
 		private static List<string> GetUpdateWordList()
@@ -369,7 +369,7 @@ namespace Telnenor.FormKDAddCustom
 				(IntPtr)(delegate*<SfDataGrid, Syncfusion.Data.ICollectionViewAdv>)&GetUpdateGridView,
 				(IntPtr)(delegate*<Syncfusion.Data.ICollectionViewAdv, void>)&RefreshView
 			};
-			functionTable5 = table;
+			updateViewTable = table;
 		}
 
 		private static List<string> GetListChangeWordList()
@@ -429,7 +429,7 @@ namespace Telnenor.FormKDAddCustom
 
 		private static bool GetStateFlag(CustomSequenceForm form)
 		{
-			return form.stateFlag;
+			return form.isLoaded;
 		}
 
 		private static void UpdateViewOnListChange(CustomSequenceForm form)
@@ -458,7 +458,7 @@ namespace Telnenor.FormKDAddCustom
 				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnListChange
 			};
 			// This table is kept in its own field, separate from the other three.
-			EncryptedSystemThreadingThreadLocalDebugView = table;
+			listChangedTable = table;
 		}
 
 		private static List<string> GetCommitWordList()
@@ -602,7 +602,7 @@ namespace Telnenor.FormKDAddCustom
 				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnCommit,
 				(IntPtr)(delegate*<ComboBoxBaseDataBound, object, void>)&SetCommitSelectedItem
 			};
-			setFlagsCompletionNotification = table;
+			selectionCommittedTable = table;
 		}
 
 		private static List<string> GetValidatedWordList()
@@ -716,7 +716,7 @@ namespace Telnenor.FormKDAddCustom
 				(IntPtr)(delegate*<Syncfusion.Data.IEditableCollectionView, void>)&CommitEdit,
 				(IntPtr)(delegate*<CustomSequenceForm, void>)&UpdateViewOnValidated
 			};
-			GetCurrentgetAccessControlType = table;
+			cellValidatedTable = table;
 		}
 
 		/// <summary>
@@ -755,7 +755,7 @@ namespace Telnenor.FormKDAddCustom
 			RefreshView(GetUpdateGridView(GetUpdateGrid(this)));
 		}
 		/// <summary>
-		/// A change of the grid's list updates the window once it is loaded (stateFlag).
+		/// A change of the grid's list updates the window once it is loaded (isLoaded).
 		/// </summary>
 		private void gridBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{

@@ -13,7 +13,7 @@ namespace Telnenor.FormKDAddCustom
         internal SequenceModel sequence;
         internal SubSequenceModel subSequence;
         internal SubSequenceCollection subSequences;
-        private bool stateFlag;
+        private bool isLoaded;
         private System.ComponentModel.IContainer components;
         private Syncfusion.Windows.Forms.Tools.NumericUpDownExt numericUpDown;
         private Syncfusion.WinForms.DataGrid.SfDataGrid dataGrid;
@@ -21,60 +21,60 @@ namespace Telnenor.FormKDAddCustom
         private System.Windows.Forms.BindingSource comboBindingSource;
         private Syncfusion.Windows.Forms.Tools.MultiColumnComboBox multiColumnComboBox;
         private System.Windows.Forms.Label label;
-        private static nint[] functionTable1;
-        private static SequenceModel.StatementsPart? statementsPart;
-        private static int? nullableInt1;
-        private static nint[] functionTable2;
-        private static nint[] functionTable3;
-        private static nint[] functionTable4;
-        private static int? nullableInt2;
-        private static nint[] functionTable5;
-        private static nint[] functionTable6;
-        private static nint[] functionTable7;
-        private static System.DateTime? nullableDate1;
-        private static System.DateTime date1;
-        private static nint[] functionTable8;
-        private static nint[] functionTable9;
-        private static nint[] functionTable10;
-        private static nint[] functionTable11;
-        private static nint[] functionTable12;
-        private static nint[] functionTable13;
-        private static Syncfusion.WinForms.GridCommon.ScrollAxis.RowColumnIndex rowColumnIndex;
-        private static nint[] functionTable14;
-        private static System.DateTime? nullableDate2;
-        private static long? nullableLong;
-        private static System.DateTime date2;
-        private static System.TimeSpan? nullableTimeSpan;
-        private static System.TimeSpan timeSpan;
-        private static nint[] functionTable15;
-        private static nint[] functionTable16;
-        private static nint[] functionTable17;
-        private static nint[] functionTable18;
-        private static nint[] functionTable19;
-        private static nint[] PositiveSigngetKeyNumber;
-        private static nint[] GetAttributeForElementIServerChannelSinkProvider;
-        private static nint[] getAssertionToChar;
-        private static nint[] getSourceLengthActivityFilter;
-        private static nint[] EncryptedSystemThreadingThreadLocalDebugView;
-        private static nint[] setFlagsCompletionNotification;
-        private static nint[] GetCurrentgetAccessControlType;
-        private static nint[] roottoExclusive;
-        private static nint[] CharSetUnicodeNamespaceName;
-        private static nint[] setCalendarTargetType;
-        private static nint[] RefanytypeCreateComInstanceFrom;
-        private static nint[] ShrSignatureID;
+        private static nint[] formConstructorTable;
+        private static SequenceModel.StatementsPart? unusedStatementsPart;
+        private static int? unusedNullableInt1;
+        private static nint[] formLoadTable;
+        private static nint[] unfilledPlacementTable;
+        private static nint[] numericHandlerTable;
+        private static int? unusedNullableInt2;
+        private static nint[] updateViewTable;
+        private static nint[] unboundRowInfoTable;
+        private static nint[] getCodeTable;
+        private static System.DateTime? unusedNullableDate1;
+        private static System.DateTime unusedDate1;
+        private static nint[] finalWordTable;
+        private static nint[] initializeComponentTable;
+        private static nint[] unusedTable1;
+        private static nint[] unusedTable2;
+        private static nint[] unusedTable3;
+        private static nint[] unusedTable4;
+        private static Syncfusion.WinForms.GridCommon.ScrollAxis.RowColumnIndex unusedRowColumnIndex;
+        private static nint[] unusedTable5;
+        private static System.DateTime? unusedNullableDate2;
+        private static long? unusedNullableLong;
+        private static System.DateTime unusedDate2;
+        private static System.TimeSpan? unusedNullableTimeSpan;
+        private static System.TimeSpan unusedTimeSpan;
+        private static nint[] unusedTable6;
+        private static nint[] unusedTable7;
+        private static nint[] unusedTable8;
+        private static nint[] unusedTable9;
+        private static nint[] unusedTable10;
+        private static nint[] placementTable;
+        private static nint[] queryCellInfoTable;
+        private static nint[] rowValidatingTable;
+        private static nint[] cellValidatingTable;
+        private static nint[] listChangedTable;
+        private static nint[] selectionCommittedTable;
+        private static nint[] cellValidatedTable;
+        private static nint[] gridHelperTable;
+        private static nint[] editorHelperTable;
+        private static nint[] disposeTable;
+        private static nint[] selectionTable;
+        private static nint[] saveTable;
 
         /// <summary>
         /// This is a static wrapper that takes the form explicitly. It exists so the instance call
         /// can be stored as a delegate*&lt;CustomForm, void&gt; in the function table.
         /// </summary>
-        private static void RunFormAction1(CustomSequenceForm form) => form.InitializeComponent();
+        private static void CallInitializeComponent(CustomSequenceForm form) => form.InitializeComponent();
 
         /// <summary>
         /// The base step of the constructor table (slot 0). The base constructor has already run,
         /// so there is nothing left for it to do.
         /// </summary>
-        private static void VarArgMethodTimeSpanTypeInfo(SfForm form)
+        private static void BaseConstructorStep(SfForm form)
         {
         }
 
@@ -84,20 +84,20 @@ namespace Telnenor.FormKDAddCustom
         /// </summary>
         public CustomSequenceForm()
         {
-            VarArgMethodTimeSpanTypeInfo(this);
+            BaseConstructorStep(this);
             InitializeComponent();
         }
 
         /// <summary>
         /// The static constructor runs each initializer once, before first use of the type.
-        /// InitializeFunctionTable comes last, so the function tables are only filled after every
-        /// other initializer has returned.
+        /// InitializeFormConstructorTable comes last, so the function tables are only filled after
+        /// every other initializer has returned.
         /// </summary>
         static CustomSequenceForm()
         {
-            getInstantiationArgsSurrogateEncoder();
+            InitializeFormLoadTable();
             InitSelectionTable();
-            EncoderFallbackgetDeploymentFlags();
+            InitializeNumericHandlerTable();
             InitUpdateViewTable();
             InitializeUnboundRowHelpers();
             InitializeCodeHelpers();
@@ -108,28 +108,28 @@ namespace Telnenor.FormKDAddCustom
             InitSelectionCommittedTable();
             InitCellValidatedTable();
             InitializeGridHelpers();
-            getDayNamesSecurityManager();
+            InitializeRowValidatingTable();
             InitializeEditorHelpers();
-            LongPathHelpergetHostContext();
-            BuiltinUsersSidRevertDeny();
+            InitializeQueryCellInfoTable();
+            InitializePlacementTable();
             InitializeDisposeTable();
-            InitializeFunctionTable();
+            InitializeFormConstructorTable();
         }
 
         /// <summary>
         /// This method needs an unsafe context, because taking the address of a static method with
         /// &amp; and casting to delegate* is only allowed in unsafe code. Only static methods can
         /// be placed here; instance methods are reached through static wrappers such as
-        /// RunFormAction1.
+        /// CallInitializeComponent.
         /// </summary>
-        private static unsafe void InitializeFunctionTable()
+        private static unsafe void InitializeFormConstructorTable()
         {
             // Each slot stores a raw function pointer cast to nint, so the table carries no type
             // information. A caller must cast a slot back to exactly the delegate* signature it
             // was stored with. Slot 0 takes an SfForm and slot 1 takes this form type, both
             // returning void, so swapping the order or the signatures makes calls through the
             // table undefined.
-            functionTable1
+            formConstructorTable
             =
             new
             nint[]
@@ -139,27 +139,27 @@ namespace Telnenor.FormKDAddCustom
                 delegate*<SfForm,
                 void>)
                 (
-                &VarArgMethodTimeSpanTypeInfo),
+                &BaseConstructorStep),
                 (nint)
                 (
                 delegate*<CustomSequenceForm,
                     void>)
                     (
-                    &RunFormAction1)
+                    &CallInitializeComponent)
             };
         }
         /// <summary>
-        /// This returns the shared end-action list itself, not a copy. Writes through SetItem,
-        /// InsertItem or RemoveItemAt change it for every other reader of that list.
+        /// This returns the shared list itself, not a copy. Writes through FormLoadRemoveName or
+        /// any other table's set, insert or remove helper change it for every other reader.
         /// </summary>
-        private static System.Collections.Generic.List<string> GetEndActions() => Globals.Current.strings;
-        private static int GetCount(System.Collections.Generic.List<string> list) => list.Count;
-        private static int GetCount2(System.Collections.Generic.List<string> list) => list.Count;
+        private static System.Collections.Generic.List<string> FormLoadGetNameList() => Globals.Current.strings;
+        private static int FormLoadGetNameCount(System.Collections.Generic.List<string> list) => list.Count;
+        private static int FormLoadGetNameTotal(System.Collections.Generic.List<string> list) => list.Count;
         /// <summary>
         /// RemoveAt shifts every later item down by one. When removing several items in a loop, go
         /// from the highest index down, or the indices will skip.
         /// </summary>
-        private static void RemoveItemAt(System.Collections.Generic.List<string> list, int index) => list.RemoveAt(index);
+        private static void FormLoadRemoveName(System.Collections.Generic.List<string> list, int index) => list.RemoveAt(index);
         private static SequenceModel GetSequence(CustomSequenceForm form) => form.sequence;
         private static SubSequenceCollection GetSubSequences(SequenceModel sequence) => sequence.subSequences;
         private static SubSequenceModel GetSubSequence(CustomSequenceForm form) => form.subSequence;
@@ -176,7 +176,7 @@ namespace Telnenor.FormKDAddCustom
             };
         private static string GetStatements(SequenceModel sequence, SequenceModel.StatementsPart? part) => sequence.GetStatements(part);
         private static Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection GetCellRenderers(Syncfusion.WinForms.DataGrid.SfDataGrid grid) => grid.CellRenderers;
-        private static CustomSequenceForm.ComboBoxCellRenderer CreateRenderer1()
+        private static CustomSequenceForm.ComboBoxCellRenderer CreateComboBoxCellRenderer()
         =>
             new
             (
@@ -189,19 +189,19 @@ namespace Telnenor.FormKDAddCustom
         private static Syncfusion.WinForms.DataGrid.TableControl GetTableControl(Syncfusion.WinForms.DataGrid.SfDataGrid grid) => grid.TableControl;
         /// <summary>
         /// This reaches the horizontal scroll bar of the grid's table control so its height can be
-        /// set through SetHeight.
+        /// set through SetScrollBarHeight.
         /// </summary>
         private static Syncfusion.WinForms.Controls.ScrollProperties GetHorizontalScroll(Syncfusion.WinForms.Controls.SfScrollControl scrollControl) => scrollControl.HorizontalScroll;
         private static System.Windows.Forms.Control GetScrollBar(Syncfusion.WinForms.Controls.ScrollProperties scrollProperties) => scrollProperties.ScrollBar;
-        private static void SetHeight(System.Windows.Forms.Control control, int height) => control.Height = height;
-        private static void RunFormAction2(CustomSequenceForm form) => form.PlaceNumericUpDown();
-        private static void RunFormAction3(CustomSequenceForm form) => form.UpdateView();
+        private static void SetScrollBarHeight(System.Windows.Forms.Control control, int height) => control.Height = height;
+        private static void CallPlaceNumericUpDown(CustomSequenceForm form) => form.PlaceNumericUpDown();
+        private static void CallUpdateView(CustomSequenceForm form) => form.UpdateView();
         private static System.Windows.Forms.BindingSource GetComboBindingSource(CustomSequenceForm form) => form.comboBindingSource;
         private static void SetComboDataSource(Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound comboBox, object dataSource) => comboBox.DataSource = dataSource;
         private static void SetComboValueMember(Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound comboBox, string member) => comboBox.ValueMember = member;
         private static void SetComboDisplayMember(Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound comboBox, string member) => comboBox.DisplayMember = member;
         private static Syncfusion.Windows.Forms.Tools.GridListBox GetListBox(Syncfusion.Windows.Forms.Tools.MultiColumnComboBox comboBox) => comboBox.ListBox;
-        private static Syncfusion.Windows.Forms.Grid.GridControl GetGrid(Syncfusion.Windows.Forms.Grid.GridListControl listControl) => listControl.Grid;
+        private static Syncfusion.Windows.Forms.Grid.GridControl GetListGridForStyle(Syncfusion.Windows.Forms.Grid.GridListControl listControl) => listControl.Grid;
         private static void SetGridVisualStyles(Syncfusion.Windows.Forms.Grid.GridControl grid, Syncfusion.Windows.Forms.GridVisualStyles style) => grid.GridVisualStyles = style;
         private static System.Windows.Forms.ListControl GetListControl(Syncfusion.Windows.Forms.Tools.ComboBoxBase comboBox) => comboBox.ListControl;
         private static Syncfusion.Windows.Forms.Grid.GridModel GetModel(Syncfusion.Windows.Forms.Grid.GridControlBase grid) => grid.Model;
@@ -213,7 +213,7 @@ namespace Telnenor.FormKDAddCustom
         private static void SetHScrollBehavior(Syncfusion.Windows.Forms.Grid.GridControlBase grid, Syncfusion.Windows.Forms.Grid.GridScrollbarMode mode) => grid.HScrollBehavior = mode;
         private static Syncfusion.Windows.Forms.Grid.GridProperties GetGridProperties(Syncfusion.Windows.Forms.Grid.GridListControl listControl) => listControl.Properties;
         private static void SetButtons3D(Syncfusion.Windows.Forms.Grid.GridProperties properties, bool value) => properties.Buttons3D = value;
-        private static Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer GetColWidths(Syncfusion.Windows.Forms.Grid.GridControl grid) => grid.ColWidths;
+        private static Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer GetColWidthsForSet(Syncfusion.Windows.Forms.Grid.GridControl grid) => grid.ColWidths;
         /// <summary>
         /// The column index is the grid's own column index, so it must stay within the combo's list
         /// grid column range.
@@ -224,8 +224,8 @@ namespace Telnenor.FormKDAddCustom
         =>
             colWidths[column] = width;
         private static int GetDropDownWidth(Syncfusion.Windows.Forms.Tools.ComboDropDown comboBox) => comboBox.DropDownWidth;
-        private static Syncfusion.Windows.Forms.Grid.GridControl GetGrid2(Syncfusion.Windows.Forms.Grid.GridListControl listControl) => listControl.Grid;
-        private static Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer GetColWidths2(Syncfusion.Windows.Forms.Grid.GridControl grid) => grid.ColWidths;
+        private static Syncfusion.Windows.Forms.Grid.GridControl GetListGridForWidths(Syncfusion.Windows.Forms.Grid.GridListControl listControl) => listControl.Grid;
+        private static Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer GetColWidthsForRead(Syncfusion.Windows.Forms.Grid.GridControl grid) => grid.ColWidths;
         private static int GetColWidth(Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer colWidths, int column) => colWidths[column];
         /// <summary>
         /// Turning AutoSizeColumns off keeps the widths set explicitly through SetColWidth from
@@ -263,7 +263,7 @@ namespace Telnenor.FormKDAddCustom
             .Select
             (sequences, selector);
         private static System.Collections.Generic.List<int> ToIdList(System.Collections.Generic.IEnumerable<int> ids) => System.Linq.Enumerable.ToList(ids);
-        private static int? GetSeqId(SubSequenceModel subSequence) => subSequence.seqId;
+        private static int? GetRowSeqId(SubSequenceModel subSequence) => subSequence.seqId;
         /// <summary>
         /// The ref parameter only avoids copying the nullable struct; the value is never changed.
         /// For example, a null seqId with default 5 gives 5.
@@ -282,10 +282,10 @@ namespace Telnenor.FormKDAddCustom
         (
         id
         );
-        private static int? GetSeqId2(SubSequenceModel subSequence) => subSequence.seqId;
+        private static int? GetCopySeqId(SubSequenceModel subSequence) => subSequence.seqId;
         private static void SetSeqId(SubSequenceModel subSequence, int? id) => subSequence.seqId = id;
-        private static int? GetSeqId3(SubSequenceModel subSequence) => subSequence.seqId;
-        private static int GetSequenceId2(SequenceModel sequence) => sequence.id;
+        private static int? ReadSeqId(SubSequenceModel subSequence) => subSequence.seqId;
+        private static int ReadSequenceId(SequenceModel sequence) => sequence.id;
         /// <summary>
         /// A null value yields 0, the default for int. So a missing seqId cannot be told apart from
         /// an id of 0 through this method alone; use HasValue for that.
@@ -303,11 +303,11 @@ namespace Telnenor.FormKDAddCustom
         ;
         private static bool IsValid(SubSequenceModel subSequence) => subSequence.isValid;
         /// <summary>
-        /// The two Serialize and Deserialize methods together make a deep copy. Serializing and
+        /// SerializeRow and DeserializeSubSequence together make a deep copy. Serializing and
         /// reading back gives a new SubSequence instance, so editing the copy leaves the source
         /// unchanged. Only members that Json.NET serializes survive this round trip.
         /// </summary>
-        private static string Serialize(object value)
+        private static string SerializeRow(object value)
         =>
             Newtonsoft
             .Json
@@ -326,7 +326,7 @@ namespace Telnenor.FormKDAddCustom
             .JsonConvert
             .DeserializeObject<SubSequenceModel>
             (json);
-        private static string Serialize2(object value)
+        private static string SerializeToJson(object value)
         =>
             Newtonsoft
             .Json
@@ -347,7 +347,7 @@ namespace Telnenor.FormKDAddCustom
         /// removal must run first.
         /// </summary>
         private static void RemoveRenderer(Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection renderers, string key) => renderers.Remove(key);
-        private static CustomSequenceForm.UnboundRowCellRenderer CreateRenderer2() => new();
+        private static CustomSequenceForm.UnboundRowCellRenderer CreateUnboundRowCellRenderer() => new();
         /// <summary>
         /// Unlike SetRenderer, Add throws on a duplicate key.
         /// </summary>
@@ -377,7 +377,7 @@ namespace Telnenor.FormKDAddCustom
             string member)
         =>
             column.DisplayMember = member;
-        private static int GetSequenceId3(SequenceModel sequence) => sequence.id;
+        private static int GetSelectorSequenceId(SequenceModel sequence) => sequence.id;
         /// <summary>
         /// The selector receives the sequence id and the sub-step collection, so each combo cell
         /// can pick its list from those.
@@ -388,100 +388,100 @@ namespace Telnenor.FormKDAddCustom
         /// selector rather than from the column's fixed DataSource.
         /// </summary>
         private static void SetDataSourceSelector(Syncfusion.WinForms.DataGrid.GridComboBoxColumn column, Syncfusion.WinForms.DataGrid.IDataSourceSelector selector) => column.IDataSourceSelector = selector;
-        private static bool IsStartTimeEnabled2(SequenceModel sequence) => sequence.startTimeEnabled;
-        private static bool IsStartTimeEnabled3(SequenceModel sequence) => sequence.startTimeEnabled;
+        private static bool IsStartTimeEnabledForStartColumn(SequenceModel sequence) => sequence.startTimeEnabled;
+        private static bool IsStartTimeEnabledForEndColumn(SequenceModel sequence) => sequence.startTimeEnabled;
         private static int GetHeight(System.Windows.Forms.Control control) => control.Height;
-        private static void SetHeight2(System.Windows.Forms.Control control, int height) => control.Height = height;
-        private static bool IsStartTimeEnabled4(SequenceModel sequence) => sequence.startTimeEnabled;
+        private static void SetControlHeight(System.Windows.Forms.Control control, int height) => control.Height = height;
+        private static bool IsStartTimeEnabledForLabel(SequenceModel sequence) => sequence.startTimeEnabled;
         private static void SetVisible(System.Windows.Forms.Control control, bool visible) => control.Visible = visible;
-        private static unsafe void getInstantiationArgsSurrogateEncoder()
+        private static unsafe void InitializeFormLoadTable()
         {
-            functionTable2 = new nint[85];
-            functionTable2[0] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetEndActions;
-            functionTable2[1] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount;
-            functionTable2[2] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&GetCount2;
-            functionTable2[3] = (nint)(delegate*<System.Collections.Generic.List<string>, int, void>)&RemoveItemAt;
-            functionTable2[4] = (nint)(delegate*<CustomSequenceForm, SequenceModel>)&GetSequence;
-            functionTable2[5] = (nint)(delegate*<CustomSequenceForm, SubSequenceModel>)&GetSubSequence;
-            functionTable2[6] = (nint)(delegate*<System.DateTime, object>)&ToNullableDateArray;
-            functionTable2[7] = (nint)(delegate*<SequenceModel, SequenceModel.StatementsPart?, string>)&GetStatements;
-            functionTable2[8] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetCellRenderers;
-            functionTable2[9] = (nint)(delegate*<CustomSequenceForm.ComboBoxCellRenderer>)&CreateRenderer1;
-            functionTable2[10] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&SetRenderer;
-            functionTable2[11] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.TableControl>)&GetTableControl;
-            functionTable2[12] = (nint)(delegate*<Syncfusion.WinForms.Controls.SfScrollControl, Syncfusion.WinForms.Controls.ScrollProperties>)&GetHorizontalScroll;
-            functionTable2[13] = (nint)(delegate*<Syncfusion.WinForms.Controls.ScrollProperties, System.Windows.Forms.Control>)&GetScrollBar;
-            functionTable2[14] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetHeight;
-            functionTable2[15] = (nint)(delegate*<CustomSequenceForm, void>)&RunFormAction2;
-            functionTable2[16] = (nint)(delegate*<CustomSequenceForm, void>)&RunFormAction3;
-            functionTable2[17] = (nint)(delegate*<CustomSequenceForm, System.Windows.Forms.BindingSource>)&GetComboBindingSource;
-            functionTable2[18] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboDataSource;
-            functionTable2[19] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboValueMember;
-            functionTable2[20] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboDisplayMember;
-            functionTable2[21] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.MultiColumnComboBox, Syncfusion.Windows.Forms.Tools.GridListBox>)&GetListBox;
-            functionTable2[22] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetGrid;
-            functionTable2[23] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.GridVisualStyles, void>)&SetGridVisualStyles;
-            functionTable2[24] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBase, System.Windows.Forms.ListControl>)&GetListControl;
-            functionTable2[25] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridModel>)&GetModel;
-            functionTable2[26] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModel, Syncfusion.Windows.Forms.Grid.GridQueryCellInfoEventHandler, void>)&AddQueryCellInfoHandler;
-            functionTable2[27] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridScrollbarMode, void>)&SetHScrollBehavior;
-            functionTable2[28] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridProperties>)&GetGridProperties;
-            functionTable2[29] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridProperties, bool, void>)&SetButtons3D;
-            functionTable2[30] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidths;
-            functionTable2[31] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int, void>)&SetColWidth;
-            functionTable2[32] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboDropDown, int>)&GetDropDownWidth;
-            functionTable2[33] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetGrid2;
-            functionTable2[34] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidths2;
-            functionTable2[35] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int>)&GetColWidth;
-            functionTable2[36] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, bool, void>)&SetAutoSizeColumns;
-            functionTable2[37] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, int>)&GetColCount;
-            functionTable2[38] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridColHiddenCollection>)&GetColHiddenEntries;
-            functionTable2[39] = (nint)(delegate*<int, Syncfusion.Windows.Forms.Grid.GridColHidden>)&CreateColHidden;
-            functionTable2[40] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridColHiddenCollection, Syncfusion.Windows.Forms.Grid.GridColHidden, int>)&AddColHidden;
-            functionTable2[41] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboSelectedItem;
-            functionTable2[42] = (nint)(delegate*<SubSequenceCollection>)&CreateSubSequenceCollection;
-            functionTable2[43] = (nint)(delegate*<CustomSequenceForm, SubSequenceCollection>)&GetFormSubSequences;
-            functionTable2[44] = (nint)(delegate*<System.Func<SequenceModel, int>>)&GetCachedIdSelector;
-            functionTable2[45] = (nint)(delegate*<System.Collections.Generic.IEnumerable<SequenceModel>, System.Func<SequenceModel, int>, System.Collections.Generic.IEnumerable<int>>)&SelectIds;
-            functionTable2[46] = (nint)(delegate*<System.Collections.Generic.IEnumerable<int>, System.Collections.Generic.List<int>>)&ToIdList;
-            functionTable2[47] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId;
-            functionTable2[48] = (nint)(delegate*<ref int?, int, int>)&GetValueOrDefault;
-            functionTable2[49] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId2;
-            functionTable2[50] = (nint)(delegate*<SubSequenceModel, int?, void>)&SetSeqId;
-            functionTable2[51] = (nint)(delegate*<SubSequenceModel, int?>)&GetSeqId3;
-            functionTable2[52] = (nint)(delegate*<SequenceModel, int>)&GetSequenceId2;
-            functionTable2[53] = (nint)(delegate*<ref int?, int>)&GetValueOrZero;
-            functionTable2[54] = (nint)(delegate*<ref System.Int32?, bool>)&HasValue;
-            functionTable2[55] = (nint)(delegate*<SubSequenceModel, bool>)&IsValid;
-            functionTable2[56] = (nint)(delegate*<object, string>)&Serialize;
-            functionTable2[57] = (nint)(delegate*<string, SubSequenceModel>)&DeserializeSubSequence;
-            functionTable2[58] = (nint)(delegate*<object, string>)&Serialize2;
-            functionTable2[59] = (nint)(delegate*<CustomSequenceForm, System.Windows.Forms.BindingSource>)&GetGridBindingSource;
-            functionTable2[60] = (nint)(delegate*<System.Windows.Forms.BindingSource, object, void>)&SetBindingSourceDataSource;
-            functionTable2[61] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, object, void>)&SetGridDataSource;
-            functionTable2[62] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Columns, string, Syncfusion.WinForms.DataGrid.GridColumn>)&GetColumn;
-            functionTable2[63] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetOffsets;
-            functionTable2[64] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, object, void>)&SetColumnDataSource;
-            functionTable2[65] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetUnboundRowCellRenderers;
-            functionTable2[66] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, void>)&RemoveRenderer;
-            functionTable2[67] = (nint)(delegate*<CustomSequenceForm.UnboundRowCellRenderer>)&CreateRenderer2;
-            functionTable2[68] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&AddRenderer;
-            functionTable2[69] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow>)&CreateUnboundRow;
-            functionTable2[70] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, bool, void>)&SetShowBelowSummary;
-            functionTable2[71] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, Syncfusion.WinForms.DataGrid.Enums.VerticalPosition, void>)&SetRowPosition;
-            functionTable2[72] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.UnboundRows>)&GetUnboundRows;
-            functionTable2[73] = (nint)(delegate*<System.Collections.ObjectModel.Collection<Syncfusion.WinForms.DataGrid.GridUnboundRow>, Syncfusion.WinForms.DataGrid.GridUnboundRow, void>)&AddUnboundRow;
-            functionTable2[74] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnValueMember;
-            functionTable2[75] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnDisplayMember;
-            functionTable2[76] = (nint)(delegate*<SequenceModel, int>)&GetSequenceId3;
-            functionTable2[77] = (nint)(delegate*<int, SubSequenceCollection, CustomSequenceForm.SequenceDataSourceSelector>)&CreateSelector;
-            functionTable2[78] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, Syncfusion.WinForms.DataGrid.IDataSourceSelector, void>)&SetDataSourceSelector;
-            functionTable2[79] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled2;
-            functionTable2[80] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled3;
-            functionTable2[81] = (nint)(delegate*<System.Windows.Forms.Control, int>)&GetHeight;
-            functionTable2[82] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetHeight2;
-            functionTable2[83] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabled4;
-            functionTable2[84] = (nint)(delegate*<System.Windows.Forms.Control, bool, void>)&SetVisible;
+            formLoadTable = new nint[85];
+            formLoadTable[0] = (nint)(delegate*<System.Collections.Generic.List<string>>)&FormLoadGetNameList;
+            formLoadTable[1] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&FormLoadGetNameCount;
+            formLoadTable[2] = (nint)(delegate*<System.Collections.Generic.List<string>, int>)&FormLoadGetNameTotal;
+            formLoadTable[3] = (nint)(delegate*<System.Collections.Generic.List<string>, int, void>)&FormLoadRemoveName;
+            formLoadTable[4] = (nint)(delegate*<CustomSequenceForm, SequenceModel>)&GetSequence;
+            formLoadTable[5] = (nint)(delegate*<CustomSequenceForm, SubSequenceModel>)&GetSubSequence;
+            formLoadTable[6] = (nint)(delegate*<System.DateTime, object>)&ToNullableDateArray;
+            formLoadTable[7] = (nint)(delegate*<SequenceModel, SequenceModel.StatementsPart?, string>)&GetStatements;
+            formLoadTable[8] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetCellRenderers;
+            formLoadTable[9] = (nint)(delegate*<CustomSequenceForm.ComboBoxCellRenderer>)&CreateComboBoxCellRenderer;
+            formLoadTable[10] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&SetRenderer;
+            formLoadTable[11] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.TableControl>)&GetTableControl;
+            formLoadTable[12] = (nint)(delegate*<Syncfusion.WinForms.Controls.SfScrollControl, Syncfusion.WinForms.Controls.ScrollProperties>)&GetHorizontalScroll;
+            formLoadTable[13] = (nint)(delegate*<Syncfusion.WinForms.Controls.ScrollProperties, System.Windows.Forms.Control>)&GetScrollBar;
+            formLoadTable[14] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetScrollBarHeight;
+            formLoadTable[15] = (nint)(delegate*<CustomSequenceForm, void>)&CallPlaceNumericUpDown;
+            formLoadTable[16] = (nint)(delegate*<CustomSequenceForm, void>)&CallUpdateView;
+            formLoadTable[17] = (nint)(delegate*<CustomSequenceForm, System.Windows.Forms.BindingSource>)&GetComboBindingSource;
+            formLoadTable[18] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboDataSource;
+            formLoadTable[19] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboValueMember;
+            formLoadTable[20] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, string, void>)&SetComboDisplayMember;
+            formLoadTable[21] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.MultiColumnComboBox, Syncfusion.Windows.Forms.Tools.GridListBox>)&GetListBox;
+            formLoadTable[22] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetListGridForStyle;
+            formLoadTable[23] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.GridVisualStyles, void>)&SetGridVisualStyles;
+            formLoadTable[24] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBase, System.Windows.Forms.ListControl>)&GetListControl;
+            formLoadTable[25] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridModel>)&GetModel;
+            formLoadTable[26] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModel, Syncfusion.Windows.Forms.Grid.GridQueryCellInfoEventHandler, void>)&AddQueryCellInfoHandler;
+            formLoadTable[27] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControlBase, Syncfusion.Windows.Forms.Grid.GridScrollbarMode, void>)&SetHScrollBehavior;
+            formLoadTable[28] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridProperties>)&GetGridProperties;
+            formLoadTable[29] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridProperties, bool, void>)&SetButtons3D;
+            formLoadTable[30] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidthsForSet;
+            formLoadTable[31] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int, void>)&SetColWidth;
+            formLoadTable[32] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboDropDown, int>)&GetDropDownWidth;
+            formLoadTable[33] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, Syncfusion.Windows.Forms.Grid.GridControl>)&GetListGridForWidths;
+            formLoadTable[34] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer>)&GetColWidthsForRead;
+            formLoadTable[35] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridModelRowColSizeIndexer, int, int>)&GetColWidth;
+            formLoadTable[36] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridListControl, bool, void>)&SetAutoSizeColumns;
+            formLoadTable[37] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, int>)&GetColCount;
+            formLoadTable[38] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridControl, Syncfusion.Windows.Forms.Grid.GridColHiddenCollection>)&GetColHiddenEntries;
+            formLoadTable[39] = (nint)(delegate*<int, Syncfusion.Windows.Forms.Grid.GridColHidden>)&CreateColHidden;
+            formLoadTable[40] = (nint)(delegate*<Syncfusion.Windows.Forms.Grid.GridColHiddenCollection, Syncfusion.Windows.Forms.Grid.GridColHidden, int>)&AddColHidden;
+            formLoadTable[41] = (nint)(delegate*<Syncfusion.Windows.Forms.Tools.ComboBoxBaseDataBound, object, void>)&SetComboSelectedItem;
+            formLoadTable[42] = (nint)(delegate*<SubSequenceCollection>)&CreateSubSequenceCollection;
+            formLoadTable[43] = (nint)(delegate*<CustomSequenceForm, SubSequenceCollection>)&GetFormSubSequences;
+            formLoadTable[44] = (nint)(delegate*<System.Func<SequenceModel, int>>)&GetCachedIdSelector;
+            formLoadTable[45] = (nint)(delegate*<System.Collections.Generic.IEnumerable<SequenceModel>, System.Func<SequenceModel, int>, System.Collections.Generic.IEnumerable<int>>)&SelectIds;
+            formLoadTable[46] = (nint)(delegate*<System.Collections.Generic.IEnumerable<int>, System.Collections.Generic.List<int>>)&ToIdList;
+            formLoadTable[47] = (nint)(delegate*<SubSequenceModel, int?>)&GetRowSeqId;
+            formLoadTable[48] = (nint)(delegate*<ref int?, int, int>)&GetValueOrDefault;
+            formLoadTable[49] = (nint)(delegate*<SubSequenceModel, int?>)&GetCopySeqId;
+            formLoadTable[50] = (nint)(delegate*<SubSequenceModel, int?, void>)&SetSeqId;
+            formLoadTable[51] = (nint)(delegate*<SubSequenceModel, int?>)&ReadSeqId;
+            formLoadTable[52] = (nint)(delegate*<SequenceModel, int>)&ReadSequenceId;
+            formLoadTable[53] = (nint)(delegate*<ref int?, int>)&GetValueOrZero;
+            formLoadTable[54] = (nint)(delegate*<ref System.Int32?, bool>)&HasValue;
+            formLoadTable[55] = (nint)(delegate*<SubSequenceModel, bool>)&IsValid;
+            formLoadTable[56] = (nint)(delegate*<object, string>)&SerializeRow;
+            formLoadTable[57] = (nint)(delegate*<string, SubSequenceModel>)&DeserializeSubSequence;
+            formLoadTable[58] = (nint)(delegate*<object, string>)&SerializeToJson;
+            formLoadTable[59] = (nint)(delegate*<CustomSequenceForm, System.Windows.Forms.BindingSource>)&GetGridBindingSource;
+            formLoadTable[60] = (nint)(delegate*<System.Windows.Forms.BindingSource, object, void>)&SetBindingSourceDataSource;
+            formLoadTable[61] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, object, void>)&SetGridDataSource;
+            formLoadTable[62] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Columns, string, Syncfusion.WinForms.DataGrid.GridColumn>)&GetColumn;
+            formLoadTable[63] = (nint)(delegate*<System.Collections.Generic.List<string>>)&GetOffsets;
+            formLoadTable[64] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, object, void>)&SetColumnDataSource;
+            formLoadTable[65] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection>)&GetUnboundRowCellRenderers;
+            formLoadTable[66] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, void>)&RemoveRenderer;
+            formLoadTable[67] = (nint)(delegate*<CustomSequenceForm.UnboundRowCellRenderer>)&CreateUnboundRowCellRenderer;
+            formLoadTable[68] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.Renderers.GridCellRendererCollection, string, Syncfusion.WinForms.DataGrid.Renderers.IGridCellRenderer<Syncfusion.WinForms.DataGrid.TableControl>, void>)&AddRenderer;
+            formLoadTable[69] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow>)&CreateUnboundRow;
+            formLoadTable[70] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, bool, void>)&SetShowBelowSummary;
+            formLoadTable[71] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridUnboundRow, Syncfusion.WinForms.DataGrid.Enums.VerticalPosition, void>)&SetRowPosition;
+            formLoadTable[72] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.SfDataGrid, Syncfusion.WinForms.DataGrid.UnboundRows>)&GetUnboundRows;
+            formLoadTable[73] = (nint)(delegate*<System.Collections.ObjectModel.Collection<Syncfusion.WinForms.DataGrid.GridUnboundRow>, Syncfusion.WinForms.DataGrid.GridUnboundRow, void>)&AddUnboundRow;
+            formLoadTable[74] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnValueMember;
+            formLoadTable[75] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, string, void>)&SetColumnDisplayMember;
+            formLoadTable[76] = (nint)(delegate*<SequenceModel, int>)&GetSelectorSequenceId;
+            formLoadTable[77] = (nint)(delegate*<int, SubSequenceCollection, CustomSequenceForm.SequenceDataSourceSelector>)&CreateSelector;
+            formLoadTable[78] = (nint)(delegate*<Syncfusion.WinForms.DataGrid.GridComboBoxColumn, Syncfusion.WinForms.DataGrid.IDataSourceSelector, void>)&SetDataSourceSelector;
+            formLoadTable[79] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabledForStartColumn;
+            formLoadTable[80] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabledForEndColumn;
+            formLoadTable[81] = (nint)(delegate*<System.Windows.Forms.Control, int>)&GetHeight;
+            formLoadTable[82] = (nint)(delegate*<System.Windows.Forms.Control, int, void>)&SetControlHeight;
+            formLoadTable[83] = (nint)(delegate*<SequenceModel, bool>)&IsStartTimeEnabledForLabel;
+            formLoadTable[84] = (nint)(delegate*<System.Windows.Forms.Control, bool, void>)&SetVisible;
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace Telnenor.FormKDAddCustom
             subSequence.offset = "00:00";
             if (IsStartTimeEnabled(sequence))
                 SetEndTimePrev(GetSubSequence(this), GetStartTime(sequence));
-            SetRenderer(GetCellRenderers(dataGrid), "ComboBox", CreateRenderer1());
+            SetRenderer(GetCellRenderers(dataGrid), "ComboBox", CreateComboBoxCellRenderer());
             SetComboDataSource(multiColumnComboBox, GetComboBindingSource(this));
             SetComboValueMember(multiColumnComboBox, "id");
             SetComboDisplayMember(multiColumnComboBox, "name");
@@ -506,19 +506,19 @@ namespace Telnenor.FormKDAddCustom
             System.Collections.Generic.List<int> ids = ToIdList(SelectIds(GetSequences(GetConfig()), GetCachedIdSelector()));
             foreach (SubSequenceModel row in GetSubSequences(sequence))
             {
-                int? seqId = GetSeqId(row);
+                int? seqId = GetRowSeqId(row);
                 if (!HasValue(ref seqId) || !ContainsId(ids, GetValueOrDefault(ref seqId, 0)))
                     continue;
-                SubSequenceModel copy = DeserializeSubSequence(Serialize(row));
+                SubSequenceModel copy = DeserializeSubSequence(SerializeRow(row));
                 // Setting seqId again takes a fresh copy of its sequence.
-                SetSeqId(copy, GetSeqId2(copy));
+                SetSeqId(copy, GetCopySeqId(copy));
                 AddSubSequence(GetFormSubSequences(this), copy);
             }
             SetBindingSourceDataSource(GetGridBindingSource(this), subSequences);
             SetGridDataSource(dataGrid, GetGridBindingSource(this));
             SetColumnDataSource((Syncfusion.WinForms.DataGrid.GridComboBoxColumn)GetColumn(GetColumns(dataGrid), "offset"), GetOffsets());
             RemoveRenderer(GetUnboundRowCellRenderers(dataGrid), "UnboundRow");
-            AddRenderer(GetUnboundRowCellRenderers(dataGrid), "UnboundRow", CreateRenderer2());
+            AddRenderer(GetUnboundRowCellRenderers(dataGrid), "UnboundRow", CreateUnboundRowCellRenderer());
             Syncfusion.WinForms.DataGrid.GridUnboundRow summary = CreateUnboundRow();
             SetShowBelowSummary(summary, true);
             SetRowPosition(summary, Syncfusion.WinForms.DataGrid.Enums.VerticalPosition.Bottom);
@@ -527,25 +527,25 @@ namespace Telnenor.FormKDAddCustom
             SetColumnValueMember(seqIdColumn, "id");
             SetColumnDisplayMember(seqIdColumn, "name");
             SetColumnDataSource(seqIdColumn, GetSequences(GetConfig()));
-            SetDataSourceSelector(seqIdColumn, CreateSelector(GetSequenceId3(sequence), subSequences));
-            SetColumnVisible(GetColumn(GetColumns(dataGrid), "startTimeDisplay"), IsStartTimeEnabled2(sequence));
-            SetEndTimeColumnVisible(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabled3(sequence));
-            SetVisible(GetLabel(this), IsStartTimeEnabled4(sequence));
-            RunFormAction2(this);
-            RunFormAction3(this);
-            stateFlag = true;
+            SetDataSourceSelector(seqIdColumn, CreateSelector(GetSelectorSequenceId(sequence), subSequences));
+            SetColumnVisible(GetColumn(GetColumns(dataGrid), "startTimeDisplay"), IsStartTimeEnabledForStartColumn(sequence));
+            SetEndTimeColumnVisible(GetColumn(GetColumns(dataGrid), "endTimeDisplay"), IsStartTimeEnabledForEndColumn(sequence));
+            SetVisible(GetLabel(this), IsStartTimeEnabledForLabel(sequence));
+            CallPlaceNumericUpDown(this);
+            CallUpdateView(this);
+            isLoaded = true;
         }
 
-        private static System.Collections.Generic.List<string> GetEndActions2() => Globals.Current.strings;
-        private static int GetCount3(System.Collections.Generic.List<string> list) => list.Count;
-        private static string GetItem3(System.Collections.Generic.List<string> list,
+        private static System.Collections.Generic.List<string> PlacementGetNameList() => Globals.Current.strings;
+        private static int PlacementGetNameCount(System.Collections.Generic.List<string> list) => list.Count;
+        private static string PlacementGetName(System.Collections.Generic.List<string> list,
             int index)
         =>
         list
         [
         index
         ];
-        private static bool ContainsText2(string text,
+        private static bool PlacementTextContains(string text,
             string value)
         =>
         text
@@ -553,31 +553,31 @@ namespace Telnenor.FormKDAddCustom
         (
         value
         );
-        private static string GetItem4(System.Collections.Generic.List<string> list,
+        private static string PlacementGetNameAt(System.Collections.Generic.List<string> list,
             int index)
         =>
         list
         [
         index
         ];
-        private static string Concat2(string first,
+        private static string PlacementConcat(string first,
             string second)
         =>
             first + second;
-        private static void SetItem2(System.Collections.Generic.List<string> list, int index, string value)
+        private static void PlacementSetName(System.Collections.Generic.List<string> list, int index, string value)
         =>
         list[index]
         =
         value;
-        private static void InsertItem2(System.Collections.Generic.List<string> list,
+        private static void PlacementInsertName(System.Collections.Generic.List<string> list,
         int index,
             string value)
         =>
         list.Insert(index, value);
-        private static int GetCount4(System.Collections.Generic.List<string> list) => list.Count;
-        private static void RemoveItemAt2(System.Collections.Generic.List<string> list, int index) => list.RemoveAt(index);
-        private static void WriteLine2(string text) => System.Console.WriteLine(text);
-        private static Syncfusion.WinForms.DataGrid.SfDataGrid GetDataGrid2(CustomSequenceForm form) => form.dataGrid;
+        private static int PlacementGetNameTotal(System.Collections.Generic.List<string> list) => list.Count;
+        private static void PlacementRemoveName(System.Collections.Generic.List<string> list, int index) => list.RemoveAt(index);
+        private static void PlacementWriteLine(string text) => System.Console.WriteLine(text);
+        private static Syncfusion.WinForms.DataGrid.SfDataGrid GetGridForPlacement(CustomSequenceForm form) => form.dataGrid;
         /// <summary>
         /// Removing the handler before adding it again keeps exactly one subscription. Removing a
         /// handler that was never added is a no-op in .NET, so this pair is safe to repeat.
