@@ -15,19 +15,19 @@ using System.Security.Cryptography.X509Certificates;
 
 internal partial class SettingsForm : SfForm
 {
-    internal CheckBoxAdv GCSettingsSetComObjectData;
+    internal CheckBoxAdv checkBox;
     internal X509Certificate CAPTCASearcherConfigNodeType;
-    internal System.Windows.Forms.BindingSource GetFileSystemInfosStopListening;
-    internal System.Windows.Forms.TextBox GetConnectionInterfaceDomainIsolationByMachine;
-    internal Config StrongNameGetBlobArgumentInvalidArrayType;
-    internal SfDataGrid getEffectiveKeySizeDateTimeOffsetMarshaler;
-    internal System.Windows.Forms.BindingSource BuildVersiongetPercentDecimalDigits;
-    internal System.Windows.Forms.BindingSource CreateFromNameField;
+    internal System.Windows.Forms.BindingSource firstBindingSource;
+    internal System.Windows.Forms.TextBox textBox;
+    internal Config config;
+    internal SfDataGrid dataGrid;
+    internal System.Windows.Forms.BindingSource secondBindingSource;
+    internal System.Windows.Forms.BindingSource thirdBindingSource;
     internal SfButton sfButton;
 
-    private static nint[] AddEventHandlerGetReturnValue;
-    private static nint[] EndBufferedIReferenceAppId;
-    private static nint[] getInputEncodingCleanUpManagedData;
+    private static nint[] validationTable;
+    private static nint[] listChangedTable;
+    private static nint[] notImplementedTable;
 
     /// <summary>
     /// The cache of a method-group delegate: null until it is first made.
@@ -37,11 +37,11 @@ internal partial class SettingsForm : SfForm
         internal static Delegate handler;
     }
 
-    private sealed class getResolvergetAccess
+    private sealed class EmptyClosure
     {
     }
 
-    private sealed class RegisterObjectgetIsInitOnly
+    private sealed class SecondEmptyClosure
     {
     }
 
@@ -50,57 +50,57 @@ internal partial class SettingsForm : SfForm
     /// </summary>
     private sealed class Lambdas
     {
-        public static readonly Lambdas cArgsRsaFull;
-        public static Func<Switch, Switch> WindowsOnlyCulturesHResults;
-        public static Func<Sequence, IEnumerable<Capture>> setUrlStoreOperationStageComponent;
-        public static Func<Autofocus, string> LdelemRefException;
-        public static Func<Filter, string> SortKeySchedulerPair;
+        public static readonly Lambdas Instance;
+        public static Func<Switch, Switch> SwitchSelector;
+        public static Func<Sequence, IEnumerable<Capture>> CapturesSelector;
+        public static Func<Autofocus, string> AutofocusNameSelector;
+        public static Func<Filter, string> FilterNameSelector;
 
         static Lambdas()
         {
-            cArgsRsaFull = new Lambdas();
-            WindowsOnlyCulturesHResults = s => s;
-            setUrlStoreOperationStageComponent = s => s.captures;
-            LdelemRefException = a => a.Name;
-            SortKeySchedulerPair = f => f.name;
+            Instance = new Lambdas();
+            SwitchSelector = s => s;
+            CapturesSelector = s => s.captures;
+            AutofocusNameSelector = a => a.Name;
+            FilterNameSelector = f => f.name;
         }
     }
 
-    private static List<string> getWindowLeftNever() => Globals.Current.strings;
-    private static int PrivateImplementationDetailsParameters(List<string> c) => c.Count;
-    private static string PortableGetAssemblyEvidence(List<string> c, int e) => c[e];
-    private static bool DBCSDecodergetPrincipal(string c, string e) => c.Contains(e);
-    private static string setControlThreadSyncTextWriter(string c, string e) => c + e;
-    private static void FUNCFLAGFUIDEFAULTTYPEFLAGFREVERSEBIND(List<string> c, int e, string g) => c[e] = g;
-    private static void SetObjectUriForMarshalPolicyLevelType(List<string> c, int e, string g) => c.Insert(e, g);
-    private static int GetRuntimeFieldVersion(List<string> c) => c.Count;
-    private static void ReservedRIPEMD(List<string> c, int e) => c.RemoveAt(e);
-    private static void ChangeTypegetActivationArguments(string c) => Console.WriteLine(c);
-    private static void SoapPositiveIntegerInArgCount(RowValidatingEventArgs c, bool e) => c.IsValid = e;
-    private static bool StoreAssemblyFileEnumerationPayloadNames(object c, object e, string g, string o, double r, double s, bool t, bool x) => GridHelper.CheckNumber(c, e, g, o, r, s, t, x);
-    private static bool GenericParameterPositionPARAMFLAGFHASDEFAULT(object c, object e, string g, string o) => GridHelper.CheckRequired(c, e, g, o);
+    private static List<string> GetStringsForValidation() => Globals.Current.strings;
+    private static int CountStringsForValidation(List<string> strings) => strings.Count;
+    private static string GetStringForValidation(List<string> strings, int index) => strings[index];
+    private static bool TextContainsForValidation(string text, string part) => text.Contains(part);
+    private static string JoinTextForValidation(string first, string second) => first + second;
+    private static void SetStringForValidation(List<string> strings, int index, string value) => strings[index] = value;
+    private static void InsertStringForValidation(List<string> strings, int index, string value) => strings.Insert(index, value);
+    private static int GetStringTotalForValidation(List<string> strings) => strings.Count;
+    private static void RemoveStringForValidation(List<string> strings, int index) => strings.RemoveAt(index);
+    private static void WriteToConsoleForValidation(string text) => Console.WriteLine(text);
+    private static void SetIsValidForValidation(RowValidatingEventArgs args, bool isValid) => args.IsValid = isValid;
+    private static bool CheckNumberForValidation(object value, object row, string column, string message, double min, double max, bool required, bool whole) => GridHelper.CheckNumber(value, row, column, message, min, max, required, whole);
+    private static bool CheckRequiredForValidation(object value, object row, string column, string message) => GridHelper.CheckRequired(value, row, column, message);
 
-    private static List<string> TimeZoneTokensetRead() => Globals.Current.strings;
-    private static int CallTypeWorkStealingQueue(List<string> c) => c.Count;
-    private static string FeatureFamANDAssem(List<string> c, int e) => c[e];
-    private static bool LdelemUManifestResourceInfo(string c, string e) => c.Contains(e);
-    private static string GenerateEvidenceNil(List<string> c, int e) => c[e];
-    private static string GetPropertiesForNewContextgetCanRead(string c, string e) => c + e;
-    private static int EverythingTrustManagerContext(List<string> c) => c.Count;
-    private static void getAppIdAuthorityPrivateUse(List<string> c, int e) => c.RemoveAt(e);
-    private static void UninstallOthersSecurityElementType(string c) => Console.WriteLine(c);
-    private static System.ComponentModel.ListChangedType PublisherIdentityPermissiongetEnvoyInfo(System.ComponentModel.ListChangedEventArgs c) => c.ListChangedType;
-    private static SfButton GetCurrentDirectorygetAreAccessRulesCanonical(SettingsForm c) => c.sfButton;
-    private static ConfigFile.SaveResult SecureStringToBSTRIsInRole(SettingsForm c, object e) => ConfigFile.Save(e);
+    private static List<string> GetStringsForListChanged() => Globals.Current.strings;
+    private static int CountStringsForListChanged(List<string> strings) => strings.Count;
+    private static string GetStringForListChanged(List<string> strings, int index) => strings[index];
+    private static bool TextContainsForListChanged(string text, string part) => text.Contains(part);
+    private static string ReadStringForListChanged(List<string> strings, int index) => strings[index];
+    private static string JoinTextForListChanged(string first, string second) => first + second;
+    private static int GetStringTotalForListChanged(List<string> strings) => strings.Count;
+    private static void RemoveStringForListChanged(List<string> strings, int index) => strings.RemoveAt(index);
+    private static void WriteToConsoleForListChanged(string text) => Console.WriteLine(text);
+    private static System.ComponentModel.ListChangedType GetListChangedType(System.ComponentModel.ListChangedEventArgs args) => args.ListChangedType;
+    private static SfButton GetSaveButton(SettingsForm form) => form.sfButton;
+    private static ConfigFile.SaveResult SaveConfigFile(SettingsForm form, object data) => ConfigFile.Save(data);
 
-    private static List<string> cImplTypesTreatControlCAsInput() => Globals.Current.strings;
-    private static int MayCorruptInstanceAlreadyInProgress(List<string> c) => c.Count;
-    private static string IsSubclassOfParallelLoopResult(List<string> c, int e) => c[e];
-    private static string NotSpecifiedEnglishName(List<string> c, int e) => c[e];
-    private static string MvidValueSizeForkJoin(string c, string e) => c + e;
-    private static void PasswordDeriveBytesGetRawCertDataString(List<string> c, int e, string g) => c[e] = g;
-    private static int AngleRegistryPermission(List<string> c) => c.Count;
-    private static void TokenBasedSetgetXML(List<string> c, int e) => c.RemoveAt(e);
-    private static void ICOMServerEntryToByte(string c) => Console.WriteLine(c);
-    private static NotImplementedException NamespaceResolverForIntrospectionEventWrittenEventArgs() => new NotImplementedException();
+    private static List<string> GetStringsForNotImplemented() => Globals.Current.strings;
+    private static int CountStringsForNotImplemented(List<string> strings) => strings.Count;
+    private static string GetStringForNotImplemented(List<string> strings, int index) => strings[index];
+    private static string ReadStringForNotImplemented(List<string> strings, int index) => strings[index];
+    private static string JoinTextForNotImplemented(string first, string second) => first + second;
+    private static void SetStringForNotImplemented(List<string> strings, int index, string value) => strings[index] = value;
+    private static int GetStringTotalForNotImplemented(List<string> strings) => strings.Count;
+    private static void RemoveStringForNotImplemented(List<string> strings, int index) => strings.RemoveAt(index);
+    private static void WriteToConsoleForNotImplemented(string text) => Console.WriteLine(text);
+    private static NotImplementedException CreateNotImplementedException() => new NotImplementedException();
 }

@@ -26,166 +26,166 @@ internal partial class SettingsForm : SfForm
     /// expressions: 7-4 is 3, 1*11-7 is 4, (36-6)/5 is 6, 15-6 is 9, 10+0 is 10, 9+2%8 is 11,
     /// (28*3)/7 is 12 and (11+9)/111+13 is 13. Together the slots cover 0 through 14 once each.
     /// </summary>
-    private static unsafe void EnumerableTypeInfoGetSecurityDescriptorBinaryForm() {
+    private static unsafe void InitValidationTable() {
         // The length must stay 15, because the highest index assigned below is 14.
-        AddEventHandlerGetReturnValue = new nint[15];
+        validationTable = new nint[15];
 
-        AddEventHandlerGetReturnValue[0] = (nint)(delegate*<List<string>>)(&getWindowLeftNever);
+        validationTable[0] = (nint)(delegate*<List<string>>)(&GetStringsForValidation);
 
-        AddEventHandlerGetReturnValue[1] = (nint)(delegate*<List<string>, int>)(&PrivateImplementationDetailsParameters);
+        validationTable[1] = (nint)(delegate*<List<string>, int>)(&CountStringsForValidation);
 
-        AddEventHandlerGetReturnValue[2] = (nint)(delegate*<List<string>, int, string>)(&PortableGetAssemblyEvidence);
+        validationTable[2] = (nint)(delegate*<List<string>, int, string>)(&GetStringForValidation);
 
-        AddEventHandlerGetReturnValue[7 - 4] = (nint)(delegate*<string, string, bool>)(&DBCSDecodergetPrincipal);
+        validationTable[7 - 4] = (nint)(delegate*<string, string, bool>)(&TextContainsForValidation);
 
-        AddEventHandlerGetReturnValue[1 * 11 - 7] = (nint)(delegate*<List<string>, int, string>)(&TruncateRemotingCachedData);
+        validationTable[1 * 11 - 7] = (nint)(delegate*<List<string>, int, string>)(&ReadStringForValidation);
 
-        AddEventHandlerGetReturnValue[5] = (nint)(delegate*<string, string, string>)(&setControlThreadSyncTextWriter);
+        validationTable[5] = (nint)(delegate*<string, string, string>)(&JoinTextForValidation);
 
-        AddEventHandlerGetReturnValue[(36 - 6) / 5] = (nint)(delegate*<List<string>, int, string, void>)(&FUNCFLAGFUIDEFAULTTYPEFLAGFREVERSEBIND);
+        validationTable[(36 - 6) / 5] = (nint)(delegate*<List<string>, int, string, void>)(&SetStringForValidation);
 
-        AddEventHandlerGetReturnValue[7] = (nint)(delegate*<List<string>, int, string, void>)(&SetObjectUriForMarshalPolicyLevelType);
+        validationTable[7] = (nint)(delegate*<List<string>, int, string, void>)(&InsertStringForValidation);
 
-        AddEventHandlerGetReturnValue[8] = (nint)(delegate*<List<string>, int>)(&GetRuntimeFieldVersion);
+        validationTable[8] = (nint)(delegate*<List<string>, int>)(&GetStringTotalForValidation);
 
-        AddEventHandlerGetReturnValue[15 - 6] = (nint)(delegate*<List<string>, int, void>)(&ReservedRIPEMD);
+        validationTable[15 - 6] = (nint)(delegate*<List<string>, int, void>)(&RemoveStringForValidation);
 
-        AddEventHandlerGetReturnValue[10 + ((11 - 11) * 2 + (11 - 11))] = (nint)(delegate*<string, void>)(&ChangeTypegetActivationArguments);
+        validationTable[10 + ((11 - 11) * 2 + (11 - 11))] = (nint)(delegate*<string, void>)(&WriteToConsoleForValidation);
 
-        AddEventHandlerGetReturnValue[9 + 2 % 8] = (nint)(delegate*<object, object, string, string, bool, bool>)(&IReferenceArrayEndContractBlock);
+        validationTable[9 + 2 % 8] = (nint)(delegate*<object, object, string, string, bool, bool>)(&CheckTextForValidation);
 
-        AddEventHandlerGetReturnValue[(28 * 3) / 7] = (nint)(delegate*<RowValidatingEventArgs, bool, void>)(&SoapPositiveIntegerInArgCount);
+        validationTable[(28 * 3) / 7] = (nint)(delegate*<RowValidatingEventArgs, bool, void>)(&SetIsValidForValidation);
 
-        AddEventHandlerGetReturnValue[(11 + 9) / 111 + 13] = (nint)(delegate*<object, object, string, string, double, double, bool, bool, bool>)(&StoreAssemblyFileEnumerationPayloadNames);
+        validationTable[(11 + 9) / 111 + 13] = (nint)(delegate*<object, object, string, string, double, double, bool, bool, bool>)(&CheckNumberForValidation);
 
-        AddEventHandlerGetReturnValue[14] = (nint)(delegate*<object, object, string, string, bool>)(&GenericParameterPositionPARAMFLAGFHASDEFAULT);
+        validationTable[14] = (nint)(delegate*<object, object, string, string, bool>)(&CheckRequiredForValidation);
     }
 
-    private static BindingList<CaptureGain> addUnhandledExceptionoce(Config c) => c.captureGain;
+    private static BindingList<CaptureGain> GetCaptureGains(Config config) => config.captureGain;
 
-    private static System.Windows.Forms.BindingSource SelectNewObjectITracingStatusChangedEventArgs(SettingsForm c) => c.BuildVersiongetPercentDecimalDigits;
+    private static System.Windows.Forms.BindingSource GetSecondBindingSource(SettingsForm form) => form.secondBindingSource;
 
-    private static int ArgumentImplementIComparableDateTimeOffsetTypeInfo(List<string> c) => c.Count;
+    private static int CountStrings(List<string> strings) => strings.Count;
 
     /// <summary>
     /// This returns the struct enumerator by value. Callers must keep it in a local and pass it by
     /// ref so that MoveNext advances their copy.
     /// </summary>
-    private static List<Sequence>.Enumerator CompleteKeyNotFoundException(List<Sequence> c) => c.GetEnumerator();
+    private static List<Sequence>.Enumerator GetSequenceEnumerator(List<Sequence> sequences) => sequences.GetEnumerator();
 
     /// <summary>
     /// The parameter is ref because List&lt;T&gt;.Enumerator is a struct. Passed by value, MoveNext
     /// would advance a copy and the caller's enumerator would never move.
     /// </summary>
-    private static bool PublicEnumInstallerDeployments(ref List<Sequence>.Enumerator c) => c.MoveNext();
+    private static bool MoveNextSequence(ref List<Sequence>.Enumerator enumerator) => enumerator.MoveNext();
 
-    private static System.Windows.Forms.BindingSource getXmlNsForClrTypeMultiProducerMultiConsumerQueue(SettingsForm c) => c.CreateFromNameField;
-    private static TaskDialogButtonCollection AsyncDispatchMessageResWriterData() => new TaskDialogButtonCollection();
+    private static System.Windows.Forms.BindingSource GetThirdBindingSource(SettingsForm form) => form.thirdBindingSource;
+    private static TaskDialogButtonCollection CreateDialogButtons() => new TaskDialogButtonCollection();
 
-    private static string HasLabelCMSTIMEUNITTYPEHOURS(object c) => JsonConvert.SerializeObject(c);
+    private static string SerializeToJson(object value) => JsonConvert.SerializeObject(value);
 
-    private static void XmlgetDigestMethod(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static void getAssemblyFullNameInformationalVersion(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref NumberFormatInfo t, ref System.Windows.Forms.TextBox x, SettingsForm af) {
+    private static void ChooseStep11Or12(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref NumberFormatInfo numberFormat, ref System.Windows.Forms.TextBox textBox, SettingsForm form) {
         // With more than 512 entries this gives 0*-1*1 plus 34/3, which is 11. Otherwise it gives
         // 1 plus 11, which is 12. Integer division truncates 34/3 to 11.
-        int @as = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (15 + 19) / 3;
-        c = @as;
+        int step = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (15 + 19) / 3;
+        nextStep = step;
     }
 
-    private static List<object> IStreamableFUNCFLAGFIMMEDIATEBIND(RecordDeletingEventArgs c) => c.Items;
+    private static List<object> GetDeletingItems(RecordDeletingEventArgs args) => args.Items;
 
-    private static string InternalMemberValueEIsNullOrEmpty(string c, string e) => c + e;
-    private static string GetCertHashGetMethodInfo(string c, string e) => c + e;
-    private static Func<Filter, string> GetCallingAssemblyPublicKey() => Lambdas.SortKeySchedulerPair;
+    private static string JoinText(string first, string second) => first + second;
+    private static string JoinText2(string first, string second) => first + second;
+    private static Func<Filter, string> GetFilterNameSelector() => Lambdas.FilterNameSelector;
 
-    private static TaskDialogButtonCollection setAsCygetCategoryMembershipSection() => new TaskDialogButtonCollection();
-    private static string IndexOfValueTypesAlways(System.Windows.Forms.Control c) => c.Text;
+    private static TaskDialogButtonCollection CreateDialogButtons2() => new TaskDialogButtonCollection();
+    private static string GetControlText(System.Windows.Forms.Control control) => control.Text;
 
-    private static void ReturnMessageSpacebar(System.Windows.Forms.NumericUpDown c, EventHandler e) => c.ValueChanged += e;
+    private static void AddValueChangedHandler(System.Windows.Forms.NumericUpDown upDown, EventHandler handler) => upDown.ValueChanged += handler;
 
-    private static void FromUnixTimeMillisecondsHour(FilterOffset c, int? e) => c.id = e;
+    private static void SetFilterOffsetId(FilterOffset filterOffset, int? id) => filterOffset.id = id;
 
-    private static int RealProxyFlagsMatchAllVersions(List<string> c) => c.Count;
+    private static int CountStrings2(List<string> strings) => strings.Count;
 
-    private static BindingList<Autofocus> ComImportAttributesetWindowTop(IList<Autofocus> c) => new BindingList<Autofocus>(c);
+    private static BindingList<Autofocus> CreateAutofocusList(IList<Autofocus> autofocuses) => new BindingList<Autofocus>(autofocuses);
 
-    private static BindingList<Filter> InitGF(Config c) => c.filters;
+    private static BindingList<Filter> GetFilters(Config config) => config.filters;
 
-    private static bool FromAsyncKeyValuePairComparator(string c, string e) => c.Contains(e);
+    private static bool TextContains(string text, string part) => text.Contains(part);
 
     /// <summary>
     /// Takes the enumerator by ref for the same reason as the struct enumerator above.
     /// </summary>
-    private static bool assemblyNameWeek(ref List<Sequence>.Enumerator c) => c.MoveNext();
+    private static bool MoveNextSequence2(ref List<Sequence>.Enumerator enumerator) => enumerator.MoveNext();
 
-    private static void NternalgetMaxSupportedDateTime(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString2(List<string> strings, int index) => strings.RemoveAt(index);
     /// <summary>
     /// Insert accepts an index from 0 to Count inclusive, so an index equal to Count appends.
     /// Anything outside that range throws ArgumentOutOfRangeException.
     /// </summary>
-    private static void getMinuteTryPeek(List<string> c, int e, string g) => c.Insert(e, g);
+    private static void InsertStringForListChanged(List<string> strings, int index, string value) => strings.Insert(index, value);
 
-    private static CheckBoxAdv FormatGenericParamRevisionVersion(SettingsForm c) => c.GCSettingsSetComObjectData;
-    private static int UserMembershipCondition(List<string> c) => c.Count;
+    private static CheckBoxAdv GetCheckBox(SettingsForm form) => form.checkBox;
+    private static int CountStrings3(List<string> strings) => strings.Count;
 
-    private static void BelowNormalgetSave(List<string> c, int e, string g) => c.Insert(e, g);
-    private static Columns CompoundAceTypememidDestructor(SfDataGrid c) => c.Columns;
+    private static void InsertStringForNotImplemented(List<string> strings, int index, string value) => strings.Insert(index, value);
+    private static Columns GetColumns(SfDataGrid grid) => grid.Columns;
 
-    private static void ExtractNameSpaceERROR(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, RecordDeletingEventArgs t) {
+    private static void ChooseStep107Or109(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
         // When the list is non-empty this yields 0 plus 107, which is 107. When it is empty it
         // yields 2 plus 107, which is 109.
-        int x = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 107;
-        c = x;
+        int step = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 107;
+        nextStep = step;
     }
 
-    private static List<string> MulticastNotSupportedExceptionShouldExitCurrentIteration() => Globals.Current.strings;
-    private static System.Reflection.MethodBase getIsNestedAssemblyExternalProcessMgmt(System.Diagnostics.StackFrame c) => c.GetMethod();
+    private static List<string> GetStrings() => Globals.Current.strings;
+    private static System.Reflection.MethodBase GetFrameMethod(System.Diagnostics.StackFrame frame) => frame.GetMethod();
 
-    private static TaskDialogButtonCollection FailureKindGetRandomizedEqualityComparer() => new TaskDialogButtonCollection();
+    private static TaskDialogButtonCollection CreateDialogButtons3() => new TaskDialogButtonCollection();
 
-    private static void PauseActivationListener(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, RecordDeletingEventArgs t) {
+    private static void ChooseStep100Or101(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
         // With more than 512 entries this yields 100. Otherwise it yields 1 plus 100, which is
         // 101.
-        int x = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (125 - 25);
-        c = x;
+        int step = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (125 - 25);
+        nextStep = step;
     }
 
-    private static System.Windows.Forms.TaskDialogButton OpcodeBleUnS() => System.Windows.Forms.TaskDialogButton.OK;
+    private static System.Windows.Forms.TaskDialogButton GetOkButton() => System.Windows.Forms.TaskDialogButton.OK;
 
-    private static bool setApplicationNamegetCountersignature(string c, string e) => c.Contains(e);
+    private static bool TextContains2(string text, string part) => text.Contains(part);
 
-    private static string IAppDomainSetupgetAccessRightType(string c, string e) => c + e;
+    private static string JoinText3(string first, string second) => first + second;
 
-    private static string EnsureInitializedgetNaNSymbol(string c, string e) => c + e;
+    private static string JoinText4(string first, string second) => first + second;
 
-    private static void INVOCATIONFLAGSNEEDSECURITYProcessorArchitectureAMD(System.Collections.ObjectModel.Collection<System.Windows.Forms.TaskDialogButton> c, System.Windows.Forms.TaskDialogButton e) => c.Add(e);
+    private static void AddDialogButton(System.Collections.ObjectModel.Collection<System.Windows.Forms.TaskDialogButton> buttons, System.Windows.Forms.TaskDialogButton button) => buttons.Add(button);
 
     /// <summary>
     /// The int? is taken by ref only to avoid copying. ToString does not throw when the value is
     /// null.
     /// </summary>
-    private static string arrayConditionalWeakTable(ref int? c) => c.ToString();
+    private static string NullableIntToString(ref int? value) => value.ToString();
 
     /// <summary>
     /// Setting Cancel to true stops the pending operation that raised the event. Setting it to
     /// false lets the operation proceed.
     /// </summary>
-    private static void NumberBufferToDecimalCreated(System.ComponentModel.CancelEventArgs c, bool e) => c.Cancel = e;
+    private static void SetCancel(System.ComponentModel.CancelEventArgs args, bool cancel) => args.Cancel = cancel;
 
-    private static int NotOnRanToCompletionIsMethodDef(List<string> c) => c.Count;
+    private static int CountStrings4(List<string> strings) => strings.Count;
 
-    private static getResolvergetAccess FileSourcePathAsUnknown() => new getResolvergetAccess();
+    private static EmptyClosure CreateEmptyClosure() => new EmptyClosure();
 
     /// <summary>
     /// The arguments are forwarded unchanged and in the same order. The button returned is whatever
     /// the helper returns.
     /// </summary>
-    private static System.Windows.Forms.TaskDialogButton setIgnoreCasegetPropertyName(string c, System.Windows.Forms.TaskDialogIcon e, System.Windows.Forms.TaskDialogButtonCollection g, System.Windows.Forms.TaskDialogButton o, string r, string s, bool t) => GridHelper.ShowTaskDialog(c, e, g, o, r, s, t);
+    private static System.Windows.Forms.TaskDialogButton ShowTaskDialog(string caption, System.Windows.Forms.TaskDialogIcon icon, System.Windows.Forms.TaskDialogButtonCollection buttons, System.Windows.Forms.TaskDialogButton defaultButton, string heading, string text, bool allowCancel) => GridHelper.ShowTaskDialog(caption, icon, buttons, defaultButton, heading, text, allowCancel);
 
-    private static string setFilterLevelIsEvent(string c, string e) => c + e;
+    private static string JoinText5(string first, string second) => first + second;
 
-    private static bool NormalizationFormClientAsyncReplyTerminatorSink(string c, string e) => c.Contains(e);
+    private static bool TextContainsForNotImplemented(string text, string part) => text.Contains(part);
 
     private static void NetFrameworkEventWaitHandle(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref NumberFormatInfo t, ref System.Windows.Forms.TextBox x, SettingsForm af) {
         // CreateFromSignedFile reads the Authenticode signer certificate of the running
@@ -198,267 +198,267 @@ internal partial class SettingsForm : SfForm
         g = 15;
     }
 
-    private static System.Windows.Forms.BindingSource YearDateSepEndExceptionBlock(SettingsForm c) => c.GetFileSystemInfosStopListening;
-    private static bool RemoveEmptyEntriesIWinRTClassActivator(string c, string e) => c.Contains(e);
+    private static System.Windows.Forms.BindingSource GetFirstBindingSource(SettingsForm form) => form.firstBindingSource;
+    private static bool TextContains3(string text, string part) => text.Contains(part);
 
-    private static int TwoLetterISORegionNameCOREFILENOTFOUND(List<string> c) => c.Count;
+    private static int CountStrings5(List<string> strings) => strings.Count;
 
-    private static Func<Telnenor.Sequences.Switch, Telnenor.Sequences.Switch> GetApartmentStategetArgumentType() => Lambdas.WindowsOnlyCulturesHResults;
+    private static Func<Telnenor.Sequences.Switch, Telnenor.Sequences.Switch> GetSwitchSelector() => Lambdas.SwitchSelector;
 
-    private static System.Windows.Forms.TaskDialogButton promiseEphemeralKeySet() => System.Windows.Forms.TaskDialogButton.Cancel;
+    private static System.Windows.Forms.TaskDialogButton GetCancelButton() => System.Windows.Forms.TaskDialogButton.Cancel;
 
     /// <summary>
     /// Any stops at the first element, so it is cheap even on a long filter list.
     /// </summary>
-    private static bool PreferFairnessgetKeyNumber(IEnumerable<Filter> c) => c.Any();
+    private static bool AnyFilters(IEnumerable<Filter> filters) => filters.Any();
 
-    private static string RuntimeTypeCacheGetOrderablePartitions(List<string> c, int e) => c[e];
+    private static string GetString(List<string> strings, int index) => strings[index];
 
-    private static System.Windows.Forms.TaskDialogButton RegistryPermissionAccessSafeIsolatedStorageFileHandle() => System.Windows.Forms.TaskDialogButton.No;
+    private static System.Windows.Forms.TaskDialogButton GetNoButton() => System.Windows.Forms.TaskDialogButton.No;
 
-    private static void GetPrimeSMALLRECT(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString3(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static void HashMoveDirectory(List<string> c, int e, string g) => c[e] = g;
+    private static void SetString(List<string> strings, int index, string value) => strings[index] = value;
 
-    private static BindingList<Sequence> NilgetDeviceClaimsd(Config c) => c.sequences;
-    private static void InstantiationArgsBadSignature(List<string> c, int e) => c.RemoveAt(e);
+    private static BindingList<Sequence> GetSequences(Config config) => config.sequences;
+    private static void RemoveString4(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static System.Windows.Forms.TextBox SafeCspKeyHandlePutDispProperty(SettingsForm c) => c.GetConnectionInterfaceDomainIsolationByMachine;
+    private static System.Windows.Forms.TextBox GetTextBox(SettingsForm form) => form.textBox;
 
-    private static ConfigFile.SaveResult setValueLocalSiteString(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref Telnenor.Sequences.ConfigFile.SaveResult t, ref bool x, ref Exception af, SettingsForm @as, object by) {
+    private static ConfigFile.SaveResult ChooseStep31Or32(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref Telnenor.Sequences.ConfigFile.SaveResult saveResult, ref bool flag, ref Exception error, SettingsForm form, object data) {
         // Yields 31 when the static field is null and 32 otherwise.
-        int cg = (SettingsForm.DelegateCache.handler == null ? 0 : 1) + 31;
-        c = cg;
+        int step = (SettingsForm.DelegateCache.handler == null ? 0 : 1) + 31;
+        nextStep = step;
         // The returned struct is always default. The caller sees only the side effect on c.
-        ConfigFile.SaveResult @do = default;
-        return @do;
+        ConfigFile.SaveResult result = default;
+        return result;
     }
 
-    private static string rgdispidNamedArgsSelectProperty(List<string> c, int e) => c[e];
+    private static string GetString2(List<string> strings, int index) => strings[index];
 
-    private static unsafe void TypeForwardedFromAttributeTable() {
+    private static unsafe void InitListChangedTable() {
         // 19+14-19 gives 14 slots, and the assignments below fill indexes 0 through 13.
-        EndBufferedIReferenceAppId = new nint[19 + 14 - 19];
-        EndBufferedIReferenceAppId[0] =
+        listChangedTable = new nint[19 + 14 - 19];
+        listChangedTable[0] =
 
-        (nint)(delegate*<List<string>>)(&TimeZoneTokensetRead);
+        (nint)(delegate*<List<string>>)(&GetStringsForListChanged);
 
-        EndBufferedIReferenceAppId[1] = (nint)(delegate*<List<string>, int>)(&CallTypeWorkStealingQueue);
+        listChangedTable[1] = (nint)(delegate*<List<string>, int>)(&CountStringsForListChanged);
 
-        EndBufferedIReferenceAppId[2] = (nint)(delegate*<List<string>, int, string>)(&FeatureFamANDAssem);
+        listChangedTable[2] = (nint)(delegate*<List<string>, int, string>)(&GetStringForListChanged);
 
-        EndBufferedIReferenceAppId[3] = (nint)(delegate*<string, string, bool>)(&LdelemUManifestResourceInfo);
+        listChangedTable[3] = (nint)(delegate*<string, string, bool>)(&TextContainsForListChanged);
 
-        EndBufferedIReferenceAppId[4] = (nint)(delegate*<List<string>, int, string>)(&GenerateEvidenceNil);
+        listChangedTable[4] = (nint)(delegate*<List<string>, int, string>)(&ReadStringForListChanged);
 
-        EndBufferedIReferenceAppId[5] = (nint)(delegate*<string, string, string>)(&GetPropertiesForNewContextgetCanRead);
+        listChangedTable[5] = (nint)(delegate*<string, string, string>)(&JoinTextForListChanged);
 
         // 4*1+2 is 6.
-        EndBufferedIReferenceAppId[4 * 1 + 2] = (nint)(delegate*<List<string>, int, string, void>)(&BoxedgetTransformMetadata);
+        listChangedTable[4 * 1 + 2] = (nint)(delegate*<List<string>, int, string, void>)(&SetStringForListChanged);
 
-        EndBufferedIReferenceAppId[7] = (nint)(delegate*<List<string>, int, string, void>)(&getMinuteTryPeek);
+        listChangedTable[7] = (nint)(delegate*<List<string>, int, string, void>)(&InsertStringForListChanged);
 
-        EndBufferedIReferenceAppId[8] = (nint)(delegate*<List<string>, int>)(&EverythingTrustManagerContext);
+        listChangedTable[8] = (nint)(delegate*<List<string>, int>)(&GetStringTotalForListChanged);
 
-        EndBufferedIReferenceAppId[9] = (nint)(delegate*<List<string>, int, void>)(&getAppIdAuthorityPrivateUse);
+        listChangedTable[9] = (nint)(delegate*<List<string>, int, void>)(&RemoveStringForListChanged);
 
-        EndBufferedIReferenceAppId[10] = (nint)(delegate*<string, void>)(&UninstallOthersSecurityElementType);
+        listChangedTable[10] = (nint)(delegate*<string, void>)(&WriteToConsoleForListChanged);
 
-        EndBufferedIReferenceAppId[11] = (nint)(delegate*<System.ComponentModel.ListChangedEventArgs, System.ComponentModel.ListChangedType>)(&PublisherIdentityPermissiongetEnvoyInfo);
+        listChangedTable[11] = (nint)(delegate*<System.ComponentModel.ListChangedEventArgs, System.ComponentModel.ListChangedType>)(&GetListChangedType);
 
-        EndBufferedIReferenceAppId[12] = (nint)(delegate*<SettingsForm, Syncfusion.WinForms.Controls.SfButton>)(&GetCurrentDirectorygetAreAccessRulesCanonical);
+        listChangedTable[12] = (nint)(delegate*<SettingsForm, Syncfusion.WinForms.Controls.SfButton>)(&GetSaveButton);
 
-        EndBufferedIReferenceAppId[13] = (nint)(delegate*<SettingsForm, object, ConfigFile.SaveResult>)(&SecureStringToBSTRIsInRole);
+        listChangedTable[13] = (nint)(delegate*<SettingsForm, object, ConfigFile.SaveResult>)(&SaveConfigFile);
     }
 
-    private static TaskDialogButtonCollection SectionNametoExclusive() => new TaskDialogButtonCollection();
+    private static TaskDialogButtonCollection CreateDialogButtons4() => new TaskDialogButtonCollection();
 
-    private static Func<Sequence, IEnumerable<Capture>> getSaltDescriptionMetadataPublisher() => Lambdas.setUrlStoreOperationStageComponent;
+    private static Func<Sequence, IEnumerable<Capture>> GetCapturesSelector() => Lambdas.CapturesSelector;
 
-    private static bool IsInputRedirectedgetIsThreadOwnerTrackingEnabled(object c, object e, string g, string o, double r, double s, bool t, bool x) => GridHelper.CheckNumber(c, e, g, o, r, s, t, x);
+    private static bool CheckNumber(object value, object row, string column, string message, double min, double max, bool required, bool whole) => GridHelper.CheckNumber(value, row, column, message, min, max, required, whole);
 
-    private static object OaepVARFLAGFNONBROWSABLE(AddNewRowInitiatingEventArgs c) => c.NewObject;
+    private static object GetNewRowObject(AddNewRowInitiatingEventArgs args) => args.NewObject;
 
-    private static System.Windows.Forms.TaskDialogButton GetComObjectDataControlBreak(string c, System.Windows.Forms.TaskDialogIcon e, System.Windows.Forms.TaskDialogButtonCollection g, System.Windows.Forms.TaskDialogButton o, string r, string s, bool t) => GridHelper.ShowTaskDialog(c, e, g, o, r, s, t);
+    private static System.Windows.Forms.TaskDialogButton ShowTaskDialog2(string caption, System.Windows.Forms.TaskDialogIcon icon, System.Windows.Forms.TaskDialogButtonCollection buttons, System.Windows.Forms.TaskDialogButton defaultButton, string heading, string text, bool allowCancel) => GridHelper.ShowTaskDialog(caption, icon, buttons, defaultButton, heading, text, allowCancel);
 
-    private static string WriteMetadataIsBrowserDisplay(List<string> c, int e) => c[e];
+    private static string GetString3(List<string> strings, int index) => strings[index];
 
-    private static void COStackTrace(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString5(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static void DoNotIgnoreWhiteSpacesResponseXmlNamespace(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString6(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static bool TlsContentsSynchronization(object c, object e, string g, string o, bool r) => GridHelper.CheckText(c, e, g, o, r);
+    private static bool CheckText(object value, object row, string column, string message, bool required) => GridHelper.CheckText(value, row, column, message, required);
 
-    private static void FullIUnrestricted(GridComboBoxColumn c, object e) => c.DataSource = e;
+    private static void SetComboDataSource(GridComboBoxColumn column, object dataSource) => column.DataSource = dataSource;
 
     /// <summary>
     /// Cancelling CurrentCellBeginEdit keeps the cell read-only for this edit attempt. The grid
     /// value is left as it was.
     /// </summary>
-    private static void GetFileNamegetExceptionTypeToken(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, CurrentCellBeginEditEventArgs t) {
-        t.Cancel = true;
-        e = 0;
+    private static void CancelEditAndExit(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, CurrentCellBeginEditEventArgs args) {
+        args.Cancel = true;
+        exitStep = 0;
     }
 
-    private static string UserDataBinaryArrayTypeEnum() => Telnenor.Sequences.Switch.shutDownPC;
+    private static string GetShutDownPC() => Telnenor.Sequences.Switch.shutDownPC;
 
-    private static void getTypeInformationChineseLunisolarCalendar(string c) => Console.WriteLine(c);
+    private static void WriteToConsole(string text) => Console.WriteLine(text);
 
-    private static int GetLocalVarSigHelperIsModule(List<string> c) => c.Count;
+    private static int CountStrings6(List<string> strings) => strings.Count;
 
-    private static Config getIsErrorRedirectedAssemblyCompanyAttribute(SettingsForm c) => c.StrongNameGetBlobArgumentInvalidArrayType;
+    private static Config GetConfig(SettingsForm form) => form.config;
 
-    private static void GenerateHashDispatchReplyMessage(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, RecordDeletingEventArgs t) {
-        int x = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 46 + 44;
-        c = x;
+    private static void ChooseStep90Or92(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
+        int step = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 46 + 44;
+        nextStep = step;
     }
 
-    private static bool SingleArrayGetClientContextSink(string c, string e) => c.Contains(e);
+    private static bool TextContains4(string text, string part) => text.Contains(part);
 
-    private static ConfigFile.SaveResult setExceptionTypeAngle(ref int c, ref int e, ref int g, Exception o, ref object r, ref List<string> s, ref Telnenor.Sequences.ConfigFile.SaveResult t, ref bool x, ref Exception af, SettingsForm @as, object by) {
+    private static ConfigFile.SaveResult AppendCharToFirstText(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref Telnenor.Sequences.ConfigFile.SaveResult saveResult, ref bool flag, ref Exception error, SettingsForm form, object data) {
         // s receives the shared list itself, not a copy, so the write below changes that list for
         // every other user of it.
-        List<string> cg = Globals.Current.strings;
-        s = cg;
-        List<string> ex = s;
-        int gv = 0;
+        List<string> sharedStrings = Globals.Current.strings;
+        strings = sharedStrings;
+        List<string> list = strings;
+        int index = 0;
         // Indexing at 0 throws ArgumentOutOfRangeException if the shared list is empty.
-        string gw = s[0];
+        string text = strings[0];
         // 36-35 makes a buffer of exactly one char. It is then appended to the first entry.
-        char[] gx = new char[36 - 35];
-        object @do = gx;
-        r = @do;
-        ((char[])r)[0] = unchecked((char)(175u ^ 132u));
+        char[] buffer = new char[36 - 35];
+        object boxedBuffer = buffer;
+        boxed = boxedBuffer;
+        ((char[])boxed)[0] = unchecked((char)(175u ^ 132u));
         // The entry is replaced in place. Each call grows it by one more char, so repeated calls
         // keep appending.
-        ex[gv] = gw + new string(gx);
-        c = 26;
-        ConfigFile.SaveResult dt = default;
-        return dt;
+        list[index] = text + new string(buffer);
+        nextStep = 26;
+        ConfigFile.SaveResult result = default;
+        return result;
     }
 
-    private static string AssemblyKeyFileAttributeTrySetResult(Sequence c) => c.name;
+    private static string GetSequenceName(Sequence sequence) => sequence.name;
 
     /// <summary>
     /// This is ordinal string equality, so it is case-sensitive and culture-insensitive. Two null
     /// arguments compare equal.
     /// </summary>
-    private static bool AddFullTrustAssemblyIsTypeSpec(string c, string e) => c == e;
+    private static bool StringsEqual(string first, string second) => first == second;
 
-    private static void setObjectAceTypeSTOREASSEMBLYSTATUSMANIFESTONLY(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, RecordDeletingEventArgs t) {
-        List<string> x = Globals.Current.strings;
-        r = x;
-        List<string> @as = r;
-        int by = 1;
+    private static void AppendCharToSecondText(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
+        List<string> sharedStrings = Globals.Current.strings;
+        strings = sharedStrings;
+        List<string> list = strings;
+        int index = 1;
         // Reading index 1 needs at least two entries in the shared list, or it throws.
-        string cg = r[1];
+        string text = strings[1];
         // 3/3 gives a one-char buffer.
-        char[] @do = new char[3 / 3];
-        object af = @do;
-        o = af;
-        ((char[])o)[0] = unchecked((char)(28u ^ 55u));
+        char[] buffer = new char[3 / 3];
+        object boxedBuffer = buffer;
+        boxed = boxedBuffer;
+        ((char[])boxed)[0] = unchecked((char)(28u ^ 55u));
         // This rewrites the second entry of the shared list in place. Each call appends one more
         // char.
-        @as[by] = cg + new string(@do);
-        c = 99;
+        list[index] = text + new string(buffer);
+        nextStep = 99;
     }
 
-    private static void getGlobalAssemblyCacheActivityOptions(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString7(List<string> strings, int index) => strings.RemoveAt(index);
 
     /// <summary>
     /// IsValid false keeps the grid on the row and rejects the commit. True lets the row commit.
     /// </summary>
-    private static void CMSTIMEUNITTYPEArchive(RowValidatingEventArgs c, bool e) => c.IsValid = e;
+    private static void SetIsValid(RowValidatingEventArgs args, bool isValid) => args.IsValid = isValid;
 
-    private static bool IReferenceArrayEndContractBlock(object c, object e, string g, string o, bool r) => GridHelper.CheckText(c, e, g, o, r);
+    private static bool CheckTextForValidation(object value, object row, string column, string message, bool required) => GridHelper.CheckText(value, row, column, message, required);
 
-    private static int CultureListValidFromBaseTransform(List<string> c) => c.Count;
+    private static int CountStrings7(List<string> strings) => strings.Count;
 
-    private static RegisterObjectgetIsInitOnly getMaxSupportedDateTimeTanh() => new RegisterObjectgetIsInitOnly();
+    private static SecondEmptyClosure CreateSecondEmptyClosure() => new SecondEmptyClosure();
 
-    private static unsafe void InternalsVisibleToAttributegetNextSpinWillYield() {
+    private static unsafe void InitNotImplementedTable() {
         // A 12-slot table, filled at indexes 0 through 11. The last slot returns an exception
         // instance rather than touching the list.
-        getInputEncodingCleanUpManagedData = new nint[12];
-        getInputEncodingCleanUpManagedData[0] = (nint)(delegate*<List<string>>)(&cImplTypesTreatControlCAsInput);
+        notImplementedTable = new nint[12];
+        notImplementedTable[0] = (nint)(delegate*<List<string>>)(&GetStringsForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[1] = (nint)(delegate*<List<string>, int>)(&MayCorruptInstanceAlreadyInProgress);
+        notImplementedTable[1] = (nint)(delegate*<List<string>, int>)(&CountStringsForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[2] = (nint)(delegate*<List<string>, int, string>)(&IsSubclassOfParallelLoopResult);
+        notImplementedTable[2] = (nint)(delegate*<List<string>, int, string>)(&GetStringForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[3] = (nint)(delegate*<string, string, bool>)(&NormalizationFormClientAsyncReplyTerminatorSink);
+        notImplementedTable[3] = (nint)(delegate*<string, string, bool>)(&TextContainsForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[4] = (nint)(delegate*<List<string>, int, string>)(&NotSpecifiedEnglishName);
+        notImplementedTable[4] = (nint)(delegate*<List<string>, int, string>)(&ReadStringForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[5] = (nint)(delegate*<string, string, string>)(&MvidValueSizeForkJoin);
+        notImplementedTable[5] = (nint)(delegate*<string, string, string>)(&JoinTextForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[6] = (nint)(delegate*<List<string>, int, string, void>)(&PasswordDeriveBytesGetRawCertDataString);
+        notImplementedTable[6] = (nint)(delegate*<List<string>, int, string, void>)(&SetStringForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[7] = (nint)(delegate*<List<string>, int, string, void>)(&BelowNormalgetSave);
+        notImplementedTable[7] = (nint)(delegate*<List<string>, int, string, void>)(&InsertStringForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[8] = (nint)(delegate*<List<string>, int>)(&AngleRegistryPermission);
+        notImplementedTable[8] = (nint)(delegate*<List<string>, int>)(&GetStringTotalForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[9] = (nint)(delegate*<List<string>, int, void>)(&TokenBasedSetgetXML);
+        notImplementedTable[9] = (nint)(delegate*<List<string>, int, void>)(&RemoveStringForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[10] = (nint)(delegate*<string, void>)(&ICOMServerEntryToByte);
+        notImplementedTable[10] = (nint)(delegate*<string, void>)(&WriteToConsoleForNotImplemented);
 
-        getInputEncodingCleanUpManagedData[11] = (nint)(delegate*<NotImplementedException>)(&NamespaceResolverForIntrospectionEventWrittenEventArgs);
+        notImplementedTable[11] = (nint)(delegate*<NotImplementedException>)(&CreateNotImplementedException);
     }
 
-    private static List<string> PinnedWeakTrackResurrection() => Globals.Current.strings;
+    private static List<string> GetStrings2() => Globals.Current.strings;
 
-    private static string setApplicationNamesetLocked(string c, string e) => c + e;
+    private static string JoinText6(string first, string second) => first + second;
 
-    private static Lambdas TypeKindMessageDictionary() => Lambdas.cArgsRsaFull;
+    private static Lambdas GetLambdas() => Lambdas.Instance;
 
-    private static void getFrameworkDescriptionINVOCATIONFLAGSRISKYMETHOD(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, CurrentCellBeginEditEventArgs t) {
-        e = 0;
+    private static void SetBeginEditExitStep(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, CurrentCellBeginEditEventArgs args) {
+        exitStep = 0;
     }
 
-    private static void IsGenericTypesetChannelData(ref int c, ref int e, ref int g, ref object o, ref List<string> r, SettingsForm s, RecordDeletingEventArgs t) {
-        e = 0;
+    private static void SetDeletingExitStep(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
+        exitStep = 0;
     }
 
-    private static string GetNativeVariantForObjectGetComSlotForMethodInfo(ref int c) => c.ToString();
+    private static string IntToString(ref int value) => value.ToString();
 
-    private static void BoxedgetTransformMetadata(List<string> c, int e, string g) => c[e] = g;
+    private static void SetStringForListChanged(List<string> strings, int index, string value) => strings[index] = value;
 
-    private static void DateTimeRawInfoGenericWrite(List<string> c, int e, string g) => c.Insert(e, g);
+    private static void InsertString(List<string> strings, int index, string value) => strings.Insert(index, value);
 
     /// <summary>
     /// DeserializeObject returns null when the JSON text is the literal null. Malformed text throws
     /// JsonReaderException.
     /// </summary>
-    private static Config CurrentIdgetIdentifier(string c) => JsonConvert.DeserializeObject<Config>(c);
+    private static Config DeserializeConfig(string json) => JsonConvert.DeserializeObject<Config>(json);
 
     /// <summary>
     /// Max throws InvalidOperationException on an empty sequence, so callers need at least one
     /// Autofocus entry.
     /// </summary>
-    private static int NMTokengetCategoryMembershipSection(IEnumerable<Autofocus> c, Func<Autofocus, int> e) => c.Max(e);
+    private static int MaxAutofocus(IEnumerable<Autofocus> autofocuses, Func<Autofocus, int> selector) => autofocuses.Max(selector);
 
-    private static void GuidArraysetResponseXmlElementName(List<string> c, int e, string g) => c.Insert(e, g);
+    private static void InsertString2(List<string> strings, int index, string value) => strings.Insert(index, value);
 
-    private static BindingList<Sequence> setEnvoySinksKeyProperty(Config c) => c.sequences;
+    private static BindingList<Sequence> GetSequences2(Config config) => config.sequences;
 
-    private static string TruncateRemotingCachedData(List<string> c, int e) => c[e];
+    private static string ReadStringForValidation(List<string> strings, int index) => strings[index];
 
-    private static string CannotUnloadAppDomainExceptionRemaining(List<string> c, int e) => c[e];
+    private static string GetString4(List<string> strings, int index) => strings[index];
 
     /// <summary>
     /// This replaces the whole offsets collection reference on the config. It does not merge the
     /// new offsets into the existing ones.
     /// </summary>
-    private static void KeyGenerationFlagsSETDEFAULTVALUES(Config c, BindingList<FilterOffset> e) => c.filterOffsets = e;
+    private static void SetFilterOffsets(Config config, BindingList<FilterOffset> filterOffsets) => config.filterOffsets = filterOffsets;
 
-    private static Func<Autofocus, string> SEPLocalTimeMarkNoPrincipal() => Lambdas.LdelemRefException;
+    private static Func<Autofocus, string> GetAutofocusNameSelector() => Lambdas.AutofocusNameSelector;
 
-    private static SfDataGrid GetAllVarCustDataPercentGroupSeparator(SettingsForm c) => c.getEffectiveKeySizeDateTimeOffsetMarshaler;
+    private static SfDataGrid GetDataGrid(SettingsForm form) => form.dataGrid;
 
-    private static void GetNumericValueCMSASSEMBLYDEPLOYMENTFLAGDISALLOWURLACTIVATION(System.Collections.ObjectModel.Collection<System.Windows.Forms.TaskDialogButton> c, System.Windows.Forms.TaskDialogButton e)
-        => c.Add(e);
+    private static void AddDialogButton2(System.Collections.ObjectModel.Collection<System.Windows.Forms.TaskDialogButton> buttons, System.Windows.Forms.TaskDialogButton button)
+        => buttons.Add(button);
 
-    private static void HASHALGIDTrimFree(List<string> c, int e) => c.RemoveAt(e);
+    private static void RemoveString8(List<string> strings, int index) => strings.RemoveAt(index);
 
-    private static List<string> ContainerInheritForegroundBlue() => Globals.Current.strings;
+    private static List<string> GetStrings3() => Globals.Current.strings;
 }
