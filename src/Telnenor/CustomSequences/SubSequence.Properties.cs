@@ -85,8 +85,8 @@ partial class SubSequence
             if (GetOffset(this) == null)
                 return null;
             DateTime? prev = GetEndTimePrevAlt(this);
-            string length = GetOffsetForLength(this);
-            TimeSpan after = new(ParseInt(SubstringOfOffset(GetOffsetAlt(this), 0, 2)), ParseIntAlt(SubstringOfOffsetAlt(length, GetOffsetLength(length) - 2, 2)), 0);
+            string offsetText = GetOffsetForLength(this);
+            TimeSpan after = new(ParseInt(SubstringOfOffset(GetOffsetAlt(this), 0, 2)), ParseIntAlt(SubstringOfOffsetAlt(offsetText, GetOffsetLength(offsetText) - 2, 2)), 0);
             return HasDateTime(ref prev) ? AddTimeSpan(GetDateTimeOrDefault(ref prev), after) : null;
         }
     }
@@ -105,11 +105,11 @@ partial class SubSequence
     {
         get
         {
-            TimeSpan? d = GetDuration(this);
-            if (!HasTimeSpan(ref d))
+            TimeSpan? maybeDuration = GetDuration(this);
+            if (!HasTimeSpan(ref maybeDuration))
                 return FormatDateTime(null);
-            TimeSpan t = GetTimeSpanValue(ref d);
-            return FormatDateTime(new DateTime(1, 1, 1, GetHours(ref t), GetMinutes(ref t), 0));
+            TimeSpan span = GetTimeSpanValue(ref maybeDuration);
+            return FormatDateTime(new DateTime(1, 1, 1, GetHours(ref span), GetMinutes(ref span), 0));
         }
     }
 
@@ -121,33 +121,33 @@ partial class SubSequence
         get
         {
             DateTime? start = GetStartTimeAlt(this);
-            TimeSpan? d = GetDurationAlt(this);
-            return HasDateTimeAlt(ref start) && HasTimeSpanAlt(ref d) ? AddTimeSpanAlt(GetDateTimeOrDefaultAlt(ref start), GetTimeSpanOrDefault(ref d)) : null;
+            TimeSpan? maybeDuration = GetDurationAlt(this);
+            return HasDateTimeAlt(ref start) && HasTimeSpanAlt(ref maybeDuration) ? AddTimeSpanAlt(GetDateTimeOrDefaultAlt(ref start), GetTimeSpanOrDefault(ref maybeDuration)) : null;
         }
     }
 
     internal string endTimeDisplay => FormatEndTime(GetEndTime(this));
 
     /// <summary>
-    /// callbackAccessors: the base-constructor step.
+    /// defaultConstructorAccessors: the base-constructor step.
     /// </summary>
-    internal SubSequence() => EnumConnectionsgetIllogicalCallContext(this);
+    internal SubSequence() => DefaultConstructorBaseStep(this);
 
     /// <summary>
-    /// seqIdAccessors: the base-constructor step, then seqId.
+    /// idConstructorAccessors: the base-constructor step, then seqId.
     /// </summary>
     internal SubSequence(int id)
     {
-        GetSatelliteAssemblyFormatPtr(this);
+        IdConstructorBaseStep(this);
         SetSeqId(this, id);
     }
 
     /// <summary>
-    /// setterAccessors: the base-constructor step, then seqId, endTimePrev and offset.
+    /// valuesConstructorAccessors: the base-constructor step, then seqId, endTimePrev and offset.
     /// </summary>
     internal SubSequence(int id, DateTime endTimePrev, string offset)
     {
-        TOKENGROUPSSpacebar(this);
+        ValuesConstructorBaseStep(this);
         SetSeqIdAlt(this, id);
         SetEndTimePrevAlt(this, endTimePrev);
         SetOffset(this, offset);
@@ -156,110 +156,110 @@ partial class SubSequence
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    private static void EnumConnectionsgetIllogicalCallContext(object c) { }
+    private static void DefaultConstructorBaseStep(object instance) { }
 
-    private static void GetSatelliteAssemblyFormatPtr(object c) { }
+    private static void IdConstructorBaseStep(object instance) { }
 
-    private static void TOKENGROUPSSpacebar(object c) { }
+    private static void ValuesConstructorBaseStep(object instance) { }
 
-    private static unsafe void SafeFileMappingHandleoVft()
+    private static unsafe void InitSubSeqGetAccessors()
     {
-        accessorTable1 = new nint[10];
-        accessorTable1[0] = (nint)(delegate*<Config>)&GetConfig;
-        accessorTable1[1] = (nint)(delegate*<Config, System.ComponentModel.BindingList<Sequence>>)&GetSequences;
-        accessorTable1[2] = (nint)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&FilterSequences;
-        accessorTable1[3] = (nint)(delegate*<Sequence>)&CreateSequence;
-        accessorTable1[4] = (nint)(delegate*<IEnumerable<Sequence>, Sequence, Sequence>)&FirstSequenceOrDefault;
-        accessorTable1[5] = (nint)(delegate*<SubSequence, Sequence>)&GetSubSeq;
-        accessorTable1[6] = (nint)(delegate*<object, string>)&SerializeToJson;
-        accessorTable1[7] = (nint)(delegate*<string, Sequence>)&DeserializeSequence;
-        accessorTable1[8] = (nint)(delegate*<Sequence, Sequence.StatementsPart?, string>)&GetStatements;
-        accessorTable1[9] = (nint)(delegate*<SubSequence, DateTime?, void>)&SetEndTimePrev;
+        subSeqGetAccessors = new nint[10];
+        subSeqGetAccessors[0] = (nint)(delegate*<Config>)&GetConfig;
+        subSeqGetAccessors[1] = (nint)(delegate*<Config, System.ComponentModel.BindingList<Sequence>>)&GetSequences;
+        subSeqGetAccessors[2] = (nint)(delegate*<IEnumerable<Sequence>, Func<Sequence, bool>, IEnumerable<Sequence>>)&FilterSequences;
+        subSeqGetAccessors[3] = (nint)(delegate*<Sequence>)&CreateSequence;
+        subSeqGetAccessors[4] = (nint)(delegate*<IEnumerable<Sequence>, Sequence, Sequence>)&FirstSequenceOrDefault;
+        subSeqGetAccessors[5] = (nint)(delegate*<SubSequence, Sequence>)&GetSubSeq;
+        subSeqGetAccessors[6] = (nint)(delegate*<object, string>)&SerializeToJson;
+        subSeqGetAccessors[7] = (nint)(delegate*<string, Sequence>)&DeserializeSequence;
+        subSeqGetAccessors[8] = (nint)(delegate*<Sequence, Sequence.StatementsPart?, string>)&GetStatements;
+        subSeqGetAccessors[9] = (nint)(delegate*<SubSequence, DateTime?, void>)&SetEndTimePrev;
     }
 
-    private static unsafe void IEEERemaindergetAppend()
+    private static unsafe void InitOffsetsAccessors()
     {
-        accessorTable2 = new nint[14];
-        accessorTable2[0] = (nint)(delegate*<List<string>>)&CreateStringList;
-        accessorTable2[1] = (nint)(delegate*<ref int, string>)&IntToString;
-        accessorTable2[2] = (nint)(delegate*<string, string, string>)&Concat;
-        accessorTable2[3] = (nint)(delegate*<string, int>)&GetLength;
-        accessorTable2[4] = (nint)(delegate*<string, int, int, string>)&Substring;
-        accessorTable2[5] = (nint)(delegate*<ref int, string>)&IntToStringAlt;
-        accessorTable2[6] = (nint)(delegate*<string, string, string>)&ConcatAlt;
-        accessorTable2[7] = (nint)(delegate*<string, int>)&GetLengthAlt;
-        accessorTable2[8] = (nint)(delegate*<string, int, int, string>)&SubstringAlt;
-        accessorTable2[9] = (nint)(delegate*<string, string, string, string>)&ConcatThree;
-        accessorTable2[10] = (nint)(delegate*<List<string>, string, void>)&AddToList;
-        accessorTable2[11] = (nint)(delegate*<List<string>, int>)&GetListCount;
-        accessorTable2[12] = (nint)(delegate*<List<string>, int, string>)&GetListItem;
-        accessorTable2[13] = (nint)(delegate*<string, string, bool>)&StringsEqual;
+        offsetsAccessors = new nint[14];
+        offsetsAccessors[0] = (nint)(delegate*<List<string>>)&CreateStringList;
+        offsetsAccessors[1] = (nint)(delegate*<ref int, string>)&IntToString;
+        offsetsAccessors[2] = (nint)(delegate*<string, string, string>)&Concat;
+        offsetsAccessors[3] = (nint)(delegate*<string, int>)&GetLength;
+        offsetsAccessors[4] = (nint)(delegate*<string, int, int, string>)&Substring;
+        offsetsAccessors[5] = (nint)(delegate*<ref int, string>)&IntToStringAlt;
+        offsetsAccessors[6] = (nint)(delegate*<string, string, string>)&ConcatAlt;
+        offsetsAccessors[7] = (nint)(delegate*<string, int>)&GetLengthAlt;
+        offsetsAccessors[8] = (nint)(delegate*<string, int, int, string>)&SubstringAlt;
+        offsetsAccessors[9] = (nint)(delegate*<string, string, string, string>)&ConcatThree;
+        offsetsAccessors[10] = (nint)(delegate*<List<string>, string, void>)&AddToList;
+        offsetsAccessors[11] = (nint)(delegate*<List<string>, int>)&GetListCount;
+        offsetsAccessors[12] = (nint)(delegate*<List<string>, int, string>)&GetListItem;
+        offsetsAccessors[13] = (nint)(delegate*<string, string, bool>)&StringsEqual;
     }
 
-    private static unsafe void getFilterGetName()
+    private static unsafe void InitStartTimeGetAccessors()
     {
-        accessorTable3 = new nint[13];
-        accessorTable3[0] = (nint)(delegate*<SubSequence, string>)&GetOffset;
-        accessorTable3[1] = (nint)(delegate*<SubSequence, DateTime?>)&GetEndTimePrevAlt;
-        accessorTable3[2] = (nint)(delegate*<SubSequence, string>)&GetOffsetAlt;
-        accessorTable3[3] = (nint)(delegate*<string, int, int, string>)&SubstringOfOffset;
-        accessorTable3[4] = (nint)(delegate*<string, int>)&ParseInt;
-        accessorTable3[5] = (nint)(delegate*<SubSequence, string>)&GetOffsetForLength;
-        accessorTable3[6] = (nint)(delegate*<string, int>)&GetOffsetLength;
-        accessorTable3[7] = (nint)(delegate*<string, int, int, string>)&SubstringOfOffsetAlt;
-        accessorTable3[8] = (nint)(delegate*<string, int>)&ParseIntAlt;
-        accessorTable3[9] = (nint)(delegate*<ref DateTime?, bool>)&HasDateTime;
-        accessorTable3[10] = (nint)(delegate*<ref DateTime?, DateTime>)&GetDateTimeOrDefault;
-        accessorTable3[11] = (nint)(delegate*<DateTime, TimeSpan, DateTime>)&AddTimeSpan;
-        accessorTable3[12] = (nint)(delegate*<DateTime, object>)&WrapDateTime;
+        startTimeGetAccessors = new nint[13];
+        startTimeGetAccessors[0] = (nint)(delegate*<SubSequence, string>)&GetOffset;
+        startTimeGetAccessors[1] = (nint)(delegate*<SubSequence, DateTime?>)&GetEndTimePrevAlt;
+        startTimeGetAccessors[2] = (nint)(delegate*<SubSequence, string>)&GetOffsetAlt;
+        startTimeGetAccessors[3] = (nint)(delegate*<string, int, int, string>)&SubstringOfOffset;
+        startTimeGetAccessors[4] = (nint)(delegate*<string, int>)&ParseInt;
+        startTimeGetAccessors[5] = (nint)(delegate*<SubSequence, string>)&GetOffsetForLength;
+        startTimeGetAccessors[6] = (nint)(delegate*<string, int>)&GetOffsetLength;
+        startTimeGetAccessors[7] = (nint)(delegate*<string, int, int, string>)&SubstringOfOffsetAlt;
+        startTimeGetAccessors[8] = (nint)(delegate*<string, int>)&ParseIntAlt;
+        startTimeGetAccessors[9] = (nint)(delegate*<ref DateTime?, bool>)&HasDateTime;
+        startTimeGetAccessors[10] = (nint)(delegate*<ref DateTime?, DateTime>)&GetDateTimeOrDefault;
+        startTimeGetAccessors[11] = (nint)(delegate*<DateTime, TimeSpan, DateTime>)&AddTimeSpan;
+        startTimeGetAccessors[12] = (nint)(delegate*<DateTime, object>)&WrapDateTime;
     }
 
-    private static unsafe void CMSASSEMBLYDEPLOYMENTFLAGCREATEDESKTOPSHORTCUTsetParamNames()
+    private static unsafe void InitDurationAccessors()
     {
-        accessorTable4 = new nint[5];
-        accessorTable4[0] = (nint)(delegate*<SubSequence, Sequence>)&GetSubSeqForStats;
-        accessorTable4[1] = (nint)(delegate*<object, nint, object[], ref Sequence.Stats>)&GetStatsRef;
-        accessorTable4[2] = (nint)(delegate*<ref Sequence.Stats, int>)&GetTotalSecs;
-        accessorTable4[3] = (nint)(delegate*<int, int, int, object>)&CreateTimeSpan;
-        accessorTable4[4] = (nint)(delegate*<TimeSpan, object>)&WrapTimeSpan;
+        durationAccessors = new nint[5];
+        durationAccessors[0] = (nint)(delegate*<SubSequence, Sequence>)&GetSubSeqForStats;
+        durationAccessors[1] = (nint)(delegate*<object, nint, object[], ref Sequence.Stats>)&GetStatsRef;
+        durationAccessors[2] = (nint)(delegate*<ref Sequence.Stats, int>)&GetTotalSecs;
+        durationAccessors[3] = (nint)(delegate*<int, int, int, object>)&CreateTimeSpan;
+        durationAccessors[4] = (nint)(delegate*<TimeSpan, object>)&WrapTimeSpan;
     }
 
-    private static unsafe void AssemblyDelaySignAttributesetAppend()
+    private static unsafe void InitDurationDisplayAccessors()
     {
-        accessorTable5 = new nint[12];
-        accessorTable5[0] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDuration;
-        accessorTable5[1] = (nint)(delegate*<ref TimeSpan?, bool>)&HasTimeSpan;
-        accessorTable5[2] = (nint)(delegate*<long, object>)&CreateDateTimeFromTicks;
-        accessorTable5[3] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationForHours;
-        accessorTable5[4] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValue;
-        accessorTable5[5] = (nint)(delegate*<ref TimeSpan, int>)&GetHours;
-        accessorTable5[6] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationForMinutes;
-        accessorTable5[7] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValueAlt;
-        accessorTable5[8] = (nint)(delegate*<ref TimeSpan, int>)&GetMinutes;
-        accessorTable5[9] = (nint)(delegate*<int, int, int, int, int, int, object>)&CreateDateTime;
-        accessorTable5[10] = (nint)(delegate*<DateTime, object>)&WrapDateTimeAlt;
-        accessorTable5[11] = (nint)(delegate*<DateTime?, string>)&FormatDateTime;
+        durationDisplayAccessors = new nint[12];
+        durationDisplayAccessors[0] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDuration;
+        durationDisplayAccessors[1] = (nint)(delegate*<ref TimeSpan?, bool>)&HasTimeSpan;
+        durationDisplayAccessors[2] = (nint)(delegate*<long, object>)&CreateDateTimeFromTicks;
+        durationDisplayAccessors[3] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationForHours;
+        durationDisplayAccessors[4] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValue;
+        durationDisplayAccessors[5] = (nint)(delegate*<ref TimeSpan, int>)&GetHours;
+        durationDisplayAccessors[6] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationForMinutes;
+        durationDisplayAccessors[7] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanValueAlt;
+        durationDisplayAccessors[8] = (nint)(delegate*<ref TimeSpan, int>)&GetMinutes;
+        durationDisplayAccessors[9] = (nint)(delegate*<int, int, int, int, int, int, object>)&CreateDateTime;
+        durationDisplayAccessors[10] = (nint)(delegate*<DateTime, object>)&WrapDateTimeAlt;
+        durationDisplayAccessors[11] = (nint)(delegate*<DateTime?, string>)&FormatDateTime;
     }
 
-    private static unsafe void FireDebuggerNonUserCodeAttribute()
+    private static unsafe void InitEndTimeGetAccessors()
     {
-        accessorTable6 = new nint[8];
-        accessorTable6[0] = (nint)(delegate*<SubSequence, DateTime?>)&GetStartTimeAlt;
-        accessorTable6[1] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationAlt;
-        accessorTable6[2] = (nint)(delegate*<ref DateTime?, bool>)&HasDateTimeAlt;
-        accessorTable6[3] = (nint)(delegate*<ref TimeSpan?, bool>)&HasTimeSpanAlt;
-        accessorTable6[4] = (nint)(delegate*<ref DateTime?, DateTime>)&GetDateTimeOrDefaultAlt;
-        accessorTable6[5] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanOrDefault;
-        accessorTable6[6] = (nint)(delegate*<DateTime, TimeSpan, DateTime>)&AddTimeSpanAlt;
-        accessorTable6[7] = (nint)(delegate*<DateTime, object>)&WrapEndTime;
+        endTimeGetAccessors = new nint[8];
+        endTimeGetAccessors[0] = (nint)(delegate*<SubSequence, DateTime?>)&GetStartTimeAlt;
+        endTimeGetAccessors[1] = (nint)(delegate*<SubSequence, TimeSpan?>)&GetDurationAlt;
+        endTimeGetAccessors[2] = (nint)(delegate*<ref DateTime?, bool>)&HasDateTimeAlt;
+        endTimeGetAccessors[3] = (nint)(delegate*<ref TimeSpan?, bool>)&HasTimeSpanAlt;
+        endTimeGetAccessors[4] = (nint)(delegate*<ref DateTime?, DateTime>)&GetDateTimeOrDefaultAlt;
+        endTimeGetAccessors[5] = (nint)(delegate*<ref TimeSpan?, TimeSpan>)&GetTimeSpanOrDefault;
+        endTimeGetAccessors[6] = (nint)(delegate*<DateTime, TimeSpan, DateTime>)&AddTimeSpanAlt;
+        endTimeGetAccessors[7] = (nint)(delegate*<DateTime, object>)&WrapEndTime;
     }
 
-    private static unsafe void PolicyStatementExceptionFallback()
+    private static unsafe void InitSeqIdFilterAccessors()
     {
-        accessorTable7 = new nint[4];
-        accessorTable7[0] = (nint)(delegate*<Sequence, int>)&GetSequenceId;
-        accessorTable7[1] = (nint)(delegate*<SubSequence, int?>)&GetGpAlt;
-        accessorTable7[2] = (nint)(delegate*<ref int?, int>)&GetIntOrDefault;
-        accessorTable7[3] = (nint)(delegate*<ref int?, bool>)&HasInt;
+        seqIdFilterAccessors = new nint[4];
+        seqIdFilterAccessors[0] = (nint)(delegate*<Sequence, int>)&GetSequenceId;
+        seqIdFilterAccessors[1] = (nint)(delegate*<SubSequence, int?>)&GetGpAlt;
+        seqIdFilterAccessors[2] = (nint)(delegate*<ref int?, int>)&GetIntOrDefault;
+        seqIdFilterAccessors[3] = (nint)(delegate*<ref int?, bool>)&HasInt;
     }
 }

@@ -19,37 +19,37 @@ namespace Telnenor.CustomSequences
         string gs;
         private static nint[] gpAccessors = null;
         private static Telnenor.Sequences.Sequence.StatementsPart? statementsPartCache;
-        private static System.DateTime? dateTimeCache1;
-        private static nint[] accessorTable1 = null;
+        private static System.DateTime? subSeqEndTimePrevCache;
+        private static nint[] subSeqGetAccessors = null;
         private static nint[] subSeqAccessors = null;
         private static nint[] nameAccessors = null;
         private static nint[] targetNameAccessors = null;
         private static nint[] validityAccessors = null;
         private static nint[] gqAccessors = null;
         private static nint[] endTimePrevAccessors = null;
-        private static nint[] accessorTable2 = null;
+        private static nint[] offsetsAccessors = null;
         private static nint[] grAccessors = null;
         private static nint[] gsAccessors = null;
-        private static DateTime? dateTimeCache2;
-        private static TimeSpan timeSpanCache1;
-        private static nint[] accessorTable3 = null;
+        private static DateTime? startTimePrevCache;
+        private static TimeSpan startTimeOffsetCache;
+        private static nint[] startTimeGetAccessors = null;
         private static nint[] startTimeAccessors = null;
-        private static TimeSpan? nullableTimeSpanCache1;
-        private static nint[] accessorTable4 = null;
-        private static TimeSpan? nullableTimeSpanCache2;
-        private static TimeSpan timeSpanCache2;
-        private static nint[] accessorTable5 = null;
-        private static System.DateTime? dateTimeCache3;
-        private static System.TimeSpan? nullableTimeSpanCache3;
-        private static nint[] accessorTable6 = null;
+        private static TimeSpan? durationCache;
+        private static nint[] durationAccessors = null;
+        private static TimeSpan? durationDisplayDurationCache;
+        private static TimeSpan durationDisplaySpanCache;
+        private static nint[] durationDisplayAccessors = null;
+        private static System.DateTime? endTimeStartCache;
+        private static System.TimeSpan? endTimeDurationCache;
+        private static nint[] endTimeGetAccessors = null;
         private static nint[] endTimeAccessors = null;
-        private static nint[] callbackAccessors = null;
-        private static nint[] seqIdAccessors = null;
-        private static nint[] setterAccessors = null;
-        private static int? intCache;
-        private static nint[] accessorTable7 = null;
+        private static nint[] defaultConstructorAccessors = null;
+        private static nint[] idConstructorAccessors = null;
+        private static nint[] valuesConstructorAccessors = null;
+        private static int? seqIdFilterCache;
+        private static nint[] seqIdFilterAccessors = null;
 
-        private static int? GetGp(SubSequence c) => c.gp;
+        private static int? GetGp(SubSequence subSequence) => subSequence.gp;
 
         /// <summary>
         /// Fills each accessor table once per type, before any instance member runs. Code that
@@ -57,26 +57,26 @@ namespace Telnenor.CustomSequences
         /// </summary>
         static SubSequence()
         {
-            PolicyStatementExceptionFallback();
-            InitSetterAccessors();
-            InitSeqIdAccessors();
-            InitCallbackAccessors();
+            InitSeqIdFilterAccessors();
+            InitValuesConstructorAccessors();
+            InitIdConstructorAccessors();
+            InitDefaultConstructorAccessors();
             InitEndTimeAccessors();
-            FireDebuggerNonUserCodeAttribute();
-            AssemblyDelaySignAttributesetAppend();
-            CMSASSEMBLYDEPLOYMENTFLAGCREATEDESKTOPSHORTCUTsetParamNames();
+            InitEndTimeGetAccessors();
+            InitDurationDisplayAccessors();
+            InitDurationAccessors();
             InitStartTimeAccessors();
-            getFilterGetName();
+            InitStartTimeGetAccessors();
             InitGsAccessors();
             InitGrAccessors();
-            IEEERemaindergetAppend();
+            InitOffsetsAccessors();
             InitEndTimePrevAccessors();
             InitGqAccessors();
             InitValidityAccessors();
             InitTargetNameAccessors();
             InitNameAccessors();
             InitSubSeqAccessors();
-            SafeFileMappingHandleoVft();
+            InitSubSeqGetAccessors();
             InitGpAccessors();
         }
 
@@ -93,46 +93,46 @@ namespace Telnenor.CustomSequences
 
         private static Telnenor.FormKDAddCustom.Config GetConfig() => Globals.Current.config;
 
-        private static System.ComponentModel.BindingList<Telnenor.Sequences.Sequence> GetSequences(Telnenor.FormKDAddCustom.Config c) => c.sequences;
+        private static System.ComponentModel.BindingList<Telnenor.Sequences.Sequence> GetSequences(Telnenor.FormKDAddCustom.Config config) => config.sequences;
 
         /// <summary>
         /// Deferred: the predicate runs only when the result is enumerated, so the config must
         /// still hold the sequences at that point.
         /// </summary>
-        private static IEnumerable<Telnenor.Sequences.Sequence> FilterSequences(IEnumerable<Telnenor.Sequences.Sequence> c, Func<Telnenor.Sequences.Sequence, bool> e) => c.Where(e);
+        private static IEnumerable<Telnenor.Sequences.Sequence> FilterSequences(IEnumerable<Telnenor.Sequences.Sequence> sequences, Func<Telnenor.Sequences.Sequence, bool> predicate) => sequences.Where(predicate);
 
         private static Telnenor.Sequences.Sequence CreateSequence() => new Telnenor.Sequences.Sequence();
 
         /// <summary>
-        /// Returns e, not null, when no sequence matches. Passing a freshly created Sequence gives
+        /// Returns fallback, not null, when no sequence matches. Passing a freshly created Sequence gives
         /// a usable fallback.
         /// </summary>
-        private static Telnenor.Sequences.Sequence FirstSequenceOrDefault(IEnumerable<Telnenor.Sequences.Sequence> c, Telnenor.Sequences.Sequence e) => c.FirstOrDefault(e);
+        private static Telnenor.Sequences.Sequence FirstSequenceOrDefault(IEnumerable<Telnenor.Sequences.Sequence> sequences, Telnenor.Sequences.Sequence fallback) => sequences.FirstOrDefault(fallback);
 
-        private static Telnenor.Sequences.Sequence GetSubSeq(SubSequence c) => c.subSeq;
+        private static Telnenor.Sequences.Sequence GetSubSeq(SubSequence subSequence) => subSequence.subSeq;
 
-        private static string SerializeToJson(object c) => Newtonsoft.Json.JsonConvert.SerializeObject(c);
+        private static string SerializeToJson(object value) => Newtonsoft.Json.JsonConvert.SerializeObject(value);
 
         /// <summary>
         /// A JSON text of "null" yields null. Malformed text throws a JsonException.
         /// </summary>
-        private static Telnenor.Sequences.Sequence DeserializeSequence(string c) => Newtonsoft.Json.JsonConvert.DeserializeObject<Telnenor.Sequences.Sequence>(c);
+        private static Telnenor.Sequences.Sequence DeserializeSequence(string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<Telnenor.Sequences.Sequence>(json);
 
         private static string GetStatements(
-            Telnenor.Sequences.Sequence c,
-            Telnenor.Sequences.Sequence.StatementsPart? e) => c.GetStatements(e);
+            Telnenor.Sequences.Sequence sequence,
+            Telnenor.Sequences.Sequence.StatementsPart? part) => sequence.GetStatements(part);
 
         private static void SetEndTimePrev(
-          SubSequence c,
-          DateTime? e)
+          SubSequence subSequence,
+          DateTime? value)
         {
-            c.endTimePrev = e;
+            subSequence.endTimePrev = value;
         }
 
         private static Telnenor.Sequences.Sequence ReadSubSeq(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.subSeq;
+            return subSequence.subSeq;
         }
 
         private static unsafe void InitSubSeqAccessors()
@@ -142,12 +142,12 @@ namespace Telnenor.CustomSequences
         }
 
         private static Telnenor.Sequences.Sequence GetSubSeqForName(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.subSeq;
+            return subSequence.subSeq;
         }
 
-        private static string GetSequenceName(Telnenor.Sequences.Sequence c) => c.name;
+        private static string GetSequenceName(Telnenor.Sequences.Sequence sequence) => sequence.name;
 
         private static unsafe void InitNameAccessors()
         {
@@ -159,12 +159,12 @@ namespace Telnenor.CustomSequences
         }
 
         private static Telnenor.Sequences.Sequence GetSubSeqForTargetName(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.subSeq;
+            return subSequence.subSeq;
         }
 
-        private static string GetSequenceTargetName(Telnenor.Sequences.Sequence c) => c.targetName;
+        private static string GetSequenceTargetName(Telnenor.Sequences.Sequence sequence) => sequence.targetName;
 
         private static unsafe void InitTargetNameAccessors()
         {
@@ -174,12 +174,12 @@ namespace Telnenor.CustomSequences
         }
 
         private static Telnenor.Sequences.Sequence GetSubSeqForValidity(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.subSeq;
+            return subSequence.subSeq;
         }
 
-        private static bool IsSequenceValid(Telnenor.Sequences.Sequence c) => c.isValid;
+        private static bool IsSequenceValid(Telnenor.Sequences.Sequence sequence) => sequence.isValid;
 
         private static unsafe void InitValidityAccessors()
         {
@@ -188,7 +188,7 @@ namespace Telnenor.CustomSequences
             validityAccessors[1] = (nint)(delegate*<Telnenor.Sequences.Sequence, bool>)&IsSequenceValid;
         }
 
-        private static DateTime? GetGq(SubSequence c) => c.gq;
+        private static DateTime? GetGq(SubSequence subSequence) => subSequence.gq;
 
         private static unsafe void InitGqAccessors()
         {
@@ -196,9 +196,9 @@ namespace Telnenor.CustomSequences
             gqAccessors[0] = (nint)(delegate*<SubSequence, DateTime?>)&GetGq;
         }
 
-        private static DateTime? GetEndTimePrev(SubSequence c) => c.endTimePrev;
+        private static DateTime? GetEndTimePrev(SubSequence subSequence) => subSequence.endTimePrev;
 
-        private static string FormatEndTimePrev(DateTime? c) => Telnenor.Sequences.Sequence.DayOffsetAndTime(c);
+        private static string FormatEndTimePrev(DateTime? time) => Telnenor.Sequences.Sequence.DayOffsetAndTime(time);
 
         private static unsafe void InitEndTimePrevAccessors()
         {
@@ -213,40 +213,40 @@ namespace Telnenor.CustomSequences
         /// Formats with the current culture. For ordinary integers this gives plain digits, with a
         /// leading minus for negatives.
         /// </summary>
-        private static string IntToString(ref int c) => c.ToString();
+        private static string IntToString(ref int value) => value.ToString();
 
-        private static string Concat(string c, string e) => c + e;
+        private static string Concat(string first, string second) => first + second;
 
-        private static int GetLength(string c) => c.Length;
+        private static int GetLength(string text) => text.Length;
 
         /// <summary>
-        /// Throws ArgumentOutOfRangeException when e + g exceeds the length, so the length must be
+        /// Throws ArgumentOutOfRangeException when start + length exceeds the string's length, so the length must be
         /// checked first.
         /// </summary>
-        private static string Substring(string c, int e, int g) => c.Substring(e, g);
+        private static string Substring(string text, int start, int length) => text.Substring(start, length);
 
-        private static string IntToStringAlt(ref int c) => c.ToString();
+        private static string IntToStringAlt(ref int value) => value.ToString();
 
-        private static string ConcatAlt(string c, string e) => c + e;
+        private static string ConcatAlt(string first, string second) => first + second;
 
-        private static int GetLengthAlt(string c) => c.Length;
+        private static int GetLengthAlt(string text) => text.Length;
 
-        private static string SubstringAlt(string c, int e, int g) => c.Substring(e, g);
+        private static string SubstringAlt(string text, int start, int length) => text.Substring(start, length);
 
-        private static string ConcatThree(string c, string e, string g) => c + e + g;
+        private static string ConcatThree(string first, string second, string third) => first + second + third;
 
-        private static void AddToList(List<string> c, string e) => c.Add(e);
+        private static void AddToList(List<string> list, string item) => list.Add(item);
 
-        private static int GetListCount(List<string> c) => c.Count;
+        private static int GetListCount(List<string> list) => list.Count;
 
-        private static string GetListItem(List<string> c, int e) => c[e];
+        private static string GetListItem(List<string> list, int index) => list[index];
 
         /// <summary>
         /// Value equality: two nulls compare equal, and null never equals an empty string.
         /// </summary>
-        private static bool StringsEqual(string c, string e) => c == e;
+        private static bool StringsEqual(string first, string second) => first == second;
 
-        private static string GetGr(SubSequence c) => c.gr;
+        private static string GetGr(SubSequence subSequence) => subSequence.gr;
 
         private static unsafe void InitGrAccessors()
         {
@@ -254,7 +254,7 @@ namespace Telnenor.CustomSequences
             grAccessors[0] = (nint)(delegate*<SubSequence, string>)&GetGr;
         }
 
-        private static string GetGs(SubSequence c) => c.gs;
+        private static string GetGs(SubSequence subSequence) => subSequence.gs;
 
         private static unsafe void InitGsAccessors()
         {
@@ -262,58 +262,58 @@ namespace Telnenor.CustomSequences
             gsAccessors[0] = (nint)(delegate*<SubSequence, string>)&GetGs;
         }
 
-        private static string GetOffset(SubSequence c) => c.offset;
+        private static string GetOffset(SubSequence subSequence) => subSequence.offset;
 
-        private static DateTime? GetEndTimePrevAlt(SubSequence c) => c.endTimePrev;
+        private static DateTime? GetEndTimePrevAlt(SubSequence subSequence) => subSequence.endTimePrev;
 
-        private static string GetOffsetAlt(SubSequence c) => c.offset;
+        private static string GetOffsetAlt(SubSequence subSequence) => subSequence.offset;
 
         /// <summary>
-        /// Expects offset to hold at least e + g characters. The extracted piece must be digits for
+        /// Expects offset to hold at least start + length characters. The extracted piece must be digits for
         /// ParseInt that follows.
         /// </summary>
-        private static string SubstringOfOffset(string c, int e, int g) => c.Substring(e, g);
+        private static string SubstringOfOffset(string offsetText, int start, int length) => offsetText.Substring(start, length);
 
         /// <summary>
         /// Throws FormatException on non-numeric text and OverflowException beyond Int32. For
         /// example, "07" parses to 7.
         /// </summary>
-        private static int ParseInt(string c) => int.Parse(c);
+        private static int ParseInt(string text) => int.Parse(text);
 
-        private static string GetOffsetForLength(SubSequence c) => c.offset;
+        private static string GetOffsetForLength(SubSequence subSequence) => subSequence.offset;
 
-        private static int GetOffsetLength(string c) => c.Length;
+        private static int GetOffsetLength(string offsetText) => offsetText.Length;
 
-        private static string SubstringOfOffsetAlt(string c, int e, int g) => c.Substring(e, g);
+        private static string SubstringOfOffsetAlt(string offsetText, int start, int length) => offsetText.Substring(start, length);
 
-        private static int ParseIntAlt(string c) => int.Parse(c);
+        private static int ParseIntAlt(string text) => int.Parse(text);
 
-        private static bool HasDateTime(ref DateTime? c) => c.HasValue;
+        private static bool HasDateTime(ref DateTime? time) => time.HasValue;
 
         /// <summary>
         /// A null value gives DateTime.MinValue, so HasDateTime should be checked before the result
         /// is treated as a real time.
         /// </summary>
-        private static DateTime GetDateTimeOrDefault(ref DateTime? c) => c.GetValueOrDefault();
+        private static DateTime GetDateTimeOrDefault(ref DateTime? time) => time.GetValueOrDefault();
 
         /// <summary>
         /// Throws ArgumentOutOfRangeException if the sum passes DateTime.MaxValue or falls below
         /// MinValue.
         /// </summary>
-        private static DateTime AddTimeSpan(DateTime c, TimeSpan e) => c + e;
+        private static DateTime AddTimeSpan(DateTime time, TimeSpan span) => time + span;
 
         /// <summary>
         /// Boxes the value as a one-element array so it can pass through an object-typed slot. The
         /// reader must cast back to DateTime?[].
         /// </summary>
-        private static object WrapDateTime(DateTime c) => new DateTime?[1]
+        private static object WrapDateTime(DateTime time) => new DateTime?[1]
         {
-      new DateTime?(c)
+      new DateTime?(time)
         };
 
-        private static DateTime? GetStartTime(SubSequence c) => c.startTime;
+        private static DateTime? GetStartTime(SubSequence subSequence) => subSequence.startTime;
 
-        private static string FormatStartTime(DateTime? c) => Telnenor.Sequences.Sequence.DayOffsetAndTime(c);
+        private static string FormatStartTime(DateTime? time) => Telnenor.Sequences.Sequence.DayOffsetAndTime(time);
 
         private static unsafe void InitStartTimeAccessors()
         {
@@ -322,138 +322,138 @@ namespace Telnenor.CustomSequences
             startTimeAccessors[1] = (nint)(delegate*<DateTime?, string>)&FormatStartTime;
         }
 
-        private static Telnenor.Sequences.Sequence GetSubSeqForStats(SubSequence c) => c.subSeq;
+        private static Telnenor.Sequences.Sequence GetSubSeqForStats(SubSequence subSequence) => subSequence.subSeq;
 
         /// <summary>
         /// Returns a reference into the sequence's own stats field, so writes through it change
-        /// that sequence. Throws InvalidCastException if c is not a Sequence.
+        /// that sequence. Throws InvalidCastException if instance is not a Sequence.
         /// </summary>
         private static ref Telnenor.Sequences.Sequence.Stats GetStatsRef(
-          object c,
-          nint e,
-          object[] g)
+          object instance,
+          nint method,
+          object[] arguments)
         {
-            return ref ((Telnenor.Sequences.Sequence)c).stats;
+            return ref ((Telnenor.Sequences.Sequence)instance).stats;
         }
 
         private static int GetTotalSecs(
-          ref Telnenor.Sequences.Sequence.Stats c)
+          ref Telnenor.Sequences.Sequence.Stats stats)
         {
-            return c.totalSecs;
+            return stats.totalSecs;
         }
 
         /// <summary>
         /// Arguments are hours, minutes and seconds. For example, (1, 30, 0) is 90 minutes, and (0,
         /// 90, 0) is also 90 minutes because overflow carries.
         /// </summary>
-        private static object CreateTimeSpan(int c, int e, int g) => new TimeSpan(c, e, g);
+        private static object CreateTimeSpan(int hours, int minutes, int seconds) => new TimeSpan(hours, minutes, seconds);
 
-        private static object WrapTimeSpan(TimeSpan c) => new TimeSpan?[1]
+        private static object WrapTimeSpan(TimeSpan span) => new TimeSpan?[1]
         {
-      new TimeSpan?(c)
+      new TimeSpan?(span)
         };
 
         private static TimeSpan? GetDuration(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.duration;
+            return subSequence.duration;
         }
 
-        private static bool HasTimeSpan(ref TimeSpan? c) => c.HasValue;
+        private static bool HasTimeSpan(ref TimeSpan? span) => span.HasValue;
 
-        private static object CreateDateTimeFromTicks(long c) => new DateTime(c);
+        private static object CreateDateTimeFromTicks(long ticks) => new DateTime(ticks);
 
-        private static TimeSpan? GetDurationForHours(SubSequence c)
+        private static TimeSpan? GetDurationForHours(SubSequence subSequence)
         {
-            return c.duration;
+            return subSequence.duration;
         }
 
         /// <summary>
         /// Throws InvalidOperationException when the duration is null. HasTimeSpan guards against
         /// this.
         /// </summary>
-        private static TimeSpan GetTimeSpanValue(ref TimeSpan? c) => c.Value;
+        private static TimeSpan GetTimeSpanValue(ref TimeSpan? span) => span.Value;
 
         /// <summary>
         /// Returns the hours component (0 to 23), not the total. A 26-hour duration gives 2, with
         /// the day count held separately.
         /// </summary>
-        private static int GetHours(ref TimeSpan c) => c.Hours;
+        private static int GetHours(ref TimeSpan span) => span.Hours;
 
-        private static TimeSpan? GetDurationForMinutes(SubSequence c)
+        private static TimeSpan? GetDurationForMinutes(SubSequence subSequence)
         {
-            return c.duration;
+            return subSequence.duration;
         }
 
-        private static TimeSpan GetTimeSpanValueAlt(ref TimeSpan? c) => c.Value;
+        private static TimeSpan GetTimeSpanValueAlt(ref TimeSpan? span) => span.Value;
 
         /// <summary>
         /// Returns the minutes component (0 to 59). For example, 90 minutes gives 30.
         /// </summary>
-        private static int GetMinutes(ref TimeSpan c) => c.Minutes;
+        private static int GetMinutes(ref TimeSpan span) => span.Minutes;
 
         /// <summary>
         /// Parameters are year, month, day, hour, minute and second. Any value out of range throws
         /// ArgumentOutOfRangeException.
         /// </summary>
         private static object CreateDateTime(
-          int c,
-          int e,
-          int g,
-          int o,
-          int r,
-          int s)
+          int year,
+          int month,
+          int day,
+          int hour,
+          int minute,
+          int second)
         {
-            return new DateTime(c, e, g, o, r, s);
+            return new DateTime(year, month, day, hour, minute, second);
         }
 
-        private static object WrapDateTimeAlt(DateTime c) => new DateTime?[1]
+        private static object WrapDateTimeAlt(DateTime time) => new DateTime?[1]
         {
-      new DateTime?(c)
+      new DateTime?(time)
         };
 
-        private static string FormatDateTime(DateTime? c) => Telnenor.Sequences.Sequence.DayOffsetAndTime(c);
+        private static string FormatDateTime(DateTime? time) => Telnenor.Sequences.Sequence.DayOffsetAndTime(time);
 
-        private static DateTime? GetStartTimeAlt(SubSequence c)
+        private static DateTime? GetStartTimeAlt(SubSequence subSequence)
         {
-            return c.startTime;
+            return subSequence.startTime;
         }
 
         private static TimeSpan? GetDurationAlt(
-          SubSequence c)
+          SubSequence subSequence)
         {
-            return c.duration;
+            return subSequence.duration;
         }
 
         /// <summary>
         /// Start and duration are each checked, because the end time can only be computed when both
         /// are present.
         /// </summary>
-        private static bool HasDateTimeAlt(ref DateTime? c) => c.HasValue;
+        private static bool HasDateTimeAlt(ref DateTime? time) => time.HasValue;
 
-        private static bool HasTimeSpanAlt(ref TimeSpan? c) => c.HasValue;
+        private static bool HasTimeSpanAlt(ref TimeSpan? span) => span.HasValue;
 
-        private static DateTime GetDateTimeOrDefaultAlt(ref DateTime? c) => c.GetValueOrDefault();
+        private static DateTime GetDateTimeOrDefaultAlt(ref DateTime? time) => time.GetValueOrDefault();
 
         /// <summary>
         /// A null duration becomes TimeSpan.Zero, so adding it leaves the start unchanged.
         /// </summary>
-        private static TimeSpan GetTimeSpanOrDefault(ref TimeSpan? c) => c.GetValueOrDefault();
+        private static TimeSpan GetTimeSpanOrDefault(ref TimeSpan? span) => span.GetValueOrDefault();
 
         /// <summary>
         /// Start plus duration, for example 08:00 plus 1h30m is 09:30. A result beyond
         /// DateTime.MaxValue throws.
         /// </summary>
-        private static DateTime AddTimeSpanAlt(DateTime c, TimeSpan e) => c + e;
+        private static DateTime AddTimeSpanAlt(DateTime time, TimeSpan span) => time + span;
 
-        private static object WrapEndTime(DateTime c) => new DateTime?[1]
+        private static object WrapEndTime(DateTime time) => new DateTime?[1]
         {
-      new DateTime?(c)
+      new DateTime?(time)
         };
 
-        private static DateTime? GetEndTime(SubSequence c)
+        private static DateTime? GetEndTime(SubSequence subSequence)
         {
-            return c.endTime;
+            return subSequence.endTime;
         }
 
         /// <summary>
@@ -461,9 +461,9 @@ namespace Telnenor.CustomSequences
         /// times display in the same format.
         /// </summary>
         private static string FormatEndTime(
-          DateTime? c)
+          DateTime? time)
         {
-            return Telnenor.Sequences.Sequence.DayOffsetAndTime(c);
+            return Telnenor.Sequences.Sequence.DayOffsetAndTime(time);
         }
 
         private static unsafe void InitEndTimeAccessors()
@@ -473,75 +473,75 @@ namespace Telnenor.CustomSequences
             endTimeAccessors[1] = (nint)(delegate*<DateTime?, string>)&FormatEndTime;
         }
 
-        private static unsafe void InitCallbackAccessors()
+        private static unsafe void InitDefaultConstructorAccessors()
         {
-            callbackAccessors = new nint[1];
-            callbackAccessors[0] = (nint)(delegate*<object, void>)&EnumConnectionsgetIllogicalCallContext;
+            defaultConstructorAccessors = new nint[1];
+            defaultConstructorAccessors[0] = (nint)(delegate*<object, void>)&DefaultConstructorBaseStep;
         }
 
-        private static object WrapInt(int c) => new int?[1]
+        private static object WrapInt(int value) => new int?[1]
         {
-      new int?(c)
+      new int?(value)
         };
 
-        private static void SetSeqId(SubSequence c, int? e) => c.seqId = e;
+        private static void SetSeqId(SubSequence subSequence, int? value) => subSequence.seqId = value;
 
-        private static unsafe void InitSeqIdAccessors()
+        private static unsafe void InitIdConstructorAccessors()
         {
             // Slot 1 boxes an int and slot 2 stores it as seqId. They must be paired with matching
             // types when seqId is set through this table.
-            seqIdAccessors = new nint[3];
-            seqIdAccessors[0] = (nint)(delegate*<object, void>)&GetSatelliteAssemblyFormatPtr;
-            seqIdAccessors[1] = (nint)(delegate*<int, object>)&WrapInt;
-            seqIdAccessors[2] = (nint)(delegate*<SubSequence, int?, void>)&SetSeqId;
+            idConstructorAccessors = new nint[3];
+            idConstructorAccessors[0] = (nint)(delegate*<object, void>)&IdConstructorBaseStep;
+            idConstructorAccessors[1] = (nint)(delegate*<int, object>)&WrapInt;
+            idConstructorAccessors[2] = (nint)(delegate*<SubSequence, int?, void>)&SetSeqId;
         }
 
-        private static object WrapIntAlt(int c) => new int?[1]
+        private static object WrapIntAlt(int value) => new int?[1]
         {
-      new int?(c)
+      new int?(value)
         };
 
-        private static void SetSeqIdAlt(SubSequence c, int? e) => c.seqId = e;
+        private static void SetSeqIdAlt(SubSequence subSequence, int? value) => subSequence.seqId = value;
 
-        private static object WrapDateTimeForEndTimePrev(DateTime c) => new DateTime?[1]
+        private static object WrapDateTimeForEndTimePrev(DateTime time) => new DateTime?[1]
         {
-      new DateTime?(c)
+      new DateTime?(time)
         };
 
-        private static void SetEndTimePrevAlt(SubSequence c, DateTime? e) => c.endTimePrev = e;
+        private static void SetEndTimePrevAlt(SubSequence subSequence, DateTime? value) => subSequence.endTimePrev = value;
 
         private static void SetOffset(
-          SubSequence c,
-          string e)
+          SubSequence subSequence,
+          string value)
         {
-            c.offset = e;
+            subSequence.offset = value;
         }
 
-        private static unsafe void InitSetterAccessors()
+        private static unsafe void InitValuesConstructorAccessors()
         {
             // Slots 1 and 2 set seqId, slots 3 and 4 set endTimePrev, and slot 5 sets offset. The
             // index order is part of how callers find each setter.
-            setterAccessors = new nint[6];
-            setterAccessors[0] = (nint)(delegate*<object, void>)&TOKENGROUPSSpacebar;
-            setterAccessors[1] = (nint)(delegate*<int, object>)&WrapIntAlt;
-            setterAccessors[2] = (nint)(delegate*<SubSequence, int?, void>)&SetSeqIdAlt;
-            setterAccessors[3] = (nint)(delegate*<DateTime, object>)&WrapDateTimeForEndTimePrev;
-            setterAccessors[4] = (nint)(delegate*<SubSequence, DateTime?, void>)&SetEndTimePrevAlt;
-            setterAccessors[5] = (nint)(delegate*<SubSequence, string, void>)&SetOffset;
+            valuesConstructorAccessors = new nint[6];
+            valuesConstructorAccessors[0] = (nint)(delegate*<object, void>)&ValuesConstructorBaseStep;
+            valuesConstructorAccessors[1] = (nint)(delegate*<int, object>)&WrapIntAlt;
+            valuesConstructorAccessors[2] = (nint)(delegate*<SubSequence, int?, void>)&SetSeqIdAlt;
+            valuesConstructorAccessors[3] = (nint)(delegate*<DateTime, object>)&WrapDateTimeForEndTimePrev;
+            valuesConstructorAccessors[4] = (nint)(delegate*<SubSequence, DateTime?, void>)&SetEndTimePrevAlt;
+            valuesConstructorAccessors[5] = (nint)(delegate*<SubSequence, string, void>)&SetOffset;
         }
 
-        private static int GetSequenceId(Telnenor.Sequences.Sequence c) => c.id;
+        private static int GetSequenceId(Telnenor.Sequences.Sequence sequence) => sequence.id;
 
-        private static int? GetGpAlt(SubSequence c)
+        private static int? GetGpAlt(SubSequence subSequence)
         {
-            return c.gp;
+            return subSequence.gp;
         }
 
         /// <summary>
         /// A null id reads as 0, so 0 cannot be told apart from a missing id without HasInt.
         /// </summary>
-        private static int GetIntOrDefault(ref int? c) => c.GetValueOrDefault();
+        private static int GetIntOrDefault(ref int? value) => value.GetValueOrDefault();
 
-        private static bool HasInt(ref int? c) => c.HasValue;
+        private static bool HasInt(ref int? value) => value.HasValue;
     }
 }

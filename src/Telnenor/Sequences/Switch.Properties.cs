@@ -18,7 +18,7 @@ partial class Switch
     /// The switch of config.switches with this id; when there is none, a new Switch that is its own
     /// definition, so its empty values end the lookup.
     /// </summary>
-    internal Switch lookupSwitch => FirstOrDefaultSwitch(WhereSwitches(GetSwitches(GetConfig()), s => GetId(s) == GetSortId(this))) ?? CreateSwitch();
+    internal Switch lookupSwitch => FirstOrDefaultSwitch(WhereSwitches(GetSwitches(GetConfig()), entry => GetId(entry) == GetSortId(this))) ?? CreateSwitch();
 
     [JsonProperty]
     internal string name
@@ -55,7 +55,7 @@ partial class Switch
         set => systemLockedField = value;
     }
 
-    internal bool useExternalApplicationTrustList => GenericIdentityStrongNameHashSize(ListgetIsDS(this), getSecurityInfrastructureWorkItem());
+    internal bool useExternalApplicationTrustList => StringsDiffer(GetNameForShutDownCheck(this), GetShutDownPC());
 
     /// <summary>
     /// The name, the state value and the wait, as one text.
@@ -64,9 +64,9 @@ partial class Switch
     {
         get
         {
-            float value = getSystemConfigurationFileTimeSpanStyles(this);
-            int wait = ProtectedResourcesgetSecurityZone(this);
-            return DefaultPortContainerID(HashValueAddOvfUn(getActivationTypeFileSecurityStateAccess(this), " ", ObfuscationAttributeThrowExceptionIfDisposedCancellationTokenSource(ref value), " "), PopDirectionalFormatActivityOptions(ref wait));
+            float value = GetStateValueForSort(this);
+            int wait = GetWaitForSort(this);
+            return ConcatTwo(ConcatFour(GetNameForSort(this), " ", FloatToString(ref value), " "), WaitToString(ref wait));
         }
         set => nameValueSortField = value;
     }
@@ -76,21 +76,21 @@ partial class Switch
     }
 
     /// <summary>
-    /// getApplicationEvidencegetGeoId: the base-constructor step, then name and begin/end.
+    /// nameSetterTable: the base-constructor step, then name and begin/end.
     /// </summary>
     internal Switch(string name, string beginOrEnd)
     {
-        NestedFamANDAssemsetWindowHeight(this);
+        NameConstructorBaseStep(this);
         SetName(this, name);
         SetBeginOrEnd(this, beginOrEnd);
     }
 
     /// <summary>
-    /// EnsureCurrentThreadHasQueuePARAMDESC: the base-constructor step, then each value in turn.
+    /// setterTable: the base-constructor step, then each value in turn.
     /// </summary>
     internal Switch(int id, bool definition, string name, string beginOrEnd, float stateValue, int wait, bool systemLocked)
     {
-        GetSecurityDescriptorBinaryFormGetRuntimeMethods(this);
+        ValuesConstructorBaseStep(this);
         SetId(this, id);
         SetDefinition(this, definition);
         AssignName(this, name);
@@ -104,26 +104,26 @@ partial class Switch
     /// <summary>
     /// Base-constructor step; C# calls the base constructor itself, so there is nothing to do.
     /// </summary>
-    static void NestedFamANDAssemsetWindowHeight(object c) { }
+    static void NameConstructorBaseStep(object instance) { }
 
-    static void GetSecurityDescriptorBinaryFormGetRuntimeMethods(object c) { }
+    static void ValuesConstructorBaseStep(object instance) { }
 
-    static unsafe void GetServiceUI()
+    static unsafe void InitDecimalTable()
     {
-        getCustomAttributeTypeCLRSurrogateClassName = new nint[] {
-        (nint)(delegate*<Switch, float>)(&InvalidOperationNoValuegetReturnXmlElementName), (nint)(delegate*<float, decimal>)(&GetApplicationPropertiesIIDIEnumSTOREASSEMBLYFILE), (nint)(delegate*<int, decimal>)(&SafeArrayAsSystemArrayObjectUrt), (nint)(delegate*<decimal, decimal, decimal>)(&getHostExecutionContextManagerAPPXFLAGSAPPXMASK) };
+        decimalTable = new nint[] {
+        (nint)(delegate*<Switch, float>)(&GetStateValueForDecimal), (nint)(delegate*<float, decimal>)(&FloatToDecimal), (nint)(delegate*<int, decimal>)(&IntToDecimal), (nint)(delegate*<decimal, decimal, decimal>)(&SubtractDecimals) };
     }
 
-    static unsafe void IsDSArgArrayPlusOffTooSmall()
+    static unsafe void InitNotShutDownTable()
     {
-        LeftWindowsPowerUser = new nint[] {
-        (nint)(delegate*<Switch, string>)(&ListgetIsDS), (nint)(delegate*<string>)(&getSecurityInfrastructureWorkItem), (nint)(delegate*<string, string, bool>)(&GenericIdentityStrongNameHashSize) };
+        notShutDownTable = new nint[] {
+        (nint)(delegate*<Switch, string>)(&GetNameForShutDownCheck), (nint)(delegate*<string>)(&GetShutDownPC), (nint)(delegate*<string, string, bool>)(&StringsDiffer) };
     }
 
-    static unsafe void getIsInitOnlygetPositionPointer()
+    static unsafe void InitNameValueSortTable()
     {
-        IsNullReadOnlyArrayList = new nint[] {
-        (nint)(delegate*<Switch, string>)(&ServerSecurityISTOREENUMASSEMBLIESFLAGLIMITTOVISIBLEONLY), (nint)(delegate*<string, int, char>)(&CurrentLeaseTimeCopyToAsyncInternald), (nint)(delegate*<ref char, string>)(&BgtSSerializable), (nint)(delegate*<ref int, string>)(&RSAEncryptionPaddingModeEqual), (nint)(delegate*<string, int, char>)(&BrtrueInternalArrayTypeE), (nint)(delegate*<string, int, char, string>)(&DefaultFiltersetTwoDigitYearMax), (nint)(delegate*<ref decimal, string>)(&LazyInitializerGetSerialNumber), (nint)(delegate*<string, int, char, string>)(&MessageSurrogateFilterCO), (nint)(delegate*<string[], string>)(&SetCheckSumIDefinitionAppId),
-        (nint)(delegate*<Switch, string>)(&getActivationTypeFileSecurityStateAccess), (nint)(delegate*<Switch, float>)(&getSystemConfigurationFileTimeSpanStyles), (nint)(delegate*<ref float, string>)(&ObfuscationAttributeThrowExceptionIfDisposedCancellationTokenSource), (nint)(delegate*<string, string, string, string, string>)(&HashValueAddOvfUn), (nint)(delegate*<Switch, int>)(&ProtectedResourcesgetSecurityZone), (nint)(delegate*<ref int, string>)(&PopDirectionalFormatActivityOptions), (nint)(delegate*<string, string, string>)(&DefaultPortContainerID) };
+        nameValueSortTable = new nint[] {
+        (nint)(delegate*<Switch, string>)(&GetBeginOrEndForSort), (nint)(delegate*<string, int, char>)(&GetCharAt), (nint)(delegate*<ref char, string>)(&CharToString), (nint)(delegate*<ref int, string>)(&IntToString), (nint)(delegate*<string, int, char>)(&GetCharAtAgain), (nint)(delegate*<string, int, char, string>)(&PadLeft), (nint)(delegate*<ref decimal, string>)(&DecimalToString), (nint)(delegate*<string, int, char, string>)(&PadRight), (nint)(delegate*<string[], string>)(&ConcatParts),
+        (nint)(delegate*<Switch, string>)(&GetNameForSort), (nint)(delegate*<Switch, float>)(&GetStateValueForSort), (nint)(delegate*<ref float, string>)(&FloatToString), (nint)(delegate*<string, string, string, string, string>)(&ConcatFour), (nint)(delegate*<Switch, int>)(&GetWaitForSort), (nint)(delegate*<ref int, string>)(&WaitToString), (nint)(delegate*<string, string, string>)(&ConcatTwo) };
     }
 }

@@ -229,7 +229,7 @@ internal partial class SettingsForm : SfForm
         // Yields 31 when the static field is null and 32 otherwise.
         int step = (SettingsForm.DelegateCache.handler == null ? 0 : 1) + 31;
         nextStep = step;
-        // The returned struct is always default. The caller sees only the side effect on c.
+        // The returned struct is always default. The caller sees only the side effect on nextStep.
         ConfigFile.SaveResult result = default;
         return result;
     }
@@ -316,7 +316,7 @@ internal partial class SettingsForm : SfForm
     private static bool TextContains4(string text, string part) => text.Contains(part);
 
     private static ConfigFile.SaveResult AppendCharToFirstText(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref Telnenor.Sequences.ConfigFile.SaveResult saveResult, ref bool flag, ref Exception error, SettingsForm form, object data) {
-        // s receives the shared list itself, not a copy, so the write below changes that list for
+        // strings receives the shared list itself, not a copy, so the write below changes that list for
         // every other user of it.
         List<string> sharedStrings = Globals.Current.strings;
         strings = sharedStrings;
