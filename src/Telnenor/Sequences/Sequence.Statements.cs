@@ -238,9 +238,9 @@ partial class Sequence
 
     void EndStatements(List<string> statements)
     {
-        // The switches flagged useExternalApplicationTrustList (all but the PC's shut-down) are
+        // The switches flagged isNotShutDownPC (all but the PC's shut-down) are
         // set first, so the shut-down comes last.
-        if (switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault() != null)
+        if (switches.Where(sw => sw.isNotShutDownPC).FirstOrDefault() != null)
             SwitchStatements(statements, "end", true);
         SwitchStatements(statements, "end", false);
         if (!string.IsNullOrEmpty(horizonStopBelow))
@@ -254,12 +254,12 @@ partial class Sequence
 
     /// <summary>
     /// The switches set at the beginning or at the end of the sequence; flagged picks them by
-    /// useExternalApplicationTrustList when it has a value.
+    /// isNotShutDownPC when it has a value.
     /// </summary>
     void SwitchStatements(List<string> statements, string beginOrEnd, bool? flagged = null)
     {
         foreach (Switch sw in switches)
-            if (sw.beginOrEnd == beginOrEnd && (flagged == null || sw.useExternalApplicationTrustList == flagged))
+            if (sw.beginOrEnd == beginOrEnd && (flagged == null || sw.isNotShutDownPC == flagged))
                 SwitchStatement(statements, sw);
     }
 

@@ -100,13 +100,13 @@ internal partial class Sequence
     }
     static bool ReadCn(Sequence sequence) => sequence.cn;
     /// <summary>
-    /// Picks the first switch that has useExternalApplicationTrustList set. If there is none,
+    /// Picks the first switch that has isNotShutDownPC set. If there is none,
     /// flaggedSwitch becomes null and the machine goes to 196; otherwise it goes to 195. Throws if
     /// switches is null.
     /// </summary>
     static string FindFlaggedSwitch(ref int state, ref int nextState, ref int altState, Exception error, ref object boxed, ref List<string> items, ref string text, ref Sequence.ResolvedProfiles settings, ref int index, ref IEnumerator<Pane> paneEnumerator, ref Pane pane, ref int count, ref List<(string, string, int?)>.Enumerator entryEnumerator, ref (string, string, int?) entry, ref string resultText, ref IEnumerator<Switch> switchEnumerator, ref Switch currentSwitch, ref int? optionalValue, ref float ratio, ref string filterName, ref Pane targetPane, ref float scale, ref IEnumerator<Capture> captureEnumerator, ref Capture capture, ref int? rate, ref Sequence.StatementsPart? part, ref Sequence.StatementsPart currentPart, ref int step, ref string label, ref Switch selectedSwitch, ref Switch foundSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string name, ref ByteSize size, ref string path, Sequence sequence, ref Sequence.StatementsPart? nextPart)
     {
-        foundSwitch = sequence.switches.Where(sw => sw.useExternalApplicationTrustList).FirstOrDefault();
+        foundSwitch = sequence.switches.Where(sw => sw.isNotShutDownPC).FirstOrDefault();
         state = (foundSwitch != null ? 0 : 1) + 195;
         return default;
     }

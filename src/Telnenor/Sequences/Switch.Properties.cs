@@ -55,7 +55,7 @@ partial class Switch
         set => systemLockedField = value;
     }
 
-    internal bool useExternalApplicationTrustList => StringsDiffer(GetNameForShutDownCheck(this), GetShutDownPC());
+    internal bool isNotShutDownPC => StringsDiffer(GetNameForShutDownCheck(this), GetShutDownPC());
 
     /// <summary>
     /// The name, the state value and the wait, as one text.
