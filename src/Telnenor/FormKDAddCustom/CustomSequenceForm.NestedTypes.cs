@@ -438,7 +438,7 @@ namespace Telnenor.FormKDAddCustom
                 // nor already a row.
                 return ToSequenceList(WhereSequences(SelectSequences(GetSequences(GetConfig()), GetSequenceProjection()),
                     s => GetSequenceId(s) == GetSelectedId(this)
-                        || s.isValid && !ContainsId(used, (int?)GetOtherSequenceId(s)) && GetOtherSequenceId(s) != GetThisSeqId(this)));
+                        || s.isValid && !ContainsId(used, GetOtherSequenceId(s)) && GetOtherSequenceId(s) != GetThisSeqId(this)));
             }
         }
 

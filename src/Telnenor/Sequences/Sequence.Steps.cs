@@ -50,9 +50,7 @@ partial class Sequence
     {
         // If MoveNext returns true the next step is 63 - 4 = 59 (loop body). If it returns false
         // it is 63 (after the loop).
-        int chosenStep = (switchEnumerator.MoveNext() ? 1 : 0) * -4 + 63;
-
-        nextStep = chosenStep;
+        nextStep = (switchEnumerator.MoveNext() ? 1 : 0) * -4 + 63;
 
         return default;
     }
@@ -92,9 +90,7 @@ partial class Sequence
         }
 
         // The next step is 248 for a positive value and 249 for zero, negative or null.
-        int chosenStep = branch * 1 + 248;
-
-        nextStep = chosenStep;
+        nextStep = branch * 1 + 248;
 
         return default;
     }
@@ -147,9 +143,7 @@ partial class Sequence
         }
 
         // The next step is 150 when ResolvePlateSolveProfile returns true and 153 otherwise.
-        int chosenStep = branch * 3 + 150;
-
-        nextStep = chosenStep;
+        nextStep = branch * 3 + 150;
 
         return default;
     }
@@ -244,9 +238,7 @@ partial class Sequence
         }
 
         // The next step is 87 when a start time is enabled and 88 when it is not.
-        int chosenStep = branch * 1 + 87;
-
-        nextStep = chosenStep;
+        nextStep = branch * 1 + 87;
 
         return default;
     }
@@ -290,9 +282,7 @@ partial class Sequence
 
         // The next step is 132 for any capture that is not first (including one not found) and 135
         // for the first.
-        int chosenStep = branch * 3 + 132;
-
-        nextStep = chosenStep;
+        nextStep = branch * 3 + 132;
 
         return default;
     }
@@ -324,9 +314,7 @@ partial class Sequence
         ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size, ref string path,
         Sequence sequence, ref StatementsPart? nextPart)
     {
-        float paneAngle = currentPane.angle;
-
-        angle = paneAngle;
+        angle = currentPane.angle;
 
         int? settle = sequence.paneSettleAsNullInt;
 
@@ -342,9 +330,7 @@ partial class Sequence
         }
 
         // The next step is 108 when a pane settle value is set and 109 when it is null.
-        int chosenStep = branch * 1 + 108;
-
-        nextStep = chosenStep;
+        nextStep = branch * 1 + 108;
 
         return default;
     }
@@ -365,14 +351,10 @@ partial class Sequence
         ref string label, ref Switch selectedSwitch, ref Switch flaggedSwitch, ref TimeSpan elapsed, ref int width, ref int height, ref string nameText, ref ByteSize size,
         ref string path, Sequence sequence, ref StatementsPart? nextPart)
     {
-        int newCount = entryCount + 1;
-
-        entryCount = newCount;
+        entryCount = entryCount + 1;
 
         // The next step is 37 when the entry's third item has a value and 36 when it is null.
-        int chosenStep = (entry.Item3.HasValue ? 1 : 0) * 1 + 36;
-
-        nextStep = chosenStep;
+        nextStep = (entry.Item3.HasValue ? 1 : 0) * 1 + 36;
 
         return default;
     }
@@ -411,9 +393,7 @@ partial class Sequence
         }
 
         // The next step is 108 when the settle value is set and 109 when it is null.
-        int chosenStep = branch * 1 + 108;
-
-        nextStep = chosenStep;
+        nextStep = branch * 1 + 108;
 
         return default;
     }
@@ -445,9 +425,7 @@ partial class Sequence
 
         char[] emptyChars = new char[0];
 
-        object holder = emptyChars;
-
-        boxed = holder;
+        boxed = emptyChars;
 
         int branch;
 
@@ -461,9 +439,7 @@ partial class Sequence
         }
 
         // The next step is 47 for an empty setting and 50 otherwise.
-        int chosenStep = branch * 3 + 47;
-
-        nextStep = chosenStep;
+        nextStep = branch * 3 + 47;
 
         return default;
     }
@@ -490,9 +466,7 @@ partial class Sequence
 
         // The next step is 140 for the first capture and 142 otherwise, including when the capture
         // is not in the list.
-        int chosenStep = branch * 2 + 140;
-
-        nextStep = chosenStep;
+        nextStep = branch * 2 + 140;
 
         return default;
     }
@@ -511,9 +485,7 @@ partial class Sequence
         ref StatementsPart? nextPart)
     {
         // The next step is 119 when paneIdInFname is set and 117 when it is not.
-        int chosenStep = (sequence.paneIdInFname ? 1 : 0) * 2 + 117;
-
-        nextStep = chosenStep;
+        nextStep = (sequence.paneIdInFname ? 1 : 0) * 2 + 117;
 
         return default;
     }

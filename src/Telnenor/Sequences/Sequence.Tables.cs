@@ -68,8 +68,7 @@ internal partial class Sequence
     {
         // This aliases the shared end-action list instead of copying it, so the change made here
         // is visible to everyone holding that list.
-        List<string> sharedStrings = Globals.Current.strings;
-        strings = sharedStrings;
+        strings = Globals.Current.strings;
         List<string> target = strings;
         int position = 2;
         // Throws ArgumentOutOfRangeException if the list has fewer than three entries. A null
@@ -78,8 +77,7 @@ internal partial class Sequence
         char[] suffix = new char[1];
         // The buffer is published through boxed before the character is written. Anything reading
         // boxed later sees the filled array, not a snapshot.
-        object holder = suffix;
-        boxed = holder;
+        boxed = suffix;
         ((char[])boxed)[0] = unchecked((char)(75 ^ 96));
         // The suffix is added again on every pass through this step, so reaching it twice appends
         // it twice.

@@ -142,7 +142,7 @@ namespace Telnenor.Sequences
         /// the decimal range. Finite values convert, for example 2.5f becomes 2.5m.
         /// </summary>
         static decimal FloatToDecimal(float value) => (decimal)value;
-        static decimal IntToDecimal(int value) => (decimal)value;
+        static decimal IntToDecimal(int value) => value;
         /// <summary>
         /// Decimal subtraction avoids float rounding: 2.5m - 1m is 1.5m exactly. A result beyond
         /// decimal range throws OverflowException.

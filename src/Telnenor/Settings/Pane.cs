@@ -171,12 +171,12 @@ namespace Telnenor.Settings
         /// It throws OverflowException when the value is outside the int range.
         /// </summary>
         private static int DecimalToIntForRaHours(decimal value) => (int)value;
-        private static decimal IntToDecimalForRaHours(int value) => (decimal)value;
+        private static decimal IntToDecimalForRaHours(int value) => value;
         private static object NewDecimalForRaMinutes(int value) => new decimal(value);
         private static decimal MultiplyForRaMinutes(decimal left, decimal right) => left * right;
         private static decimal SubtractForRaText(decimal left, decimal right) => left - right;
         private static int DecimalToIntForRaMinutes(decimal value) => (int)value;
-        private static decimal IntToDecimalForRaMinutes(int value) => (decimal)value;
+        private static decimal IntToDecimalForRaMinutes(int value) => value;
         private static decimal DivideForRaHours(decimal left, decimal right) => left / right;
         private static object NewDecimalForRaSeconds(int value) => new decimal(value);
         private static decimal MultiplyForRaSeconds(decimal left, decimal right) => left * right;
@@ -204,7 +204,7 @@ namespace Telnenor.Settings
         private static decimal ModuloDecimals(decimal left, decimal right) => left % right;
         private static int DecimalToIntForDecDegrees(decimal value) => (int)value;
         private static int DecimalToIntForDecMinutes(decimal value) => (int)value;
-        private static decimal IntToDecimalForDecMinutes(int value) => (decimal)value;
+        private static decimal IntToDecimalForDecMinutes(int value) => value;
         private static decimal SubtractForDecText(decimal left, decimal right) => left - right;
         private static object NewDecimalForDecMinutes(int value) => new decimal(value);
         private static decimal MultiplyForDecMinutes(decimal left, decimal right) => left * right;
@@ -272,14 +272,14 @@ namespace Telnenor.Settings
 
         private static int GetDecDeg(Pane pane) => pane.decDeg;
         private static int AbsForDecAsDeg(int value) => Math.Abs(value);
-        private static decimal IntToDecimalForDecAsDeg(int value) => (decimal)value;
+        private static decimal IntToDecimalForDecAsDeg(int value) => value;
         private static decimal GetDecMin(Pane pane) => pane.decMin;
         private static object NewDecimalForDecAsDeg(int value) => new decimal(value);
         private static decimal DivideForDecAsDeg(decimal left, decimal right) => left / right;
         private static decimal AddForDecAsDeg(decimal left, decimal right) => left + right;
         private static decimal GetDecSec(Pane pane) => pane.decSec;
         private static int GetDecDegForSign(Pane pane) => pane.decDeg;
-        private static decimal IntToDecimalForSign(int value) => (decimal)value;
+        private static decimal IntToDecimalForSign(int value) => value;
         private static decimal MultiplyForDecAsDeg(decimal left, decimal right) => left * right;
 
         private static unsafe void InitDecAsDegTable()
@@ -328,7 +328,7 @@ namespace Telnenor.Settings
         }
 
         private static int GetRaHr(Pane pane) => pane.raHr;
-        private static decimal IntToDecimalForRaAsDeg(int value) => (decimal)value;
+        private static decimal IntToDecimalForRaAsDeg(int value) => value;
         private static decimal GetRaMin(Pane pane) => pane.raMin;
         private static object NewDecimalForRaAsDeg(int value) => new decimal(value);
         private static decimal DivideForRaAsDeg(decimal left, decimal right) => left / right;
@@ -442,7 +442,7 @@ namespace Telnenor.Settings
         private static int ParseIntForDec(string text) => int.Parse(text);
         private static void SetDecDeg(Pane pane, int value) => pane.decDeg = value;
         private static Func<char, bool> GetDecFilter2() => Pane.FilterCache.DecFilter2;
-        private static decimal IntToDecimalForDec(int value) => (decimal)value;
+        private static decimal IntToDecimalForDec(int value) => value;
         private static void SetDecMin(Pane pane, decimal value) => pane.decMin = value;
         private static Func<char, bool> GetDecFilter3() => Pane.FilterCache.DecFilter3;
         private static decimal ParseDecimalForDec(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
@@ -486,7 +486,7 @@ namespace Telnenor.Settings
         private static int ParseIntForRa(string text) => int.Parse(text);
         private static void SetRaHr(Pane pane, int value) => pane.raHr = value;
         private static Func<char, bool> GetRaFilter2() => Pane.FilterCache.RaFilter2;
-        private static decimal IntToDecimalForRa(int value) => (decimal)value;
+        private static decimal IntToDecimalForRa(int value) => value;
         private static void SetRaMin(Pane pane, decimal value) => pane.raMin = value;
         private static Func<char, bool> GetRaFilter3() => Pane.FilterCache.RaFilter3;
         private static decimal ParseDecimalForRa(string text) => decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);

@@ -147,8 +147,7 @@ internal partial class SettingsForm : SfForm
     private static void ChooseStep100Or101(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
         // With more than 512 entries this yields 100. Otherwise it yields 1 plus 100, which is
         // 101.
-        int step = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (125 - 25);
-        nextStep = step;
+        nextStep = ((Globals.Current.strings.Count > 512 ? 1 : 0) - 1) * -1 * 1 + (125 - 25);
     }
 
     private static System.Windows.Forms.TaskDialogButton GetOkButton() => System.Windows.Forms.TaskDialogButton.OK;
@@ -227,8 +226,7 @@ internal partial class SettingsForm : SfForm
 
     private static ConfigFile.SaveResult ChooseStep31Or32(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref Telnenor.Sequences.ConfigFile.SaveResult saveResult, ref bool flag, ref Exception error, SettingsForm form, object data) {
         // Yields 31 when the static field is null and 32 otherwise.
-        int step = (SettingsForm.DelegateCache.handler == null ? 0 : 1) + 31;
-        nextStep = step;
+        nextStep = (SettingsForm.DelegateCache.handler == null ? 0 : 1) + 31;
         // The returned struct is always default. The caller sees only the side effect on nextStep.
         ConfigFile.SaveResult result = default;
         return result;
@@ -309,8 +307,7 @@ internal partial class SettingsForm : SfForm
     private static Config GetConfig(SettingsForm form) => form.config;
 
     private static void ChooseStep90Or92(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
-        int step = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 46 + 44;
-        nextStep = step;
+        nextStep = ((Globals.Current.strings.Count > 0 ? 1 : 0) - 1) * -1 * 2 + 46 + 44;
     }
 
     private static bool TextContains4(string text, string part) => text.Contains(part);
@@ -318,16 +315,14 @@ internal partial class SettingsForm : SfForm
     private static ConfigFile.SaveResult AppendCharToFirstText(ref int nextStep, ref int exitStep, ref int resumeStep, Exception exception, ref object boxed, ref List<string> strings, ref Telnenor.Sequences.ConfigFile.SaveResult saveResult, ref bool flag, ref Exception error, SettingsForm form, object data) {
         // strings receives the shared list itself, not a copy, so the write below changes that list for
         // every other user of it.
-        List<string> sharedStrings = Globals.Current.strings;
-        strings = sharedStrings;
+        strings = Globals.Current.strings;
         List<string> list = strings;
         int index = 0;
         // Indexing at 0 throws ArgumentOutOfRangeException if the shared list is empty.
         string text = strings[0];
         // 36-35 makes a buffer of exactly one char. It is then appended to the first entry.
         char[] buffer = new char[36 - 35];
-        object boxedBuffer = buffer;
-        boxed = boxedBuffer;
+        boxed = buffer;
         ((char[])boxed)[0] = unchecked((char)(175u ^ 132u));
         // The entry is replaced in place. Each call grows it by one more char, so repeated calls
         // keep appending.
@@ -346,16 +341,14 @@ internal partial class SettingsForm : SfForm
     private static bool StringsEqual(string first, string second) => first == second;
 
     private static void AppendCharToSecondText(ref int nextStep, ref int exitStep, ref int resumeStep, ref object boxed, ref List<string> strings, SettingsForm form, RecordDeletingEventArgs args) {
-        List<string> sharedStrings = Globals.Current.strings;
-        strings = sharedStrings;
+        strings = Globals.Current.strings;
         List<string> list = strings;
         int index = 1;
         // Reading index 1 needs at least two entries in the shared list, or it throws.
         string text = strings[1];
         // 3/3 gives a one-char buffer.
         char[] buffer = new char[3 / 3];
-        object boxedBuffer = buffer;
-        boxed = boxedBuffer;
+        boxed = buffer;
         ((char[])boxed)[0] = unchecked((char)(28u ^ 55u));
         // This rewrites the second entry of the shared list in place. Each call appends one more
         // char.
